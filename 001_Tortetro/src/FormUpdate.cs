@@ -1,0 +1,335 @@
+namespace Tortetro
+{
+    using Microsoft.VisualC;
+    using System;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Drawing;
+    using System.IO;
+    using System.Net;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    using System.Windows.Forms;
+
+    public partial class FormUpdate : Form
+    {
+        private ProgressBar progressBar;
+        private Label label1;
+        private Panel panel1;
+        private Label labelState;
+        private Button buttonClose;
+        public CONFIGURATION config;
+        public WebClient webClient;
+        private Timer timer;
+        private Process process;
+        private IContainer components;
+        private Timer timerClose;
+        private Button buttonForceUpdate;
+        private int dlFileIndex;
+        private string[] dlFiles;
+        private FormUpdateInfo formUpdateInfo;
+
+        public FormUpdate(CONFIGURATION config)
+        {
+            bool flag = false;
+            try
+            {
+                this.InitializeComponent();
+                this.config = config;
+                flag = true;
+            }
+            finally
+            {
+                if (!flag)
+                {
+                    base.Dispose(true);
+                }
+            }
+        }
+
+        private void DisposeComponents()
+        {
+            IContainer components = this.components;
+            if (components != null)
+            {
+                components.Dispose();
+            }
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new Container();
+            ComponentResourceManager manager = new ComponentResourceManager(typeof(FormUpdate));
+            this.progressBar = new ProgressBar();
+            this.label1 = new Label();
+            this.panel1 = new Panel();
+            this.buttonForceUpdate = new Button();
+            this.buttonClose = new Button();
+            this.labelState = new Label();
+            this.timer = new Timer(this.components);
+            this.process = new Process();
+            this.timerClose = new Timer(this.components);
+            this.panel1.SuspendLayout();
+            base.SuspendLayout();
+            Point point = new Point(8, 0x30);
+            this.progressBar.Location = point;
+            this.progressBar.Name = "progressBar";
+            Size size = new Size(350, 10);
+            this.progressBar.Size = size;
+            this.progressBar.TabIndex = 3;
+            Color transparent = Color.Transparent;
+            this.label1.BackColor = transparent;
+            this.label1.BorderStyle = BorderStyle.FixedSingle;
+            this.label1.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            Color controlText = SystemColors.ControlText;
+            this.label1.ForeColor = controlText;
+            Point point2 = new Point(8, 5);
+            this.label1.Location = point2;
+            this.label1.Name = "label1";
+            Size size2 = new Size(350, 0x12);
+            this.label1.Size = size2;
+            this.label1.TabIndex = 0;
+            this.label1.Text = "Tortetro - Update";
+            this.label1.TextAlign = ContentAlignment.MiddleCenter;
+            Image image = (Image) manager.GetObject("panel1.BackgroundImage");
+            this.panel1.BackgroundImage = image;
+            this.panel1.BorderStyle = BorderStyle.FixedSingle;
+            this.panel1.Controls.Add(this.buttonForceUpdate);
+            this.panel1.Controls.Add(this.buttonClose);
+            this.panel1.Controls.Add(this.labelState);
+            this.panel1.Controls.Add(this.label1);
+            this.panel1.Controls.Add(this.progressBar);
+            Point point3 = new Point(3, 3);
+            this.panel1.Location = point3;
+            this.panel1.Name = "panel1";
+            Size size3 = new Size(0x170, 70);
+            this.panel1.Size = size3;
+            this.panel1.TabIndex = 0;
+            Color color2 = Color.Transparent;
+            this.buttonForceUpdate.BackColor = color2;
+            this.buttonForceUpdate.FlatStyle = FlatStyle.Popup;
+            Image image2 = (Image) manager.GetObject("buttonForceUpdate.Image");
+            this.buttonForceUpdate.Image = image2;
+            Point point4 = new Point(0xfd, 0x19);
+            this.buttonForceUpdate.Location = point4;
+            this.buttonForceUpdate.Name = "buttonForceUpdate";
+            Size size4 = new Size(0x69, 0x15);
+            this.buttonForceUpdate.Size = size4;
+            this.buttonForceUpdate.TabIndex = 4;
+            this.buttonForceUpdate.Text = "Onlinereparatur";
+            this.buttonForceUpdate.TextImageRelation = TextImageRelation.ImageBeforeText;
+            this.buttonForceUpdate.UseVisualStyleBackColor = false;
+            this.buttonForceUpdate.Visible = false;
+            this.buttonForceUpdate.Click += new EventHandler(this.buttonForceUpdate_Click);
+            Color color3 = Color.Transparent;
+            this.buttonClose.BackColor = color3;
+            this.buttonClose.FlatStyle = FlatStyle.Popup;
+            Image image3 = (Image) manager.GetObject("buttonClose.Image");
+            this.buttonClose.Image = image3;
+            Point point5 = new Point(0x148, 5);
+            this.buttonClose.Location = point5;
+            this.buttonClose.Name = "buttonClose";
+            Size size5 = new Size(30, 0x12);
+            this.buttonClose.Size = size5;
+            this.buttonClose.TabIndex = 1;
+            this.buttonClose.UseVisualStyleBackColor = false;
+            this.buttonClose.Click += new EventHandler(this.buttonClose_Click);
+            Color color4 = Color.Transparent;
+            this.labelState.BackColor = color4;
+            Point point6 = new Point(5, 0x20);
+            this.labelState.Location = point6;
+            this.labelState.Name = "labelState";
+            Size size6 = new Size(0x161, 13);
+            this.labelState.Size = size6;
+            this.labelState.TabIndex = 2;
+            this.labelState.Text = "Verbindung zu $ herstellen...";
+            this.timer.Tick += new EventHandler(this.timer_Tick);
+            this.process.StartInfo.Domain = "";
+            this.process.StartInfo.LoadUserProfile = false;
+            this.process.StartInfo.Password = null;
+            this.process.StartInfo.StandardErrorEncoding = null;
+            this.process.StartInfo.StandardOutputEncoding = null;
+            this.process.StartInfo.UserName = "";
+            this.process.SynchronizingObject = this;
+            this.timerClose.Interval = 250;
+            this.timerClose.Tick += new EventHandler(this.timerClose_Tick);
+            SizeF zero = SizeF.Empty;
+            zero.Width = 6f;
+            zero.Height = 13f;
+            this.AutoScaleDimensions = zero;
+            this.AutoScaleMode = AutoScaleMode.Font;
+            Image image4 = (Image) manager.GetObject("$this.BackgroundImage");
+            this.BackgroundImage = image4;
+            Size size7 = new Size(374, 0x4c);
+            base.ClientSize = size7;
+            base.Controls.Add(this.panel1);
+            base.FormBorderStyle = FormBorderStyle.None;
+            Icon icon = (Icon) manager.GetObject("$this.Icon");
+            base.Icon = icon;
+            base.MaximizeBox = false;
+            base.MinimizeBox = false;
+            base.Name = "FormUpdate";
+            base.Opacity = 0.8;
+            base.ShowIcon = false;
+            base.ShowInTaskbar = false;
+            this.Text = "Tortetro - Update";
+            base.TopMost = true;
+            base.Load += new EventHandler(this.FormUpdate_Load);
+            base.Shown += new EventHandler(this.FormUpdate_Shown);
+            base.FormClosed += new FormClosedEventHandler(this.FormUpdate_FormClosed);
+            this.panel1.ResumeLayout(false);
+            base.ResumeLayout(false);
+        }
+
+        private void buttonClose_Click(object sender, EventArgs e)
+        {
+            base.Close();
+        }
+
+        private void DownloadUpdateSetupCallback(object sender, DownloadDataCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                this.labelState.Text = "Der Updatevorgang wurde abgebrochen.";
+                Module1.ee(0, "Der Updatevorgang wurde abgebrochen", e.Error.Message, e.Error.Source, e.Error.StackTrace, e.Error.TargetSite.ToString(), e.Error.HelpLink, "FormUpdate.h", "DownloadUpdateSetupCallback(..)");
+                base.Close();
+            }
+            else
+            {
+                try
+                {
+                    File.WriteAllBytes(Path.GetTempPath() + @"\" + this.dlFiles[this.dlFileIndex], e.Result);
+                    this.dlFileIndex++;
+                    if (this.dlFileIndex < this.dlFiles.Length)
+                    {
+                        if (this.webClient != null)
+                        {
+                            this.webClient.Dispose();
+                        }
+                        this.webClient = new WebClient();
+                        Uri address = new Uri("http://update.vendor.example" + @"/" + this.dlFiles[this.dlFileIndex]);
+                        this.webClient.DownloadDataCompleted += new DownloadDataCompletedEventHandler(this.DownloadUpdateSetupCallback);
+                        this.webClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(this.DownloadProgressCallback);
+                        this.webClient.DownloadDataAsync(address);
+                        this.labelState.Text = this.dlFiles[this.dlFileIndex] + " wird heruntergeladen...";
+                        this.progressBar.Value = 0;
+                    }
+                    else
+                    {
+                        Process.Start(Path.GetTempPath() + @"\" + "tortetro_setup.exe", "\"" + Module1.dk() + "\"");
+                        base.DialogResult = System.Windows.Forms.DialogResult.OK;
+                        Application.OpenForms["FormMain"].Close();
+                    }
+                }
+                catch (Exception exception)
+                {
+                    Module1.ee(0, "Der Updatevorgang konnte nicht durchgeführt werden!", exception.Message, exception.Source, exception.StackTrace, exception.TargetSite.ToString(), exception.HelpLink, "FormUpdate.h", "DownloadUpdateVersionCallback(..)");
+                    return;
+                }
+            }
+        }
+
+        private void DownloadProgressCallback(object sender, DownloadProgressChangedEventArgs e)
+        {
+            this.progressBar.Value = e.ProgressPercentage;
+        }
+
+        private void FormUpdate_Shown(object sender, EventArgs e)
+        {
+            this.labelState.Text = "Verbinde mit " + "http://update.vendor.example" + "...";
+            this.timer.Start();
+        }
+
+        private void timer_Tick(object sender, EventArgs e)
+        {
+            this.timer.Stop();
+            try
+            {
+                this.webClient = new WebClient();
+                Uri address = new Uri("http://update.vendor.example" + @"/daten/version.xml");
+                this.webClient.DownloadFileCompleted += new AsyncCompletedEventHandler(this.DownloadUpdateVersionCallback);
+                this.webClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(this.DownloadProgressCallback);
+                this.webClient.DownloadFileAsync(address, Path.GetTempPath() + @"tortetro_update_version.xml");
+                this.labelState.Text = "Die Versionsdaten werden heruntergeladen...";
+            }
+            catch (Exception exception)
+            {
+                this.labelState.Text = "Der Updatevorgang wurde abgebrochen.";
+                Module1.ee(0, "Der Updatevorgang wurde abgebrochen!", exception.Message, exception.Source, exception.StackTrace, exception.TargetSite.ToString(), exception.HelpLink, "FormUpdate.h", "timer_Tick(..)");
+                base.Close();
+            }
+        }
+
+        private void timerClose_Tick(object sender, EventArgs e)
+        {
+            base.Opacity -= 0.02;
+            if (base.Opacity <= 0.0)
+            {
+                base.Close();
+            }
+        }
+
+        private void FormUpdate_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            DateTime now = DateTime.Now;
+            this.config.UPDATE[0].LASTUPDATEDATETIME = now;
+            Module1.dr(this.config);
+        }
+
+        private void buttonForceUpdate_Click(object sender, EventArgs e)
+        {
+            base.Opacity = 0.8;
+            this.timerClose.Stop();
+            this.formUpdateInfo = new FormUpdateInfo();
+            StreamWriter writer = new StreamWriter(new MemoryStream());
+            writer.Write("<html><title>Tortetro - Onlinereparatur</title><body style=\"margin: 3px;\"><p style=\"font-family:Arial; font-size:9pt; font-weight:normal; color:rgb(0,0,0);\">");
+            writer.Write("<br><span style=\"font-weight:bold;\">Tortetro - Onlinereparatur</span><br>");
+            writer.Write("<br>Um die Onlinereparatur durchf&uuml;hren zu k&ouml;nnen wird der <span style=\"font-style:italic; font-weight:bold;\">Tortetro geschlossen</span> und nach der Reparatur automatisch wieder gestartet. Bitte <span style=\"font-style:italic; font-weight:bold;\">speichern</span> Sie daher Ihre Arbeit, bevor Sie die Reparatur starten.");
+            writer.Write("</p></body></html>");
+            writer.Flush();
+            writer.BaseStream.Seek(0L, SeekOrigin.Begin);
+            this.formUpdateInfo.webBrowser.DocumentStream = writer.BaseStream;
+            this.formUpdateInfo.buttonOk.Text = "Reparatur starten";
+            Module1.df();
+            if (this.formUpdateInfo.ShowDialog() == System.Windows.Forms.DialogResult.Yes)
+            {
+                Module1.dg();
+                if (this.webClient != null)
+                {
+                    this.webClient.Dispose();
+                }
+                this.webClient = new WebClient();
+                Uri address = new Uri("http://update.vendor.example" + @"/" + this.dlFiles[this.dlFileIndex]);
+                this.webClient.DownloadDataCompleted += new DownloadDataCompletedEventHandler(this.DownloadUpdateSetupCallback);
+                this.webClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(this.DownloadProgressCallback);
+                this.webClient.DownloadDataAsync(address);
+                this.labelState.Text = this.dlFiles[this.dlFileIndex] + " wird heruntergeladen...";
+                this.progressBar.Value = 0;
+            }
+            else
+            {
+                Module1.dg();
+                base.Close();
+            }
+        }
+
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    this.DisposeComponents();
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                base.Dispose(false);
+            }
+        }
+    }
+}

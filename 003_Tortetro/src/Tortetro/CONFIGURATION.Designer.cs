@@ -1,0 +1,842 @@
+namespace Tortetro {
+    
+    
+    public partial class CONFIGURATION : global::System.Data.DataSet {
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
+        [global::System.Reflection.DefaultMember("Item")]
+        public class SEARCHRow : global::System.Data.DataRow {
+            private SEARCHDataTable tableSEARCH;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal SEARCHRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableSEARCH = ((SEARCHDataTable)(this.Table));
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int WINPOSX {
+                set {
+                    this[this.tableSEARCH.WINPOSXColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int WINPOSY {
+                set {
+                    this[this.tableSEARCH.WINPOSYColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int WINWIDTH {
+                set {
+                    this[this.tableSEARCH.WINWIDTHColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool PIN {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableSEARCH.PINColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool HOTKEY_ACTIVE {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableSEARCH.HOTKEY_ACTIVEColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string HOTKEY_LETTER {
+                get {
+                    return ((string)(this[this.tableSEARCH.HOTKEY_LETTERColumn]));
+                }
+                set {
+                    this[this.tableSEARCH.HOTKEY_LETTERColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool HOTKEY_CONTROL {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableSEARCH.HOTKEY_CONTROLColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool HOTKEY_SHIFT {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableSEARCH.HOTKEY_SHIFTColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool HOTKEY_ALT {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableSEARCH.HOTKEY_ALTColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool CASESENSITIV {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableSEARCH.CASESENSITIVColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int PICWINPOSX {
+                set {
+                    this[this.tableSEARCH.PICWINPOSXColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int PICWINPOSY {
+                set {
+                    this[this.tableSEARCH.PICWINPOSYColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int PICWINWIDTH {
+                set {
+                    this[this.tableSEARCH.PICWINWIDTHColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int PICWINHEIGHT {
+                set {
+                    this[this.tableSEARCH.PICWINHEIGHTColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool PICWINMAXIMIZE {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableSEARCH.PICWINMAXIMIZEColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool SIMILARSIGNS {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableSEARCH.SIMILARSIGNSColumn] = value;
+                }
+            }
+        }
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
+        [global::System.Reflection.DefaultMember("Item")]
+        public class TRAINERRow : global::System.Data.DataRow {
+            private TRAINERDataTable tableTRAINER;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal TRAINERRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableTRAINER = ((TRAINERDataTable)(this.Table));
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string USER {
+                get {
+                    return ((string)(this[this.tableTRAINER.USERColumn]));
+                }
+                set {
+                    this[this.tableTRAINER.USERColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool QUERRY_CASESENSITIV {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableTRAINER.QUERRY_CASESENSITIVColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool QUERRY_MISTAKES {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableTRAINER.QUERRY_MISTAKESColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public short QUERRY_PASSES {
+                set {
+                    this[this.tableTRAINER.QUERRY_PASSESColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public short QUERRY_DIRECTION {
+                set {
+                    this[this.tableTRAINER.QUERRY_DIRECTIONColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string GLOSSAR_IN_QUERRY_TITLE {
+                get {
+                    try {
+                        return ((string)(this[this.tableTRAINER.GLOSSAR_IN_QUERRY_TITLEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Der Wert für Spalte GLOSSAR_IN_QUERRY_TITLE in Tabelle TRAINER ist DBNul" +
+                                "l.", e);
+                    }
+                }
+                set {
+                    this[this.tableTRAINER.GLOSSAR_IN_QUERRY_TITLEColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+            public bool IsGLOSSAR_IN_QUERRY_TITLENull() {
+                return this.IsNull(this.tableTRAINER.GLOSSAR_IN_QUERRY_TITLEColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetGLOSSAR_IN_QUERRY_TITLENull() {
+                this[this.tableTRAINER.GLOSSAR_IN_QUERRY_TITLEColumn] = global::System.Convert.DBNull;
+            }
+        }
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
+        [global::System.Reflection.DefaultMember("Item")]
+        public class VIEWERRow : global::System.Data.DataRow {
+            private VIEWERDataTable tableVIEWER;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal VIEWERRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableVIEWER = ((VIEWERDataTable)(this.Table));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool CHAPTERSORT {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableVIEWER.CHAPTERSORTColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public short SORTORDER {
+                set {
+                    this[this.tableVIEWER.SORTORDERColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool SHOWSYNONYMS {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableVIEWER.SHOWSYNONYMSColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool SHOWCOMMENTS {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableVIEWER.SHOWCOMMENTSColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool EXCHANGELANGUAGES {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableVIEWER.EXCHANGELANGUAGESColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool SHOWPICS {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableVIEWER.SHOWPICSColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public short FONTSIZE {
+                set {
+                    this[this.tableVIEWER.FONTSIZEColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+            public bool IsFONTSIZENull() {
+                return this.IsNull(this.tableVIEWER.FONTSIZEColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetFONTSIZENull() {
+                this[this.tableVIEWER.FONTSIZEColumn] = global::System.Convert.DBNull;
+            }
+        }
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
+        [global::System.Reflection.DefaultMember("Item")]
+        public partial class LANGUAGESRow : global::System.Data.DataRow {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string NUMBER {
+                get {
+                    try {
+                        return ((string)(this[this.tableLANGUAGES.NUMBERColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Der Wert für Spalte NUMBER in Tabelle LANGUAGES ist DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLANGUAGES.NUMBERColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string IMAGE {
+                get {
+                    return ((string)(this[this.tableLANGUAGES.IMAGEColumn]));
+                }
+                set {
+                    this[this.tableLANGUAGES.IMAGEColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool AUTOCHANGE_INPUTLANGUAGE {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableLANGUAGES.AUTOCHANGE_INPUTLANGUAGEColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool DISABLED {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableLANGUAGES.DISABLEDColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+            public bool IsIDNull() {
+                return this.IsNull(this.tableLANGUAGES.IDColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetIDNull() {
+                this[this.tableLANGUAGES.IDColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+            public bool IsNUMBERNull() {
+                return this.IsNull(this.tableLANGUAGES.NUMBERColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetNUMBERNull() {
+                this[this.tableLANGUAGES.NUMBERColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+            public bool IsDISABLEDNull() {
+                return this.IsNull(this.tableLANGUAGES.DISABLEDColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetDISABLEDNull() {
+                this[this.tableLANGUAGES.DISABLEDColumn] = global::System.Convert.DBNull;
+            }
+        }
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
+        [global::System.Reflection.DefaultMember("Item")]
+        public class EDITORRow : global::System.Data.DataRow {
+            private EDITORDataTable tableEDITOR;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal EDITORRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableEDITOR = ((EDITORDataTable)(this.Table));
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string AUTHOR {
+                get {
+                    return ((string)(this[this.tableEDITOR.AUTHORColumn]));
+                }
+                set {
+                    this[this.tableEDITOR.AUTHORColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int EXTWINPOSX {
+                set {
+                    this[this.tableEDITOR.EXTWINPOSXColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int EXTWINPOSY {
+                set {
+                    this[this.tableEDITOR.EXTWINPOSYColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int EXTWINWIDTH {
+                set {
+                    this[this.tableEDITOR.EXTWINWIDTHColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int EXTWINHEIGHT {
+                set {
+                    this[this.tableEDITOR.EXTWINHEIGHTColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool AUTOSAVE {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableEDITOR.AUTOSAVEColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int AUTOSAVE_TIME {
+                set {
+                    this[this.tableEDITOR.AUTOSAVE_TIMEColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool DISABLEWARNINGS {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableEDITOR.DISABLEWARNINGSColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+            public bool IsDISABLEWARNINGSNull() {
+                return this.IsNull(this.tableEDITOR.DISABLEWARNINGSColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetDISABLEWARNINGSNull() {
+                this[this.tableEDITOR.DISABLEWARNINGSColumn] = global::System.Convert.DBNull;
+            }
+        }
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
+        [global::System.Reflection.DefaultMember("Item")]
+        public class UPDATERow : global::System.Data.DataRow {
+            private UPDATEDataTable tableUPDATE;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal UPDATERow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableUPDATE = ((UPDATEDataTable)(this.Table));
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool AUTOUPDATE {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableUPDATE.AUTOUPDATEColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public System.DateTime LASTUPDATEDATETIME {
+                set {
+                    this[this.tableUPDATE.LASTUPDATEDATETIMEColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+            public bool IsLASTUPDATEDATETIMENull() {
+                return this.IsNull(this.tableUPDATE.LASTUPDATEDATETIMEColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetLASTUPDATEDATETIMENull() {
+                this[this.tableUPDATE.LASTUPDATEDATETIMEColumn] = global::System.Convert.DBNull;
+            }
+        }
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
+        [global::System.Reflection.DefaultMember("Item")]
+        public class SYMBOLSRow : global::System.Data.DataRow {
+            private SYMBOLSDataTable tableSYMBOLS;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal SYMBOLSRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableSYMBOLS = ((SYMBOLSDataTable)(this.Table));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string SYMBOL {
+                get {
+                    try {
+                        return ((string)(this[this.tableSYMBOLS.SYMBOLColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Der Wert für Spalte SYMBOL in Tabelle SYMBOLS ist DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSYMBOLS.SYMBOLColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string SHORTCUT_LETTER {
+                get {
+                    return ((string)(this[this.tableSYMBOLS.SHORTCUT_LETTERColumn]));
+                }
+                set {
+                    this[this.tableSYMBOLS.SHORTCUT_LETTERColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool SHORTCUT_SHIFT {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableSYMBOLS.SHORTCUT_SHIFTColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool SHORTCUT_ALT {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableSYMBOLS.SHORTCUT_ALTColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string LANGUAGE {
+                get {
+                    return ((string)(this[this.tableSYMBOLS.LANGUAGEColumn]));
+                }
+                set {
+                    this[this.tableSYMBOLS.LANGUAGEColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool DISABLED {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableSYMBOLS.DISABLEDColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+            public bool IsSYMBOLNull() {
+                return this.IsNull(this.tableSYMBOLS.SYMBOLColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetSYMBOLNull() {
+                this[this.tableSYMBOLS.SYMBOLColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+            public bool IsDISABLEDNull() {
+                return this.IsNull(this.tableSYMBOLS.DISABLEDColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetDISABLEDNull() {
+                this[this.tableSYMBOLS.DISABLEDColumn] = global::System.Convert.DBNull;
+            }
+        }
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
+        [global::System.Reflection.DefaultMember("Item")]
+        public class AUTOCORRECTIONLISTRow : global::System.Data.DataRow {
+            private AUTOCORRECTIONLISTDataTable tableAUTOCORRECTIONLIST;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal AUTOCORRECTIONLISTRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableAUTOCORRECTIONLIST = ((AUTOCORRECTIONLISTDataTable)(this.Table));
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string ORIGINAL {
+                get {
+                    try {
+                        return ((string)(this[this.tableAUTOCORRECTIONLIST.ORIGINALColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Der Wert für Spalte ORIGINAL in Tabelle AUTOCORRECTIONLIST ist DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableAUTOCORRECTIONLIST.ORIGINALColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string CORRECTED {
+                get {
+                    try {
+                        return ((string)(this[this.tableAUTOCORRECTIONLIST.CORRECTEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Der Wert für Spalte CORRECTED in Tabelle AUTOCORRECTIONLIST ist DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableAUTOCORRECTIONLIST.CORRECTEDColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string LANGUAGE {
+                get {
+                    return ((string)(this[this.tableAUTOCORRECTIONLIST.LANGUAGEColumn]));
+                }
+                set {
+                    this[this.tableAUTOCORRECTIONLIST.LANGUAGEColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool DISABLED {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableAUTOCORRECTIONLIST.DISABLEDColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+            public bool IsORIGINALNull() {
+                return this.IsNull(this.tableAUTOCORRECTIONLIST.ORIGINALColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetORIGINALNull() {
+                this[this.tableAUTOCORRECTIONLIST.ORIGINALColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+            public bool IsCORRECTEDNull() {
+                return this.IsNull(this.tableAUTOCORRECTIONLIST.CORRECTEDColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetCORRECTEDNull() {
+                this[this.tableAUTOCORRECTIONLIST.CORRECTEDColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+            public bool IsDISABLEDNull() {
+                return this.IsNull(this.tableAUTOCORRECTIONLIST.DISABLEDColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetDISABLEDNull() {
+                this[this.tableAUTOCORRECTIONLIST.DISABLEDColumn] = global::System.Convert.DBNull;
+            }
+        }
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
+        [global::System.Reflection.DefaultMember("Item")]
+        public class AUTOCORRECTIONRow : global::System.Data.DataRow {
+            private AUTOCORRECTIONDataTable tableAUTOCORRECTION;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal AUTOCORRECTIONRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableAUTOCORRECTION = ((AUTOCORRECTIONDataTable)(this.Table));
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool ENABLED {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableAUTOCORRECTION.ENABLEDColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool DELETESTUPIDSPACES {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableAUTOCORRECTION.DELETESTUPIDSPACESColumn] = value;
+                }
+            }
+        }
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
+        [global::System.Reflection.DefaultMember("Item")]
+        public partial class EXPORTOPTIONSRow : global::System.Data.DataRow {
+            private EXPORTOPTIONSDataTable tableEXPORTOPTIONS;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal EXPORTOPTIONSRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableEXPORTOPTIONS = ((EXPORTOPTIONSDataTable)(this.Table));
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool CHAPTERSORT {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableEXPORTOPTIONS.CHAPTERSORTColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public short SORTORDER {
+                set {
+                    this[this.tableEXPORTOPTIONS.SORTORDERColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool SHOWSYNONYMS {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableEXPORTOPTIONS.SHOWSYNONYMSColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool SHOWCOMMENTS {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableEXPORTOPTIONS.SHOWCOMMENTSColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool EXCHANGELANGUAGES {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableEXPORTOPTIONS.EXCHANGELANGUAGESColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool SHOWPICS {
+                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+                set {
+                    this[this.tableEXPORTOPTIONS.SHOWPICSColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public short CSV_CHAPTERFORMAT {
+                set {
+                    this[this.tableEXPORTOPTIONS.CSV_CHAPTERFORMATColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public short CSV_COMPATIBILITY {
+                set {
+                    this[this.tableEXPORTOPTIONS.CSV_COMPATIBILITYColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string CSV_FIELDSEPERATOR {
+                get {
+                    return ((string)(this[this.tableEXPORTOPTIONS.CSV_FIELDSEPERATORColumn]));
+                }
+                set {
+                    this[this.tableEXPORTOPTIONS.CSV_FIELDSEPERATORColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string CSV_TEXTSEPERATOR {
+                get {
+                    return ((string)(this[this.tableEXPORTOPTIONS.CSV_TEXTSEPERATORColumn]));
+                }
+                set {
+                    this[this.tableEXPORTOPTIONS.CSV_TEXTSEPERATORColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public short FONTSIZE {
+                set {
+                    this[this.tableEXPORTOPTIONS.FONTSIZEColumn] = value;
+                }
+            }
+        }
+    }
+}
+#pragma warning restore 1591
