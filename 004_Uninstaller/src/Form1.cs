@@ -27,7 +27,7 @@ namespace Uninstaller {
 			// The configuration is needed later to locate the glossary folders.
 			config = new Tortetro.CONFIGURATION();
 			//Standardkonfiguration in Objekt laden
-			try { config.ReadXml(TortetroPath + "\\daten\\konfiguration.xml"); }
+			try { config.ReadXml(TortetroPath + "/daten/konfiguration.xml"); }
 			catch(Exception) {
 				if(MessageBox.Show("Die Standardkonfigurationsdatei konnte nicht geladen werden.\r\nMöglicherweise liegt dies an einer fehlerhaften Installation. Es wird empfohlen den Tortetro erneut zu installieren.", "Tortetro - Konfigurationsassistent", MessageBoxButtons.OK, MessageBoxIcon.Error) == DialogResult.OK) { Close(); }
 			}
@@ -202,10 +202,10 @@ namespace Uninstaller {
 					string cfile = (string)files.GetValue(i);
 					try {
 						File.Delete(cfile);
-						// Displayed names start at the last backslash of root, so entries read
+						// Displayed names start at the last separator of root, so entries read
 						// like "\Latein\x.xml".
-						listBox.SelectedIndex = listBox.Items.Add("Entferne " + cfile.Substring(root.LastIndexOf("\\", root.Length-1)));
-					} catch(Exception) { listBox.SelectedIndex = listBox.Items.Add("Entferne " + cfile.Substring(root.LastIndexOf("\\", root.Length-1)) + " -> fehlgeschlagen"); }
+						listBox.SelectedIndex = listBox.Items.Add("Entferne " + cfile.Substring(root.LastIndexOf(Path.DirectorySeparatorChar, root.Length-1)));
+					} catch(Exception) { listBox.SelectedIndex = listBox.Items.Add("Entferne " + cfile.Substring(root.LastIndexOf(Path.DirectorySeparatorChar, root.Length-1)) + " -> fehlgeschlagen"); }
 				}
 			} catch(Exception) {}
 			
@@ -213,7 +213,7 @@ namespace Uninstaller {
 				string[] dirs = Directory.GetDirectories(path);
 				for(int i=0; i<dirs.Length;i++) {
 					string cdir = (string)dirs.GetValue(i);
-					// The relative part keeps its leading backslash, so root + relativePath
+					// The relative part keeps its leading separator, so root + relativePath
 					// rebuilds the full path. For example, root "C:\G" and "C:\G\a\b" give "\a\b".
 					try { DeleteRecursive(root, cdir.Substring(root.Length)); } catch(Exception) {}
 				}
@@ -221,8 +221,8 @@ namespace Uninstaller {
 					// The delete is not recursive, so it succeeds only if every file and subfolder
 					// above was removed.
 					Directory.Delete(path);
-					listBox.SelectedIndex = listBox.Items.Add("Entferne " + path.Substring(root.LastIndexOf("\\", root.Length-1)));
-				} catch(Exception) { listBox.SelectedIndex = listBox.Items.Add("Entferne " + path.Substring(root.LastIndexOf("\\", root.Length-1)) + " -> fehlgeschlagen"); }
+					listBox.SelectedIndex = listBox.Items.Add("Entferne " + path.Substring(root.LastIndexOf(Path.DirectorySeparatorChar, root.Length-1)));
+				} catch(Exception) { listBox.SelectedIndex = listBox.Items.Add("Entferne " + path.Substring(root.LastIndexOf(Path.DirectorySeparatorChar, root.Length-1)) + " -> fehlgeschlagen"); }
 			} catch(Exception) {}
 		}
 
@@ -233,7 +233,7 @@ namespace Uninstaller {
 			// same string, so both places must change together.
 			if(buttonUninstall.Text == "Fertig") { Close(); return; }
 			checkBox.Enabled = false;
-			try { lines = File.ReadAllLines(TortetroPath+"\\daten\\uninstaller.log"); } catch(Exception ex) { MessageBox.Show("Die Informationen für den Uninstaller konnten nicht geladen werden.\r\n---\r\n" + ex.Message, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+			try { lines = File.ReadAllLines(TortetroPath+"/daten/uninstaller.log"); } catch(Exception ex) { MessageBox.Show("Die Informationen für den Uninstaller konnten nicht geladen werden.\r\n---\r\n" + ex.Message, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error); }
 			try {
 				progressBar.Minimum = 0;
 				// If the log could not be read, lines is null. The exception lands in the outer
@@ -249,7 +249,7 @@ namespace Uninstaller {
 					if(cmd == "F") {
 						// Progress advances only on a successful delete, and lines with other
 						// commands never advance it, so the bar may stop short of Maximum.
-						try { File.Delete(TortetroPath+"\\"+fp); progressBar.Value++; listBox.SelectedIndex = listBox.Items.Add("Entferne " + fp); }
+						try { File.Delete(TortetroPath+"/"+fp); progressBar.Value++; listBox.SelectedIndex = listBox.Items.Add("Entferne " + fp); }
 						catch(Exception) { listBox.SelectedIndex = listBox.Items.Add("Entferne " + fp + " -> fehlgeschlagen"); }
 					}
 				}
@@ -260,7 +260,7 @@ namespace Uninstaller {
 					string cmd = cl.Substring(0,1);
 					string fp = cl.Substring(2);
 					if(cmd == "D") {
-						try { Directory.Delete(TortetroPath+"\\"+fp, true); progressBar.Value++; listBox.SelectedIndex = listBox.Items.Add("Entferne " + fp); }
+						try { Directory.Delete(TortetroPath+"/"+fp, true); progressBar.Value++; listBox.SelectedIndex = listBox.Items.Add("Entferne " + fp); }
 						catch(Exception) { listBox.SelectedIndex = listBox.Items.Add("Entferne " + fp + " -> fehlgeschlagen"); }
 					}
 				}
@@ -268,7 +268,7 @@ namespace Uninstaller {
 					string cmd = cl.Substring(0,1);
 					string fp = cl.Substring(2);
 					if(cmd == "S") {
-						try { File.Delete(TortetroPath+"\\"+fp); progressBar.Value++; listBox.SelectedIndex = listBox.Items.Add("Entferne " + fp); }
+						try { File.Delete(TortetroPath+"/"+fp); progressBar.Value++; listBox.SelectedIndex = listBox.Items.Add("Entferne " + fp); }
 						catch(Exception) { listBox.SelectedIndex = listBox.Items.Add("Entferne " + fp + " -> fehlgeschlagen"); }
 					}
 				}
@@ -283,21 +283,21 @@ namespace Uninstaller {
 					string[] dirs = Directory.GetDirectories(Module1.cr(config));
 					foreach(string cdir in dirs) {
 						try {
-							int lenStart = cdir.LastIndexOf('\\')+1; // +1 for not showing the backslash
+							int lenStart = cdir.LastIndexOf(Path.DirectorySeparatorChar)+1; // +1 for not showing the separator
 							string cname = cdir.Substring(lenStart);
 							// Only folders holding an XML file named after the folder itself are
 							// deleted, for example "…\Latein\Latein.xml". Other folders stay.
-							if(File.Exists(cdir+"\\"+cname+".xml")) { DeleteRecursive(cdir, null); }
+							if(File.Exists(cdir+"/"+cname+".xml")) { DeleteRecursive(cdir, null); }
 						} catch(Exception) {}
 					}
 					DeleteRecursive(Module1.cr(config)+"temp",null);
 				}
 				listBox.SelectedIndex = listBox.Items.Add("Entferne Startmenüverknüpfungen");
-				try { Directory.Delete(Module1.GetCommonStartmenuFolder() + "\\Tortetro", true); } catch(Exception) {}
-				try { Directory.Delete(Module1.GetUserStartmenuFolder() + "\\Tortetro", true); } catch(Exception) {}
+				try { Directory.Delete(Module1.GetCommonStartmenuFolder() + "/Tortetro", true); } catch(Exception) {}
+				try { Directory.Delete(Module1.GetUserStartmenuFolder() + "/Tortetro", true); } catch(Exception) {}
 				listBox.SelectedIndex = listBox.Items.Add("Entferne Desktopverknüpfungen");
-				try { File.Delete(Module1.GetCommonDesktopFolder() + "\\Tortetro.lnk"); } catch(Exception) {}
-				try { File.Delete(Module1.GetUserDesktopFolder() + "\\Tortetro.lnk"); } catch(Exception) {}
+				try { File.Delete(Module1.GetCommonDesktopFolder() + "/Tortetro.lnk"); } catch(Exception) {}
+				try { File.Delete(Module1.GetUserDesktopFolder() + "/Tortetro.lnk"); } catch(Exception) {}
 				listBox.Items.Add("Spracheinstellungen zurücksetzen");
 				// Only a true result from eb() asks for a restart when the form closes. Exceptions
 				// leave restart unchanged.

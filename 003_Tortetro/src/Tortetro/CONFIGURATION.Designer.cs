@@ -47,6 +47,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool HOTKEY_ACTIVE {
+                get {
+                    return ((bool)(this[this.tableSEARCH.HOTKEY_ACTIVEColumn]));
+                }
                 [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableSEARCH.HOTKEY_ACTIVEColumn] = value;
@@ -65,6 +68,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool HOTKEY_CONTROL {
+                get {
+                    return ((bool)(this[this.tableSEARCH.HOTKEY_CONTROLColumn]));
+                }
                 [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableSEARCH.HOTKEY_CONTROLColumn] = value;
@@ -73,6 +79,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool HOTKEY_SHIFT {
+                get {
+                    return ((bool)(this[this.tableSEARCH.HOTKEY_SHIFTColumn]));
+                }
                 [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableSEARCH.HOTKEY_SHIFTColumn] = value;
@@ -81,6 +90,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool HOTKEY_ALT {
+                get {
+                    return ((bool)(this[this.tableSEARCH.HOTKEY_ALTColumn]));
+                }
                 [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableSEARCH.HOTKEY_ALTColumn] = value;
@@ -166,6 +178,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool QUERRY_CASESENSITIV {
+                get {
+                    return ((bool)(this[this.tableTRAINER.QUERRY_CASESENSITIVColumn]));
+                }
                 [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableTRAINER.QUERRY_CASESENSITIVColumn] = value;
@@ -174,6 +189,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool QUERRY_MISTAKES {
+                get {
+                    return ((bool)(this[this.tableTRAINER.QUERRY_MISTAKESColumn]));
+                }
                 [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableTRAINER.QUERRY_MISTAKESColumn] = value;
@@ -182,6 +200,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public short QUERRY_PASSES {
+                get {
+                    return ((short)(this[this.tableTRAINER.QUERRY_PASSESColumn]));
+                }
                 set {
                     this[this.tableTRAINER.QUERRY_PASSESColumn] = value;
                 }
@@ -189,6 +210,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public short QUERRY_DIRECTION {
+                get {
+                    return ((short)(this[this.tableTRAINER.QUERRY_DIRECTIONColumn]));
+                }
                 set {
                     this[this.tableTRAINER.QUERRY_DIRECTIONColumn] = value;
                 }
@@ -238,6 +262,9 @@ namespace Tortetro {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool CHAPTERSORT {
+                get {
+                    return ((bool)(this[this.tableVIEWER.CHAPTERSORTColumn]));
+                }
                 [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableVIEWER.CHAPTERSORTColumn] = value;
@@ -246,6 +273,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public short SORTORDER {
+                get {
+                    return ((short)(this[this.tableVIEWER.SORTORDERColumn]));
+                }
                 set {
                     this[this.tableVIEWER.SORTORDERColumn] = value;
                 }
@@ -253,6 +283,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool SHOWSYNONYMS {
+                get {
+                    return ((bool)(this[this.tableVIEWER.SHOWSYNONYMSColumn]));
+                }
                 [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableVIEWER.SHOWSYNONYMSColumn] = value;
@@ -261,6 +294,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool SHOWCOMMENTS {
+                get {
+                    return ((bool)(this[this.tableVIEWER.SHOWCOMMENTSColumn]));
+                }
                 [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableVIEWER.SHOWCOMMENTSColumn] = value;
@@ -269,6 +305,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool EXCHANGELANGUAGES {
+                get {
+                    return ((bool)(this[this.tableVIEWER.EXCHANGELANGUAGESColumn]));
+                }
                 [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableVIEWER.EXCHANGELANGUAGESColumn] = value;
@@ -277,6 +316,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool SHOWPICS {
+                get {
+                    return ((bool)(this[this.tableVIEWER.SHOWPICSColumn]));
+                }
                 [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableVIEWER.SHOWPICSColumn] = value;
@@ -285,6 +327,14 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public short FONTSIZE {
+                get {
+                    try {
+                        return ((short)(this[this.tableVIEWER.FONTSIZEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Der Wert für Spalte FONTSIZE in Tabelle VIEWER ist DBNull.", e);
+                    }
+                }
                 set {
                     this[this.tableVIEWER.FONTSIZEColumn] = value;
                 }
@@ -336,6 +386,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool AUTOCHANGE_INPUTLANGUAGE {
+                get {
+                    return ((bool)(this[this.tableLANGUAGES.AUTOCHANGE_INPUTLANGUAGEColumn]));
+                }
                 [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableLANGUAGES.AUTOCHANGE_INPUTLANGUAGEColumn] = value;
@@ -344,6 +397,14 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool DISABLED {
+                get {
+                    try {
+                        return ((bool)(this[this.tableLANGUAGES.DISABLEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Der Wert für Spalte DISABLED in Tabelle LANGUAGES ist DBNull.", e);
+                    }
+                }
                 [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableLANGUAGES.DISABLEDColumn] = value;
@@ -409,7 +470,20 @@ namespace Tortetro {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string GLOSSARPATH {
+                get {
+                    return ((string)(this[this.tableEDITOR.GLOSSARPATHColumn]));
+                }
+                set {
+                    this[this.tableEDITOR.GLOSSARPATHColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public int EXTWINPOSX {
+                get {
+                    return ((int)(this[this.tableEDITOR.EXTWINPOSXColumn]));
+                }
                 set {
                     this[this.tableEDITOR.EXTWINPOSXColumn] = value;
                 }
@@ -417,6 +491,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public int EXTWINPOSY {
+                get {
+                    return ((int)(this[this.tableEDITOR.EXTWINPOSYColumn]));
+                }
                 set {
                     this[this.tableEDITOR.EXTWINPOSYColumn] = value;
                 }
@@ -424,6 +501,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public int EXTWINWIDTH {
+                get {
+                    return ((int)(this[this.tableEDITOR.EXTWINWIDTHColumn]));
+                }
                 set {
                     this[this.tableEDITOR.EXTWINWIDTHColumn] = value;
                 }
@@ -431,6 +511,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public int EXTWINHEIGHT {
+                get {
+                    return ((int)(this[this.tableEDITOR.EXTWINHEIGHTColumn]));
+                }
                 set {
                     this[this.tableEDITOR.EXTWINHEIGHTColumn] = value;
                 }
@@ -438,6 +521,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool AUTOSAVE {
+                get {
+                    return ((bool)(this[this.tableEDITOR.AUTOSAVEColumn]));
+                }
                 [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableEDITOR.AUTOSAVEColumn] = value;
@@ -446,6 +532,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public int AUTOSAVE_TIME {
+                get {
+                    return ((int)(this[this.tableEDITOR.AUTOSAVE_TIMEColumn]));
+                }
                 set {
                     this[this.tableEDITOR.AUTOSAVE_TIMEColumn] = value;
                 }
@@ -453,6 +542,14 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool DISABLEWARNINGS {
+                get {
+                    try {
+                        return ((bool)(this[this.tableEDITOR.DISABLEWARNINGSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Der Wert für Spalte DISABLEWARNINGS in Tabelle EDITOR ist DBNull.", e);
+                    }
+                }
                 [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableEDITOR.DISABLEWARNINGSColumn] = value;
@@ -487,6 +584,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool AUTOUPDATE {
+                get {
+                    return ((bool)(this[this.tableUPDATE.AUTOUPDATEColumn]));
+                }
                 [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableUPDATE.AUTOUPDATEColumn] = value;
@@ -495,6 +595,14 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public System.DateTime LASTUPDATEDATETIME {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableUPDATE.LASTUPDATEDATETIMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Der Wert für Spalte LASTUPDATEDATETIME in Tabelle UPDATE ist DBNull.", e);
+                    }
+                }
                 set {
                     this[this.tableUPDATE.LASTUPDATEDATETIMEColumn] = value;
                 }
@@ -553,6 +661,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool SHORTCUT_SHIFT {
+                get {
+                    return ((bool)(this[this.tableSYMBOLS.SHORTCUT_SHIFTColumn]));
+                }
                 [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableSYMBOLS.SHORTCUT_SHIFTColumn] = value;
@@ -561,6 +672,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool SHORTCUT_ALT {
+                get {
+                    return ((bool)(this[this.tableSYMBOLS.SHORTCUT_ALTColumn]));
+                }
                 [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableSYMBOLS.SHORTCUT_ALTColumn] = value;
@@ -579,6 +693,14 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool DISABLED {
+                get {
+                    try {
+                        return ((bool)(this[this.tableSYMBOLS.DISABLEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Der Wert für Spalte DISABLED in Tabelle SYMBOLS ist DBNull.", e);
+                    }
+                }
                 [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableSYMBOLS.DISABLEDColumn] = value;
@@ -664,6 +786,14 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool DISABLED {
+                get {
+                    try {
+                        return ((bool)(this[this.tableAUTOCORRECTIONLIST.DISABLEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Der Wert für Spalte DISABLED in Tabelle AUTOCORRECTIONLIST ist DBNull.", e);
+                    }
+                }
                 [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableAUTOCORRECTIONLIST.DISABLEDColumn] = value;
@@ -720,6 +850,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool ENABLED {
+                get {
+                    return ((bool)(this[this.tableAUTOCORRECTION.ENABLEDColumn]));
+                }
                 [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableAUTOCORRECTION.ENABLEDColumn] = value;
@@ -728,6 +861,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool DELETESTUPIDSPACES {
+                get {
+                    return ((bool)(this[this.tableAUTOCORRECTION.DELETESTUPIDSPACESColumn]));
+                }
                 [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableAUTOCORRECTION.DELETESTUPIDSPACESColumn] = value;
@@ -751,6 +887,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool CHAPTERSORT {
+                get {
+                    return ((bool)(this[this.tableEXPORTOPTIONS.CHAPTERSORTColumn]));
+                }
                 [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableEXPORTOPTIONS.CHAPTERSORTColumn] = value;
@@ -759,6 +898,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public short SORTORDER {
+                get {
+                    return ((short)(this[this.tableEXPORTOPTIONS.SORTORDERColumn]));
+                }
                 set {
                     this[this.tableEXPORTOPTIONS.SORTORDERColumn] = value;
                 }
@@ -766,6 +908,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool SHOWSYNONYMS {
+                get {
+                    return ((bool)(this[this.tableEXPORTOPTIONS.SHOWSYNONYMSColumn]));
+                }
                 [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableEXPORTOPTIONS.SHOWSYNONYMSColumn] = value;
@@ -774,6 +919,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool SHOWCOMMENTS {
+                get {
+                    return ((bool)(this[this.tableEXPORTOPTIONS.SHOWCOMMENTSColumn]));
+                }
                 [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableEXPORTOPTIONS.SHOWCOMMENTSColumn] = value;
@@ -782,6 +930,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool EXCHANGELANGUAGES {
+                get {
+                    return ((bool)(this[this.tableEXPORTOPTIONS.EXCHANGELANGUAGESColumn]));
+                }
                 [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableEXPORTOPTIONS.EXCHANGELANGUAGESColumn] = value;
@@ -790,6 +941,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool SHOWPICS {
+                get {
+                    return ((bool)(this[this.tableEXPORTOPTIONS.SHOWPICSColumn]));
+                }
                 [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableEXPORTOPTIONS.SHOWPICSColumn] = value;
@@ -798,6 +952,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public short CSV_CHAPTERFORMAT {
+                get {
+                    return ((short)(this[this.tableEXPORTOPTIONS.CSV_CHAPTERFORMATColumn]));
+                }
                 set {
                     this[this.tableEXPORTOPTIONS.CSV_CHAPTERFORMATColumn] = value;
                 }
@@ -805,6 +962,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public short CSV_COMPATIBILITY {
+                get {
+                    return ((short)(this[this.tableEXPORTOPTIONS.CSV_COMPATIBILITYColumn]));
+                }
                 set {
                     this[this.tableEXPORTOPTIONS.CSV_COMPATIBILITYColumn] = value;
                 }
@@ -832,6 +992,9 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public short FONTSIZE {
+                get {
+                    return ((short)(this[this.tableEXPORTOPTIONS.FONTSIZEColumn]));
+                }
                 set {
                     this[this.tableEXPORTOPTIONS.FONTSIZEColumn] = value;
                 }

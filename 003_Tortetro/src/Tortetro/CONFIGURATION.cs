@@ -289,6 +289,8 @@ namespace Tortetro {
             
             private DataColumn columnDISABLEWARNINGS;
             
+            private DataColumn columnGLOSSARPATH;
+            
             public event EDITORRowChangeEventHandler EDITORRowChanging;
             
             public event EDITORRowChangeEventHandler EDITORRowChanged;
@@ -384,6 +386,13 @@ namespace Tortetro {
             }
             
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public DataColumn GLOSSARPATHColumn {
+                get {
+                    return this.columnGLOSSARPATH;
+                }
+            }
+            
+            [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -446,6 +455,7 @@ namespace Tortetro {
                 this.columnAUTOSAVE = base.Columns["AUTOSAVE"];
                 this.columnAUTOSAVE_TIME = base.Columns["AUTOSAVE_TIME"];
                 this.columnDISABLEWARNINGS = base.Columns["DISABLEWARNINGS"];
+                this.columnGLOSSARPATH = base.Columns["GLOSSARPATH"];
             }
             
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -466,6 +476,10 @@ namespace Tortetro {
                 base.Columns.Add(this.columnAUTOSAVE_TIME);
                 this.columnDISABLEWARNINGS = new DataColumn("DISABLEWARNINGS", typeof(bool), null, System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDISABLEWARNINGS);
+                this.columnGLOSSARPATH = new DataColumn("GLOSSARPATH", typeof(string), null, System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGLOSSARPATH);
+                this.columnGLOSSARPATH.AllowDBNull = false;
+                this.columnGLOSSARPATH.DefaultValue = "";
                 this.columnAUTHOR.AllowDBNull = false;
                 this.columnAUTHOR.DefaultValue = "\"\"";
                 this.columnEXTWINPOSX.AllowDBNull = false;
