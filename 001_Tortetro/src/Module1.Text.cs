@@ -1,0 +1,37 @@
+using System;
+using System.Net;
+using System.Text.RegularExpressions;
+using Tortetro;
+
+/// <summary>
+/// Text helpers for the glossary data: how terms are stored and how they go into DataTable filters.
+/// </summary>
+public static partial class Module1
+{
+    /// <summary>
+    /// Encodes a term or comment for storage in a glossary: the characters that would break a
+    /// DataTable filter or an HTML page become HTML entities, and with AUTOCORRECTION.DELETESTUPIDSPACES
+    /// doubled, leading and trailing spaces are removed. null stays null.
+    /// </summary>
+    public static string _MakeSQLHTMLEncode(string text, CONFIGURATION config)
+    {
+        if (text == null)
+            return null;
+        if (config.AUTOCORRECTION.Count > 0 && config.AUTOCORRECTION[0].DELETESTUPIDSPACES)
+            text = Regex.Replace(text, " {2,}", " ").Trim(' ');
+        return WebUtility.HtmlEncode(text);
+    }
+
+    /// <summary>
+    /// Escapes a string for a DataTable filter: single quotes are doubled; for a LIKE pattern
+    /// (like = true) the wildcard and bracket characters are bracketed as well.
+    /// </summary>
+    public static string _MakeSQLEscapeSequenceForStrings(string text, bool like)
+    {
+        if (text == null)
+            return "";
+        if (like)
+            text = Regex.Replace(text, @"[\[\]\*%]", "[$0]");
+        return text.Replace("'", "''");
+    }
+}
