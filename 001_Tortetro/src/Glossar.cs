@@ -68,7 +68,7 @@ namespace Tortetro
 			this.CompareEntriesAction = 0;
 			bool registered;
 			// Registration is decided only once, when the object is created.
-			if (Tortetro.Module1.ek() == null)
+			if (Module1.ek() == null)
 			{
 				registered = false;
 			}
@@ -138,7 +138,7 @@ namespace Tortetro
 				{
 					// Errors while deleting temporary pictures are swallowed, so a missing
 					// "bilder" folder or a file in use does not stop the cleanup.
-					string[] files = Directory.GetFiles(this.GetFullDirectoryPath() + "\\bilder", "*.tmp");
+					string[] files = Directory.GetFiles(this.GetFullDirectoryPath() + "/bilder", "*.tmp");
 					if (files != null)
 					{
 						string[] tempFiles = files;
@@ -156,7 +156,7 @@ namespace Tortetro
 				if (this.XmlPath.EndsWith(".tmp", StringComparison.InvariantCultureIgnoreCase))
 				{
 					string fullName = this.GetFullName("");
-					Directory.Delete(Module1.dl(this.Configuration) + fullName + "\\", true);
+					Directory.Delete(Module1.dl(this.Configuration) + fullName + "/", true);
 				}
 			}
 			if (this.GlossarData != null)

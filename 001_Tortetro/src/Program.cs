@@ -1,0 +1,29 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows.Forms;
+
+[assembly: InternalsVisibleTo("Tortetro.Tests")]
+
+namespace Tortetro
+{
+	internal static class Program
+	{
+		/// <summary>
+		/// Starts tortetro.exe: loads the configuration (the user's saved one, else
+		/// daten/konfiguration.xml), holds the mutex "Tortetro" while it runs (the uninstaller
+		/// looks for it) and runs the main window. The arguments are files to import.
+		/// </summary>
+		[STAThread]
+		static void Main(string[] args)
+		{
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+			using (Mutex mutex = new Mutex(true, "Tortetro"))
+			{
+				Module1.LoadUserSettings();
+				Application.Run(new FormMain(args));
+			}
+		}
+	}
+}
