@@ -121,6 +121,22 @@ public class Issue3EditorTests : IDisposable
     }
 
     [Fact]
+    public void StartShowsWizardAndEndsWithTheEditor()
+    {
+        bool wizard = false;
+        When("FormEditWizard", f => { wizard = true; Click(f, "buttonCancel"); });
+        FormMain main = new FormMain(null);
+        main.Show();
+        Assert.True(wizard);
+        Assert.Same(main, Application.OpenForms["FormMain"]);
+        Assert.False(main.Visible);
+        Form editor = Application.OpenForms["FormEditMain"];
+        Assert.Equal(0, Field<TabControl>(editor, "tabControl").TabCount);
+        editor.Close();
+        Assert.True(main.IsDisposed);
+    }
+
+    [Fact]
     public void NewSaveReopenGivesSameGlossar()
     {
         FormEditMain editor = Editor();
@@ -217,5 +233,25 @@ public class Issue3EditorTests : IDisposable
 
         editor.Close();
         new FileStream(file, FileMode.Open, FileAccess.ReadWrite, FileShare.Read).Dispose();
+    }
+
+    private class Box : ExtendedTextBox
+    {
+        public bool Key(Keys keys) { Message m = new Message(); return ProcessCmdKey(ref m, keys); }
+        public void Press(char c) { OnKeyPress(new KeyPressEventArgs(c)); }
+    }
+
+    [Fact]
+    public void TextBoxGivesSymbolsAndCorrectionsOfItsLanguagesOnly()
+    {
+        Box box = new Box();
+        box.SetSettings("Deutsch", "Englisch", config);
+        Assert.True(box.Key(Keys.Alt | Keys.Shift | Keys.U));
+        Assert.Equal("Ü", box.Text);
+        Assert.False(box.Key(Keys.Alt | Keys.N)); // ñ belongs to Spanisch
+        box.Text = "nciht";
+        box.SelectionStart = 5;
+        box.Press(' ');
+        Assert.Equal("nicht", box.Text);
     }
 }
