@@ -176,7 +176,7 @@ public class Issue3EditorTests : IDisposable
         Click(editor, "toolStripButtonChangeLanguage");
         Assert.Equal("Haustiere [Deutsch-Französisch]", Page(editor).Text);
         Assert.True(File.Exists(FileOf("Tiere [Deutsch-Englisch]")));
-        Click(editor, "toolStripButtonSave");
+        Click(editor, "toolStripButtonSaveAll");
         Assert.True(File.Exists(FileOf("Haustiere [Deutsch-Französisch]")));
         Assert.False(Directory.Exists(Path.Combine(root, "Tiere [Deutsch-Englisch]")));
         editor.Close();
