@@ -12,7 +12,7 @@ namespace Tortetro
 		/// <summary>
 		/// Starts tortetro.exe: loads the configuration (the user's saved one, else
 		/// daten/konfiguration.xml), holds the mutex "Tortetro" while it runs (the uninstaller
-		/// looks for it) and runs the main window. The arguments are files to import.
+		/// looks for it), makes a glossary backup when one is due and runs the main window. The arguments are files to import.
 		/// </summary>
 		[STAThread]
 		static void Main(string[] args)
@@ -22,6 +22,7 @@ namespace Tortetro
 			using (Mutex mutex = new Mutex(true, "Tortetro"))
 			{
 				Module1.LoadUserSettings();
+				Module1.Backup(Module1.Configuration);
 				Application.Run(new FormMain(args));
 			}
 		}
