@@ -325,17 +325,17 @@ namespace Tortetro
             // without showing an error icon.
             if (this.textBoxUrl.Text.IndexOf("Suchterm", StringComparison.InvariantCultureIgnoreCase) > -1)
             {
-                string daten = Application.StartupPath + "\\" + "daten" + "\\";
+                string daten = Application.StartupPath + "/" + "daten" + "/";
                 // Loads the image from the "daten" folder beside the executable on every
-                // keystroke. The extra separator makes a doubled backslash, which Windows path
+                // keystroke. The extra separator makes a doubled separator, which Windows path
                 // handling accepts.
-                this.pictureBoxUrlCheck.Image = new Bitmap(daten + "\\" + "richtig.png");
+                this.pictureBoxUrlCheck.Image = new Bitmap(daten + "/" + "richtig.png");
                 toolTip.Hide(this.pictureBoxUrlCheck);
             }
             else
             {
-                string daten = Application.StartupPath + "\\" + "daten" + "\\";
-                this.pictureBoxUrlCheck.Image = new Bitmap(daten + "\\" + "falsch.png");
+                string daten = Application.StartupPath + "/" + "daten" + "/";
+                this.pictureBoxUrlCheck.Image = new Bitmap(daten + "/" + "falsch.png");
                 toolTip.Show("Die Url kann nicht richtig interpretiert werden.\r\nMöglicherweise ist der gewünschte Suchanbieter nicht kompatibel.", this.pictureBoxUrlCheck);
             }
 
