@@ -1377,7 +1377,7 @@ namespace Tortetro
                 // The row of the first selected cell is removed. If nothing is selected, or the
                 // row cannot be removed (for example the new-row placeholder), the exception is
                 // ignored.
-                this.dataGridViewSymbols.Rows.RemoveAt(this.dataGridViewSymbols.SelectedCells[0].RowIndex);
+                ((DataRowView)this.dataGridViewSymbols.Rows[this.dataGridViewSymbols.SelectedCells[0].RowIndex].DataBoundItem).Delete();
             }
             catch (Exception)
             {
@@ -1412,7 +1412,7 @@ namespace Tortetro
         {
             try
             {
-                this.dataGridViewAutoCorrection.Rows.RemoveAt(this.dataGridViewAutoCorrection.SelectedCells[0].RowIndex);
+                ((DataRowView)this.dataGridViewAutoCorrection.Rows[this.dataGridViewAutoCorrection.SelectedCells[0].RowIndex].DataBoundItem).Delete();
             }
             catch (Exception)
             {

@@ -325,7 +325,7 @@ namespace Tortetro
             // without showing an error icon.
             if (this.textBoxUrl.Text.IndexOf("Suchterm", StringComparison.InvariantCultureIgnoreCase) > -1)
             {
-                string daten = Application.StartupPath + "/" + "daten" + "/";
+                string daten = Module1.FilePath() + "daten" + "/";
                 // Loads the image from the "daten" folder beside the executable on every
                 // keystroke. The extra separator makes a doubled separator, which Windows path
                 // handling accepts.
@@ -334,7 +334,7 @@ namespace Tortetro
             }
             else
             {
-                string daten = Application.StartupPath + "/" + "daten" + "/";
+                string daten = Module1.FilePath() + "daten" + "/";
                 this.pictureBoxUrlCheck.Image = new Bitmap(daten + "/" + "falsch.png");
                 toolTip.Show("Die Url kann nicht richtig interpretiert werden.\r\nMöglicherweise ist der gewünschte Suchanbieter nicht kompatibel.", this.pictureBoxUrlCheck);
             }
