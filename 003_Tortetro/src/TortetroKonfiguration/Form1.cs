@@ -1178,7 +1178,7 @@ namespace TortetroKonfiguration
         #endregion
         // The executable is started from the wizard's own folder, not from the current working
         // directory.
-        System.Diagnostics.Process.Start(System.Windows.Forms.Application.StartupPath + "\\" + "tortetro.exe");
+        System.Diagnostics.Process.Start(System.Windows.Forms.Application.StartupPath + "/" + "tortetro.exe");
         this.Close();
       }
     }
@@ -1188,7 +1188,7 @@ namespace TortetroKonfiguration
       // Cancel saves nothing. It starts the tool only when the form was created with runGM set.
       if (runGM)
       {
-        System.Diagnostics.Process.Start(System.Windows.Forms.Application.StartupPath + "\\" + "tortetro.exe");
+        System.Diagnostics.Process.Start(System.Windows.Forms.Application.StartupPath + "/" + "tortetro.exe");
       }
       this.Close();
     }
@@ -1224,7 +1224,7 @@ namespace TortetroKonfiguration
         }
         #endregion
         SetConfiguration(false);
-        System.Diagnostics.Process.Start(System.Windows.Forms.Application.StartupPath + "\\" + "tortetro.exe");
+        System.Diagnostics.Process.Start(System.Windows.Forms.Application.StartupPath + "/" + "tortetro.exe");
         this.Close();
       }
       else
