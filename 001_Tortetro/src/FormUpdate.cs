@@ -198,7 +198,7 @@ namespace Tortetro
             {
                 try
                 {
-                    File.WriteAllBytes(Path.GetTempPath() + @"\" + this.dlFiles[this.dlFileIndex], e.Result);
+                    File.WriteAllBytes(Path.GetTempPath() + @"/" + this.dlFiles[this.dlFileIndex], e.Result);
                     this.dlFileIndex++;
                     if (this.dlFileIndex < this.dlFiles.Length)
                     {
@@ -216,16 +216,71 @@ namespace Tortetro
                     }
                     else
                     {
-                        Process.Start(Path.GetTempPath() + @"\" + "tortetro_setup.exe", "\"" + Module1.dk() + "\"");
+                        Process.Start(Path.GetTempPath() + @"/" + "tortetro_setup.exe", "\"" + Module1.dk() + "\"");
                         base.DialogResult = System.Windows.Forms.DialogResult.OK;
                         Application.OpenForms["FormMain"].Close();
                     }
                 }
                 catch (Exception exception)
                 {
-                    Module1.ee(0, "Der Updatevorgang konnte nicht durchgeführt werden!", exception.Message, exception.Source, exception.StackTrace, exception.TargetSite.ToString(), exception.HelpLink, "FormUpdate.h", "DownloadUpdateVersionCallback(..)");
+                    Module1.ee(0, "Der Updatevorgang konnte nicht durchgeführt werden!", exception.Message, exception.Source, exception.StackTrace, exception.TargetSite.ToString(), exception.HelpLink, "FormUpdate.h", "DownloadUpdateSetupCallback(..)");
                     return;
                 }
+            }
+        }
+
+        private void FormUpdate_Load(object sender, EventArgs e)
+        {
+            // The borderless window has no start position of its own: it sits in the lower right corner.
+            Rectangle area = Screen.PrimaryScreen.WorkingArea;
+            base.Location = new Point(area.Right - base.Width, area.Bottom - base.Height);
+        }
+
+        private void DownloadUpdateVersionCallback(object sender, AsyncCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                this.labelState.Text = "Der Updatevorgang wurde abgebrochen.";
+                Module1.ee(0, "Die Versionsdaten konnten nicht heruntergeladen werden", e.Error.Message, e.Error.Source, e.Error.StackTrace, Convert.ToString(e.Error.TargetSite), e.Error.HelpLink, "FormUpdate.h", "DownloadUpdateVersionCallback(..)");
+                base.Close();
+                return;
+            }
+            try
+            {
+                // version.xml: <UPDATE><VERSION>1.1.0.0</VERSION><FILE>tortetro_setup.exe</FILE>...</UPDATE>,
+                // the files in the order they are fetched, the setup last.
+                System.Xml.XmlDocument version = new System.Xml.XmlDocument();
+                version.Load(Path.GetTempPath() + @"tortetro_update_version.xml");
+                System.Xml.XmlNodeList files = version.SelectNodes("UPDATE/FILE");
+                this.dlFiles = new string[files.Count];
+                for (int i = 0; i < files.Count; i++)
+                {
+                    this.dlFiles[i] = files[i].InnerText;
+                }
+                this.dlFileIndex = 0;
+                if (new Version(version.SelectSingleNode("UPDATE/VERSION").InnerText) > typeof(FormUpdate).Assembly.GetName().Version)
+                {
+                    this.webClient.Dispose();
+                    this.webClient = new WebClient();
+                    Uri address = new Uri("http://update.vendor.example" + @"/" + this.dlFiles[this.dlFileIndex]);
+                    this.webClient.DownloadDataCompleted += new DownloadDataCompletedEventHandler(this.DownloadUpdateSetupCallback);
+                    this.webClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(this.DownloadProgressCallback);
+                    this.webClient.DownloadDataAsync(address);
+                    this.labelState.Text = this.dlFiles[this.dlFileIndex] + " wird heruntergeladen...";
+                    this.progressBar.Value = 0;
+                }
+                else
+                {
+                    this.labelState.Text = "Tortetro ist auf dem neuesten Stand.";
+                    this.buttonForceUpdate.Visible = true;
+                    this.timerClose.Start();
+                }
+            }
+            catch (Exception exception)
+            {
+                this.labelState.Text = "Der Updatevorgang wurde abgebrochen.";
+                Module1.ee(0, "Die Versionsdaten konnten nicht gelesen werden", exception.Message, exception.Source, exception.StackTrace, Convert.ToString(exception.TargetSite), exception.HelpLink, "FormUpdate.h", "DownloadUpdateVersionCallback(..)");
+                base.Close();
             }
         }
 
