@@ -12,7 +12,7 @@ namespace Tortetro
 		/// <summary>
 		/// Starts tortetro.exe: loads the configuration (the user's saved one, else
 		/// daten/konfiguration.xml), holds the mutex "Tortetro" while it runs (the uninstaller
-		/// looks for it), makes a glossary backup when one is due and runs the main window. The arguments are files to import.
+		/// looks for it), makes a glossary backup when one is due, checks for an update and runs the main window. The arguments are files to import.
 		/// </summary>
 		[STAThread]
 		static void Main(string[] args)
@@ -23,7 +23,13 @@ namespace Tortetro
 			{
 				Module1.LoadUserSettings();
 				Module1.Backup(Module1.Configuration);
-				Application.Run(new FormMain(args));
+				FormMain main = new FormMain(args);
+				// The update check runs beside the main window; an update closes it, and then
+				// the program ends here.
+				main.Show();
+				Module1.CheckForUpdate(Module1.Configuration);
+				if (!main.IsDisposed)
+					Application.Run(main);
 			}
 		}
 	}
