@@ -60,12 +60,15 @@ namespace Tortetro
 		#endregion
 
 		/// <summary>
-		/// Hides the window and opens the editor with the files from the command line (which
-		/// suppress the start wizard).
+		/// Hides the window, checks for an update (an update closes this window) and opens the
+		/// editor with the files from the command line (which suppress the start wizard).
 		/// </summary>
 		private void FormMain_Shown(object sender, EventArgs e)
 		{
 			this.Hide();
+			Module1.CheckForUpdate(Module1.Configuration);
+			if (this.IsDisposed)
+				return;
 			this.formEditMain = new FormEditMain(Module1.Configuration);
 			this.formEditMain.FormClosed += new FormClosedEventHandler(this.formEditMain_FormClosed);
 			this.formEditMain.ShellImportFilesIfAny(this.shellImportFiles);

@@ -24,10 +24,9 @@ namespace Tortetro
 				Module1.LoadUserSettings();
 				Module1.Backup(Module1.Configuration);
 				FormMain main = new FormMain(args);
-				// The update check runs beside the main window; an update closes it, and then
-				// the program ends here.
+				// Showing the main window runs the update check (FormMain_Shown); an update closes
+				// it, and then the program ends here.
 				main.Show();
-				Module1.CheckForUpdate(Module1.Configuration);
 				if (!main.IsDisposed)
 					Application.Run(main);
 			}
