@@ -130,7 +130,7 @@ namespace Tortetro
 			this.buttonRestart.Name = "buttonRestart";
 			this.buttonRestart.Size = new System.Drawing.Size(101, 37);
 			this.buttonRestart.TabIndex = 1;
-			this.buttonRestart.Text = "Tortetro Neustaren";
+			this.buttonRestart.Text = "Tortetro Neustarten";
 			this.buttonRestart.UseVisualStyleBackColor = true;
 			this.buttonRestart.Click += new System.EventHandler(this.buttonRestart_Click);
 			// 
