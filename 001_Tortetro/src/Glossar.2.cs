@@ -434,6 +434,11 @@ namespace Tortetro
                             {
                                 /// Der existierende Eintrag in der Datenbank wurde nicht geändert, also ist es nicht nötig einen neuen anzuhängen!
                                 EntryRows = null;
+                                if (CompareAction != -1)
+                                {
+                                    this.SuppressComparisonDialog = false;
+                                    this.CompareEntriesAction = -1;
+                                }
                                 if (image1 != null)
                                 {
                                     image1.Dispose();
@@ -577,12 +582,13 @@ namespace Tortetro
                                     image1 = Image.FromFile(PicturePath);
                                 }
                                 // A differing, non-empty existing comment is kept and the new one
-                                // is appended on a new line. An equal one is kept once.
-                                if (((GLR1.ENTRYRow)TempRows[0]).COMMENT != Comment && ((GLR1.ENTRYRow)TempRows[0]).COMMENT != "")
+                                // is appended on a new line. An equal one is kept once; an empty
+                                // (null) one on either side leaves the other.
+                                if (((GLR1.ENTRYRow)TempRows[0]).COMMENT != Comment && !string.IsNullOrEmpty(((GLR1.ENTRYRow)TempRows[0]).COMMENT) && !string.IsNullOrEmpty(Comment))
                                 {
                                     Comment = ((GLR1.ENTRYRow)TempRows[0]).COMMENT + "\r\n" + Comment;
                                 }
-                                else if (((GLR1.ENTRYRow)TempRows[0]).COMMENT != "")
+                                else if (!string.IsNullOrEmpty(((GLR1.ENTRYRow)TempRows[0]).COMMENT))
                                 {
                                     Comment = ((GLR1.ENTRYRow)TempRows[0]).COMMENT;
                                 }
@@ -702,9 +708,8 @@ namespace Tortetro
                                     } while (ID == ((GLR1.ENTRYRow)this.TempRows[0]).ID);
                                 }
                                 ID = this._AddEntry(ID, Theme, Language1, Language1Extension, Language2, Language2Extension, Comment, Language1ExtensionComment, Language2ExtensionComment);
-                                // Here "DELETE" is not filtered out and reaches AddPicture like a
-                                // path.
-                                if ((PicturePath != null) && (PicturePath.Length > 0) && (PicturePath != "NO_CHANGE"))
+                                // "DELETE" means no picture for a new entry.
+                                if ((PicturePath != null) && (PicturePath.Length > 0) && (PicturePath != "DELETE") && (PicturePath != "NO_CHANGE"))
                                 {
                                     this.AddPicture(ID, PicturePath);
                                 }

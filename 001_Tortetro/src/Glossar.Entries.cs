@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Net;
@@ -100,6 +101,160 @@ namespace Tortetro
 			row.COMMENT = Module1._MakeSQLHTMLEncode(WebUtility.HtmlDecode(_NullIfEmpty(Comment)), Configuration);
 			this._ReinsertSelectedThemesEntry(row);
 			return ID;
+		}
+
+		/// <summary>
+		/// Adds an entry as the editor does: a new ID, duplicates of the chapter through the
+		/// comparison dialog. Returns the ID, or null if refused (demo limit) or cancelled.
+		/// </summary>
+		public string AddEntry(string Theme, string Language1, string Language1Extension, string Language2, string Language2Extension, string Comment, string Language1ExtensionComment, string Language2ExtensionComment, string PicturePath)
+		{
+			return this._AddEntry("", Theme, Language1, Language1Extension, Language2, Language2Extension, Comment, Language1ExtensionComment, Language2ExtensionComment, PicturePath, -1, false, null);
+		}
+
+		/// <summary>
+		/// Changes an entry; PicturePath is a file, "DELETE" or "NO_CHANGE". Returns the ID, or
+		/// null if no entry has it.
+		/// </summary>
+		public string EditEntry(string ID, string Theme, string Language1, string Language1Extension, string Language2, string Language2Extension, string Comment, string Language1ExtensionComment, string Language2ExtensionComment, string PicturePath)
+		{
+			ID = this._EditEntry(ID, Theme, Language1, Language1Extension, Language2, Language2Extension, Comment, Language1ExtensionComment, Language2ExtensionComment);
+			if (ID != null && PicturePath == "DELETE")
+				this.DeletePicture(ID);
+			else if (ID != null && !string.IsNullOrEmpty(PicturePath) && PicturePath != "NO_CHANGE")
+				this.AddPicture(ID, PicturePath);
+			return ID;
+		}
+
+		/// <summary>Deletes the entry and its picture.</summary>
+		public bool DeleteEntry(string ID)
+		{
+			int nIndex = this._GetEntryIndex(ID);
+			if (nIndex < 0)
+				return false;
+			int i = this._GetSelectedThemeEntryIndex(ID);
+			if (i > -1)
+				this.SelectedThemesData.Rows.RemoveAt(i);
+			this.GlossarData.ENTRY.RemoveENTRYRow(this.GlossarData.ENTRY[nIndex]);
+			this.DeletePicture(ID);
+			return true;
+		}
+
+		/// <summary>The entry with this ID (stored values), or null.</summary>
+		public GLR1.ENTRYRow GetEntryRow(string ID)
+		{
+			int nIndex = this._GetEntryIndex(ID);
+			return nIndex < 0 ? null : this.GlossarData.ENTRY[nIndex];
+		}
+
+		/// <summary>The entry's picture file, or null if it has none.</summary>
+		public string GetPicturePath(string ID)
+		{
+			return this.IsPictureExisting(ID) ? this._GetInternalPicturePath(ID) : null;
+		}
+
+		/// <summary>The entries of the selected chapters, ordered by LANGUAGE1.</summary>
+		public GLR1.ENTRYDataTable GetSelectedThemesEntries()
+		{
+			if (this.SelectedThemesData == null)
+				this.SelectThemes(this.GetThemes());
+			return this.SelectedThemesData;
+		}
+
+		/// <summary>The chapter names, ordered by POSITION.</summary>
+		public string[] GetThemes()
+		{
+			DataRow[] rows = this.GlossarData.THEME.Select("", "POSITION ASC");
+			string[] themes = new string[rows.Length];
+			for (int i = 0; i < rows.Length; i++)
+				themes[i] = ((GLR1.THEMERow)rows[i]).NAME;
+			return themes;
+		}
+
+		public string[] GetSelectedThemes()
+		{
+			return this.SelectedThemes;
+		}
+
+		/// <summary>
+		/// Shows the entries of these chapters: SelectedThemesData holds copies of their rows in
+		/// LANGUAGE1 order, the order _QuickSearch keeps when entries are added.
+		/// </summary>
+		public void SelectThemes(string[] Themes)
+		{
+			this.SelectedThemes = Themes;
+			if (this.SelectedThemesData == null)
+				this.SelectedThemesData = new GLR1.ENTRYDataTable();
+			this.SelectedThemesData.Clear();
+			System.Collections.Generic.List<GLR1.ENTRYRow> rows = new System.Collections.Generic.List<GLR1.ENTRYRow>();
+			for (int i = 0; i < this.GlossarData.ENTRY.Count; i++)
+			{
+				if (this.IsThemeSelected(this.GlossarData.ENTRY[i].THEME))
+					rows.Add(this.GlossarData.ENTRY[i]);
+			}
+			// Ordered as _QuickSearch compares: null first, then by string.CompareTo.
+			rows.Sort(delegate (GLR1.ENTRYRow a, GLR1.ENTRYRow b) { return a.IsLANGUAGE1Null() ? (b.IsLANGUAGE1Null() ? 0 : -1) : (b.IsLANGUAGE1Null() ? 1 : a.LANGUAGE1.CompareTo(b.LANGUAGE1)); });
+			foreach (GLR1.ENTRYRow row in rows)
+			{
+				GLR1.ENTRYRow entryrow = this.SelectedThemesData.NewENTRYRow();
+				entryrow.ItemArray = row.ItemArray;
+				this.SelectedThemesData.Rows.Add(entryrow);
+			}
+		}
+
+		/// <summary>Adds a chapter at the end; false if the name is empty or taken.</summary>
+		public bool AddTheme(string Theme)
+		{
+			if (string.IsNullOrEmpty(Theme) || this._GetThemeIndex(Theme) > -1)
+				return false;
+			short position = 0;
+			for (int i = 0; i < this.GlossarData.THEME.Count; i++)
+				position = Math.Max(position, (short)(this.GlossarData.THEME[i].POSITION + 1));
+			this.GlossarData.THEME.AddTHEMERow(Theme, position);
+			return true;
+		}
+
+		/// <summary>Renames a chapter and the chapter of its entries; false if the new name is empty or taken.</summary>
+		public bool RenameTheme(string Theme, string NewTheme)
+		{
+			int nIndex = this._GetThemeIndex(Theme);
+			if (nIndex < 0 || string.IsNullOrEmpty(NewTheme) || this._GetThemeIndex(NewTheme) > -1)
+				return false;
+			this.GlossarData.THEME[nIndex].NAME = NewTheme;
+			for (int i = 0; i < this.GlossarData.ENTRY.Count; i++)
+			{
+				if (this.GlossarData.ENTRY[i].THEME == Theme)
+					this.GlossarData.ENTRY[i].THEME = NewTheme;
+			}
+			if (this.SelectedThemes != null && Array.IndexOf(this.SelectedThemes, Theme) >= 0)
+				this.SelectedThemes[Array.IndexOf(this.SelectedThemes, Theme)] = NewTheme;
+			for (int i = 0; this.SelectedThemesData != null && i < this.SelectedThemesData.Count; i++)
+			{
+				if (this.SelectedThemesData[i].THEME == Theme)
+					this.SelectedThemesData[i].THEME = NewTheme;
+			}
+			return true;
+		}
+
+		/// <summary>Deletes a chapter with all its entries.</summary>
+		public bool DeleteTheme(string Theme)
+		{
+			int nIndex = this._GetThemeIndex(Theme);
+			if (nIndex < 0)
+				return false;
+			DataRow[] rows = this.GlossarData.ENTRY.Select("THEME='" + Module1._MakeSQLEscapeSequenceForStrings(Theme, false) + "'");
+			for (int i = 0; i < rows.Length; i++)
+				this.DeleteEntry(((GLR1.ENTRYRow)rows[i]).ID);
+			this.GlossarData.THEME.RemoveTHEMERow(this.GlossarData.THEME[nIndex]);
+			if (this.SelectedThemes != null && Array.IndexOf(this.SelectedThemes, Theme) >= 0)
+				this.SelectedThemes = Array.FindAll(this.SelectedThemes, delegate (string t) { return t != Theme; });
+			return true;
+		}
+
+		/// <summary>How many entries a chapter has.</summary>
+		public int GetThemeEntryCount(string Theme)
+		{
+			return this.GlossarData.ENTRY.Select("THEME='" + Module1._MakeSQLEscapeSequenceForStrings(Theme, false) + "'").Length;
 		}
 
 		private static string _NullIfEmpty(string text)
