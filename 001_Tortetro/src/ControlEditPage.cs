@@ -417,7 +417,7 @@ namespace Tortetro
 			this.textBoxLanguage2.SetSettings(this.glossar.GetLanguage2(), null, this.Configuration);
 			this.textBoxComment.SetSettings(this.glossar.GetLanguage1(), this.glossar.GetLanguage2(), this.Configuration);
 			this.formEditExtension.SetSettings(this.glossar.GetLanguage1(), this.glossar.GetLanguage2(), this.Configuration);
-			this.glossar.SelectThemes(this.glossar.GetThemes());
+			this.glossar.SelectAllThemes();
 			this._ShowThemes(null);
 			this._ShowEntries();
 			this._ClearEntry();

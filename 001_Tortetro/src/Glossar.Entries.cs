@@ -157,8 +157,20 @@ namespace Tortetro
 		public GLR1.ENTRYDataTable GetSelectedThemesEntries()
 		{
 			if (this.SelectedThemesData == null)
-				this.SelectThemes(this.GetThemes());
+				this.SelectAllThemes();
 			return this.SelectedThemesData;
+		}
+
+		/// <summary>Shows every chapter, also one an entry names that the chapter list lacks.</summary>
+		public void SelectAllThemes()
+		{
+			System.Collections.Generic.List<string> themes = new System.Collections.Generic.List<string>(this.GetThemes());
+			for (int i = 0; i < this.GlossarData.ENTRY.Count; i++)
+			{
+				if (!themes.Contains(this.GlossarData.ENTRY[i].THEME))
+					themes.Add(this.GlossarData.ENTRY[i].THEME);
+			}
+			this.SelectThemes(themes.ToArray());
 		}
 
 		/// <summary>The chapter names, ordered by POSITION.</summary>

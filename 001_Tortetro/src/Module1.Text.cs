@@ -9,9 +9,10 @@ using Tortetro;
 public static partial class Module1
 {
     /// <summary>
-    /// Encodes a term or comment for storage in a glossary: the characters that would break a
-    /// DataTable filter or an HTML page become HTML entities, and with AUTOCORRECTION.DELETESTUPIDSPACES
-    /// doubled, leading and trailing spaces are removed. null stays null.
+    /// Encodes a term or comment for storage in a glossary: the characters that would break an
+    /// HTML page (&amp; &lt; &gt; ") become HTML entities, and with AUTOCORRECTION.DELETESTUPIDSPACES
+    /// doubled, leading and trailing spaces are removed. null stays null. Other text (umlauts,
+    /// apostrophes) stays as it is, because _AddEntry looks for duplicates with the typed words.
     /// </summary>
     public static string _MakeSQLHTMLEncode(string text, CONFIGURATION config)
     {
@@ -19,7 +20,7 @@ public static partial class Module1
             return null;
         if (config.AUTOCORRECTION.Count > 0 && config.AUTOCORRECTION[0].DELETESTUPIDSPACES)
             text = Regex.Replace(text, " {2,}", " ").Trim(' ');
-        return WebUtility.HtmlEncode(text);
+        return text.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;");
     }
 
     /// <summary>

@@ -1,0 +1,361 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Tortetro;
+using Tortetro.Tests;
+using Xunit;
+
+/// <summary>
+/// Issue 4: editing the entries of a glossary through the editor's page (ControlEditPage) and
+/// Glossar: chapters, add, duplicates, edit, delete, extensions, pictures, demo limit.
+/// </summary>
+public class Issue4EntriesTests : IDisposable
+{
+    private readonly string dir;
+    private readonly CONFIGURATION config;
+    private readonly FormEditMain editor;
+    private readonly List<string> boxes = new List<string>();
+
+    public Issue4EntriesTests()
+    {
+        dir = TestSupport.Isolate("i4");
+        config = Module1.LoadUserSettings();
+        config.EDITOR[0].GLOSSARPATH = Path.Combine(dir, "Glossare");
+        config.EDITOR[0].DISABLEWARNINGS = true;
+        editor = new FormEditMain(config);
+        editor.ShellImportFilesIfAny(new string[0]);
+        editor.Show();
+    }
+
+    public void Dispose()
+    {
+        for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+            Application.OpenForms[i].Dispose();
+        try { Directory.Delete(dir, true); } catch (Exception) { }
+    }
+
+    private static T F<T>(object o, string name)
+    {
+        for (Type t = o.GetType(); t != null; t = t.BaseType)
+        {
+            FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            if (f != null) return (T)f.GetValue(o);
+        }
+        throw new MissingFieldException(name);
+    }
+
+    private static void When(string name, Action<Form> act)
+    {
+        Timer timer = new Timer { Interval = 50 };
+        timer.Tick += delegate
+        {
+            foreach (Form f in Application.OpenForms)
+                if (f.Name == name || f.GetType().Name == name) { timer.Stop(); act(f); return; }
+        };
+        timer.Start();
+    }
+
+    /// <summary>Chooses an action in the compare dialog (radio button name, or null to cancel).</summary>
+    private static void Compare(string radio, bool forAll = false)
+    {
+        When("FormCompareEntries", f =>
+        {
+            if (radio == null) { F<Button>(f, "buttonCancel").PerformClick(); return; }
+            F<RadioButton>(f, radio).Checked = true;
+            F<CheckBox>(f, "checkBoxSameActionForAll").Checked = forAll;
+            F<Button>(f, "buttonOk").PerformClick();
+        });
+    }
+
+    private ControlEditPage NewPage(params string[] themes)
+    {
+        When("FormGlossarSettings", f =>
+        {
+            F<ComboBox>(f, "comboBoxLanguage1").Text = "Deutsch";
+            F<ComboBox>(f, "comboBoxLanguage2").Text = "Englisch";
+            F<TextBox>(f, "textBoxTitle").Text = "Tiere";
+            F<Button>(f, "buttonOk").PerformClick();
+        });
+        F<ToolStripButton>(editor, "toolStripButtonNew").PerformClick();
+        ControlEditPage page = (ControlEditPage)F<TabControl>(editor, "tabControl").SelectedTab;
+        foreach (string theme in themes)
+        {
+            F<TextBox>(page, "textBoxTheme").Text = theme;
+            F<Button>(page, "buttonAddTheme").PerformClick();
+        }
+        return page;
+    }
+
+    private static void Enter(ControlEditPage page, string theme, string word1, string word2, string comment = "")
+    {
+        F<ComboBox>(page, "comboBoxTheme").SelectedItem = theme;
+        F<TextBox>(page, "textBoxLanguage1").Text = word1;
+        F<TextBox>(page, "textBoxLanguage2").Text = word2;
+        F<TextBox>(page, "textBoxComment").Text = comment;
+        F<Button>(page, "buttonApply").PerformClick();
+    }
+
+    private static void Select(ControlEditPage page, string word1)
+    {
+        foreach (ListViewItem item in F<ListView>(page, "listViewEntries").Items)
+            item.Selected = item.SubItems[1].Text == word1;
+    }
+
+    private static Glossar G(ControlEditPage page) { return F<Glossar>(page, "glossar"); }
+
+    private static GLR1.ENTRYRow Row(ControlEditPage page, string word1)
+    {
+        foreach (GLR1.ENTRYRow row in G(page).GetEntries())
+            if (row.LANGUAGE1 == word1) return row;
+        return null;
+    }
+
+    private string Picture(Color color)
+    {
+        string file = Path.Combine(dir, color.Name + ".png");
+        using (Bitmap bmp = new Bitmap(40, 20)) { using (Graphics g = Graphics.FromImage(bmp)) g.Clear(color); bmp.Save(file); }
+        return file;
+    }
+
+    private static void ChoosePicture(ControlEditPage page, string file)
+    {
+        // The file dialog is left out: the window takes the file as if chosen there.
+        typeof(FormEditExtension).GetField("PicturePath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page.formEditExtension, file);
+    }
+
+    [Fact]
+    public void AddedEntriesGetOwnIDsAndEncodedTerms()
+    {
+        ControlEditPage page = NewPage("Haus");
+        Enter(page, "Haus", "l'eau", "water", "a < b");
+        Enter(page, "Haus", "Tür", "door");
+        GLR1.ENTRYDataTable entries = G(page).GetEntries();
+        Assert.Equal(2, entries.Count);
+        Assert.NotEqual(entries[0].ID, entries[1].ID);
+        Assert.Equal("l'eau", entries[0].LANGUAGE1);
+        Assert.Equal("a &lt; b", entries[0].COMMENT);
+        ListView list = F<ListView>(page, "listViewEntries");
+        Assert.Equal("l'eau", list.Items[0].SubItems[1].Text);
+        Assert.Equal("", F<TextBox>(page, "textBoxLanguage1").Text);
+    }
+
+    [Fact]
+    public void DuplicateGoesThroughCompareDialog()
+    {
+        ControlEditPage page = NewPage("Zoo");
+        Enter(page, "Zoo", "Bär", "bear");
+        Compare(null);
+        Enter(page, "Zoo", "Bär", "bear", "x");
+        Assert.Equal(1, G(page).GetEntryCount());
+        Assert.Equal("Bär", F<TextBox>(page, "textBoxLanguage1").Text);
+
+        Timer errors = TestSupport.AnswerMessageBoxes(boxes.Add);
+        page.ShowOrHideExtendedWindow();
+        F<Button>(page.formEditExtension, "buttonDeletePicture").PerformClick();
+        Compare("radioButtonNew");
+        Enter(page, "Zoo", "Bär", "bear", "neu");
+        errors.Stop();
+        Assert.Empty(boxes);
+        Assert.Equal(2, G(page).GetEntryCount());
+
+        Compare("radioButtonOverwrite");
+        Enter(page, "Zoo", "Bär", "bear", "über");
+        Assert.Equal(2, G(page).GetEntryCount());
+        Assert.Equal("über", G(page).GetEntries()[0].COMMENT);
+    }
+
+    [Fact]
+    public void MergeJoinsCommentsExtensionsAndPictures()
+    {
+        ControlEditPage page = NewPage("Zoo");
+        Enter(page, "Zoo", "Katze", "cat", "alt");
+        string id = G(page).GetEntries()[0].ID;
+        G(page).AddPicture(id, Picture(Color.Red));
+        ChoosePicture(page, Picture(Color.Blue));
+        F<DataGridView>(page.formEditExtension, "dataGridViewLanguage1").Rows.Add("Synonym", "Mieze", "");
+        Compare("radioButtonMerge", true);
+        Enter(page, "Zoo", "Katze", "cat", "neu");
+        GLR1.ENTRYRow row = Row(page, "Katze");
+        Assert.Equal("alt\r\nneu", row.COMMENT);
+        Assert.Equal("=Mieze", row.LANGUAGE1_EXTENSION);
+        using (Image merged = Image.FromFile(G(page).GetPicturePath(id)))
+            Assert.Equal(80, merged.Width); // both pictures side by side
+
+        // "Same action for all": the next duplicate merges without asking; an empty comment on
+        // one side gives the other alone.
+        row.COMMENT = null;
+        page.formEditExtension.SetEntry(null, null, null, null, null);
+        Enter(page, "Zoo", "Katze", "cat", "drei");
+        Assert.Equal("drei", Row(page, "Katze").COMMENT);
+        Assert.Equal(1, G(page).GetEntryCount());
+    }
+
+    [Fact]
+    public void FixedCompareActionEndsWithTheCallThatSetIt()
+    {
+        ControlEditPage page = NewPage("Zoo");
+        Enter(page, "Zoo", "Maus", "mouse");
+        Glossar g = G(page);
+        string id = g.GetEntries()[0].ID;
+        MethodInfo add = typeof(Glossar).GetMethod("_AddEntry", BindingFlags.NonPublic | BindingFlags.Instance, null, new Type[] { typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(int), typeof(bool), typeof(FormProgress) }, null);
+        Assert.Equal(id, add.Invoke(g, new object[] { id, "Zoo", "Maus", null, "mouse", null, "", null, null, null, 0, true, null }));
+        Assert.False(F<bool>(g, "SuppressComparisonDialog"));
+        Assert.Equal(-1, F<int>(g, "CompareEntriesAction"));
+    }
+
+    [Fact]
+    public void EditAndDeleteEntry()
+    {
+        ControlEditPage page = NewPage("Zoo");
+        Enter(page, "Zoo", "Pferd", "hors");
+        Enter(page, "Zoo", "Esel", "donkey");
+        Select(page, "Pferd");
+        Assert.Equal("hors", F<TextBox>(page, "textBoxLanguage2").Text);
+        F<TextBox>(page, "textBoxLanguage2").Text = "horse";
+        F<Button>(page, "buttonApply").PerformClick();
+        Assert.Equal("horse", Row(page, "Pferd").LANGUAGE2);
+        Assert.Equal(2, G(page).GetEntryCount());
+
+        Select(page, "Esel");
+        F<Button>(page, "buttonDeleteEntry").PerformClick();
+        Assert.Null(Row(page, "Esel"));
+        Assert.Single(F<ListView>(page, "listViewEntries").Items);
+    }
+
+    [Fact]
+    public void ChaptersRenameDeleteAndSelect()
+    {
+        ControlEditPage page = NewPage("Zoo", "Wald");
+        Enter(page, "Zoo", "Zebra", "zebra");
+        Enter(page, "Zoo", "Affe", "monkey");
+        Enter(page, "Wald", "Reh", "deer");
+        ListView list = F<ListView>(page, "listViewEntries");
+        Assert.Equal("Affe", list.Items[0].SubItems[1].Text);   // LANGUAGE1 order
+        CheckedListBox themes = F<CheckedListBox>(page, "checkedListBoxThemes");
+        themes.SetItemChecked(1, false); // Wald hidden
+        Assert.Equal(2, list.Items.Count);
+        Enter(page, "Zoo", "Bär", "bear");
+        Assert.Equal(new[] { "Affe", "Bär", "Zebra" }, new[] { list.Items[0].SubItems[1].Text, list.Items[1].SubItems[1].Text, list.Items[2].SubItems[1].Text });
+
+        themes.SelectedItem = "Zoo";
+        F<TextBox>(page, "textBoxTheme").Text = "Tierpark";
+        F<Button>(page, "buttonRenameTheme").PerformClick();
+        Assert.Equal(new[] { "Tierpark", "Wald" }, G(page).GetThemes());
+        Assert.Equal("Tierpark", Row(page, "Affe").THEME);
+        Assert.Equal("Tierpark", list.Items[0].Text);
+
+        themes.SelectedItem = "Tierpark";
+        F<Button>(page, "buttonDeleteTheme").PerformClick();
+        Assert.Equal(new[] { "Wald" }, G(page).GetThemes());
+        Assert.Equal(1, G(page).GetEntryCount());
+    }
+
+    [Fact]
+    public void ExtensionsAndWindowPlaceSurviveSaveAndReopen()
+    {
+        ControlEditPage page = NewPage("Zoo");
+        page.SetExtendedWindowVisibility(true);
+        page.formEditExtension.Location = new Point(30, 40);
+        DataGridView grid1 = F<DataGridView>(page.formEditExtension, "dataGridViewLanguage1");
+        grid1.Rows.Add("Synonym", "Köter", "");
+        grid1.Rows.Add("Synonym", "Töle", "");
+        grid1.Rows.Add("Antonym", "Katze", "Feind");
+        F<DataGridView>(page.formEditExtension, "dataGridViewLanguage2").Rows.Add("Sonstiges", "hound", "");
+        Enter(page, "Zoo", "Hund", "dog");
+        Assert.Equal("=Köter\r\n=Töle\r\n!Katze", Row(page, "Hund").LANGUAGE1_EXTENSION);
+        Assert.Equal("\r\n\r\nFeind", Row(page, "Hund").LANGUAGE1_EXTENSION_COMMENT);
+        page.ShowOrHideExtendedWindow();
+        Assert.False(page.formEditExtension.Visible);
+        Assert.True(page.Save());
+        page.Clear();
+        Assert.Equal(30, Module1.LoadUserSettings().EDITOR[0].EXTWINPOSX);
+
+        When("FormGlossarOpen", f =>
+        {
+            foreach (ListViewItem item in F<ListView>(f, "listViewGlossars").Items) item.Selected = true;
+            F<Button>(f, "buttonOk").PerformClick();
+        });
+        F<ToolStripButton>(editor, "toolStripButtonOpen").PerformClick();
+        page = (ControlEditPage)F<TabControl>(editor, "tabControl").SelectedTab;
+        Select(page, "Hund");
+        string[] extension = page.formEditExtension.GetExtension(0);
+        Assert.Equal("=Köter\r\n=Töle\r\n!Katze", extension[0]);
+        Assert.Equal("\r\n\r\nFeind", extension[1]);
+        Assert.Equal("?hound", page.formEditExtension.GetExtension(1)[0]);
+    }
+
+    [Fact]
+    public void PictureAddedAndRemoved()
+    {
+        ControlEditPage page = NewPage("Zoo");
+        ChoosePicture(page, Picture(Color.Green));
+        Enter(page, "Zoo", "Frosch", "frog");
+        string id = Row(page, "Frosch").ID;
+        string file = Path.Combine(G(page).GetFullDirectoryPath(), "bilder", id + ".pic");
+        Assert.True(File.Exists(file));
+        Assert.True(File.Exists(Path.Combine(G(page).GetFullDirectoryPath(), "bilder", id + "_thumbnail.pic")));
+
+        Select(page, "Frosch");
+        page.ShowOrHideExtendedWindow();
+        F<Button>(page.formEditExtension, "buttonDeletePicture").PerformClick();
+        F<Button>(page, "buttonApply").PerformClick();
+        Assert.False(File.Exists(file));
+        Assert.False(G(page).IsPictureExisting(id));
+    }
+
+    [Fact]
+    public void TwentyFirstEntryIsRefusedWithFormBuy()
+    {
+        ControlEditPage page = NewPage("Zoo");
+        for (int i = 0; i < 20; i++)
+            G(page).AddEntry("Zoo", "Wort" + i, null, "word" + i, null, null, null, null, null);
+        bool buy = false;
+        When("FormBuy", f => { buy = true; f.Close(); });
+        Enter(page, "Zoo", "Gnu", "gnu");
+        Assert.True(buy);
+        Assert.Equal(20, G(page).GetEntryCount());
+        Assert.Equal("Gnu", F<TextBox>(page, "textBoxLanguage1").Text);
+    }
+
+    [Fact]
+    public void UnappliedInputIsAskedForUnlessWarningsAreOff()
+    {
+        ControlEditPage page = NewPage("Zoo");
+        Assert.True(page.AskForDiscardUnappliedContentAndContinue());
+        F<TextBox>(page, "textBoxLanguage1").Text = "Ente";
+        Assert.True(page.AskForDiscardUnappliedContentAndContinue()); // DISABLEWARNINGS
+        config.EDITOR[0].DISABLEWARNINGS = false;
+        When("MessageBoxForm", f => f.DialogResult = DialogResult.No);
+        Assert.False(page.AskForDiscardUnappliedContentAndContinue());
+    }
+
+    [Fact]
+    public void AutosaveSavesEveryAutosaveTimeMinutes()
+    {
+        config.EDITOR[0].AUTOSAVE = true;
+        config.EDITOR[0].AUTOSAVE_TIME = 2;
+        ControlEditPage page = NewPage("Zoo");
+        Timer timer = F<Timer>(page, "timerAutoSave");
+        Assert.True(timer.Enabled);
+        Assert.Equal(120000, timer.Interval);
+        Enter(page, "Zoo", "Igel", "hedgehog");
+        typeof(ControlEditPage).GetMethod("timerAutoSave_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
+        Assert.False(G(page).IsChanged());
+        Assert.Contains("Igel", File.ReadAllText(Path.Combine(G(page).GetFullDirectoryPath(), "Tiere [Deutsch-Englisch].xml")));
+    }
+
+    [Fact]
+    public void EntryFieldsUseTheGlossarsLanguages()
+    {
+        ControlEditPage page = NewPage("Zoo");
+        MethodInfo key = typeof(ExtendedTextBox).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance);
+        Message m = new Message();
+        ExtendedTextBox box = F<ExtendedTextBox>(page, "textBoxLanguage1");
+        Assert.True((bool)key.Invoke(box, new object[] { m, Keys.Alt | Keys.Shift | Keys.U }));
+        Assert.Equal("Ü", box.Text);
+        Assert.False((bool)key.Invoke(box, new object[] { m, Keys.Alt | Keys.N })); // ñ: Spanisch
+    }
+}
