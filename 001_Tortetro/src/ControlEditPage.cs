@@ -46,8 +46,10 @@ namespace Tortetro
 		/// <summary>The ID of the entry in the fields, null for a new one.</summary>
 		private string CurrentID;
 
-		/// <summary>Input typed (or an extension or picture changed) but not applied yet.</summary>
-		private bool UnappliedContent;
+		/// <summary>
+		/// The fields as they were loaded (_GetContent); input differing from it is not applied yet.
+		/// </summary>
+		private string LoadedContent;
 
 		/// <summary>True while the page fills the fields itself.</summary>
 		private bool Loading;
@@ -73,7 +75,6 @@ namespace Tortetro
 			this.Configuration = Configuration;
 			this.glossar = new Glossar(ParentForm, Configuration);
 			this.formEditExtension = new FormEditExtension();
-			this.formEditExtension.ContentChanged += new System.EventHandler(this.entryField_Changed);
 			// Autosave every AUTOSAVE_TIME minutes, when the options ask for it.
 			if (Configuration.EDITOR[0].AUTOSAVE && Configuration.EDITOR[0].AUTOSAVE_TIME > 0)
 			{
@@ -279,7 +280,6 @@ namespace Tortetro
 			this.comboBoxTheme.Size = new System.Drawing.Size(180, 21);
 			this.comboBoxTheme.TabIndex = 1;
 			this.comboBoxTheme.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.comboBoxTheme.SelectedIndexChanged += new System.EventHandler(this.entryField_Changed);
 			// 
 			// labelLanguage1
 			// 
@@ -295,7 +295,6 @@ namespace Tortetro
 			this.textBoxLanguage1.Name = "textBoxLanguage1";
 			this.textBoxLanguage1.Size = new System.Drawing.Size(220, 20);
 			this.textBoxLanguage1.TabIndex = 3;
-			this.textBoxLanguage1.TextChanged += new System.EventHandler(this.entryField_Changed);
 			// 
 			// labelLanguage2
 			// 
@@ -311,7 +310,6 @@ namespace Tortetro
 			this.textBoxLanguage2.Name = "textBoxLanguage2";
 			this.textBoxLanguage2.Size = new System.Drawing.Size(220, 20);
 			this.textBoxLanguage2.TabIndex = 5;
-			this.textBoxLanguage2.TextChanged += new System.EventHandler(this.entryField_Changed);
 			// 
 			// labelComment
 			// 
@@ -327,7 +325,6 @@ namespace Tortetro
 			this.textBoxComment.Name = "textBoxComment";
 			this.textBoxComment.Size = new System.Drawing.Size(532, 20);
 			this.textBoxComment.TabIndex = 7;
-			this.textBoxComment.TextChanged += new System.EventHandler(this.entryField_Changed);
 			// 
 			// buttonApply
 			// 
@@ -433,7 +430,8 @@ namespace Tortetro
 			this.comboBoxTheme.Items.Clear();
 			for (int i = 0; i < themes.Length; i++)
 			{
-				this.checkedListBoxThemes.Items.Add(themes[i], this.glossar.IsThemeSelected(themes[i]));
+				this.checkedListBoxThemes.Items.Add(themes[i]);
+				this.checkedListBoxThemes.SetItemChecked(i, this.glossar.IsThemeSelected(themes[i]));
 				this.comboBoxTheme.Items.Add(themes[i]);
 			}
 			this.checkedListBoxThemes.SelectedItem = SelectedTheme;
@@ -472,7 +470,7 @@ namespace Tortetro
 			this.textBoxLanguage2.Text = WebUtility.HtmlDecode(row.LANGUAGE2);
 			this.textBoxComment.Text = WebUtility.HtmlDecode(row.COMMENT);
 			this.formEditExtension.SetEntry(row.LANGUAGE1_EXTENSION, row.LANGUAGE1_EXTENSION_COMMENT, row.LANGUAGE2_EXTENSION, row.LANGUAGE2_EXTENSION_COMMENT, this.glossar.GetPicturePath(ID));
-			this.UnappliedContent = false;
+			this.LoadedContent = this._GetContent();
 			this.Loading = false;
 		}
 
@@ -486,14 +484,16 @@ namespace Tortetro
 			this.textBoxLanguage2.Text = "";
 			this.textBoxComment.Text = "";
 			this.formEditExtension.SetEntry(null, null, null, null, null);
-			this.UnappliedContent = false;
+			this.LoadedContent = this._GetContent();
 			this.Loading = false;
 		}
 
-		private void entryField_Changed(object sender, EventArgs e)
+		/// <summary>The words, comment, extensions and picture choice in the fields.</summary>
+		private string _GetContent()
 		{
-			if (!this.Loading)
-				this.UnappliedContent = true;
+			string[] extension1 = this.formEditExtension.GetExtension(0);
+			string[] extension2 = this.formEditExtension.GetExtension(1);
+			return string.Join("\n", new string[] { this.textBoxLanguage1.Text, this.textBoxLanguage2.Text, this.textBoxComment.Text, extension1[0], extension1[1], extension2[0], extension2[1], this.formEditExtension.GetPicturePath() });
 		}
 
 		private void listViewEntries_SelectedIndexChanged(object sender, EventArgs e)
@@ -713,7 +713,7 @@ namespace Tortetro
 		/// </summary>
 		public bool AskForDiscardUnappliedContentAndContinue()
 		{
-			if (!this.UnappliedContent || this.Configuration.EDITOR[0].DISABLEWARNINGS)
+			if (this.LoadedContent == null || this._GetContent() == this.LoadedContent || this.Configuration.EDITOR[0].DISABLEWARNINGS)
 				return true;
 			return MessageBox.Show("Der Eintrag '" + this.textBoxLanguage1.Text + "' wurde geändert, aber noch nicht übernommen.\r\nMöchten Sie die Eingaben verwerfen?", "Eingaben verwerfen", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
 		}

@@ -16,9 +16,6 @@ namespace Tortetro
 		/// <summary>True while the window is hidden because another tab was selected.</summary>
 		public bool HiddenByTabSelect;
 
-		/// <summary>Raised when the user changes an extension or the picture.</summary>
-		public event EventHandler ContentChanged;
-
 		private System.Windows.Forms.GroupBox groupBoxLanguage1;
 		private System.Windows.Forms.GroupBox groupBoxLanguage2;
 		private System.Windows.Forms.GroupBox groupBoxPicture;
@@ -30,13 +27,11 @@ namespace Tortetro
 		private System.Windows.Forms.OpenFileDialog openFileDialogPicture;
 		private System.ComponentModel.Container components = null;
 
-		/// <summary>The kinds of an extension line, by their marker.</summary>
-		private static readonly string[] ExtensionTypes = new string[] { "Synonym", "Antonym", "Sonstiges" };
+		/// <summary>The kinds of an extension line: synonym, antonym, other.</summary>
 		private static readonly string ExtensionMarkers = "=!?";
 
 		private CONFIGURATION Configuration;
 		private string PicturePath;
-		private bool Loading;
 
 		public FormEditExtension()
 		{
@@ -63,10 +58,11 @@ namespace Tortetro
 		private System.Windows.Forms.DataGridView _NewGrid(string Name)
 		{
 			System.Windows.Forms.DataGridView grid = new System.Windows.Forms.DataGridView();
-			System.Windows.Forms.DataGridViewComboBoxColumn columnType = new System.Windows.Forms.DataGridViewComboBoxColumn();
-			columnType.HeaderText = "Art";
-			columnType.Items.AddRange(ExtensionTypes);
-			columnType.Width = 90;
+			System.Windows.Forms.DataGridViewTextBoxColumn columnType = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			columnType.HeaderText = "Art (= ! ?)";
+			columnType.MaxInputLength = 1;
+			columnType.ToolTipText = "= Synonym, ! Antonym, ? Sonstiges";
+			columnType.Width = 70;
 			System.Windows.Forms.DataGridViewTextBoxColumn columnEntry = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			columnEntry.HeaderText = "Wort";
 			columnEntry.Width = 130;
@@ -77,8 +73,6 @@ namespace Tortetro
 			grid.Dock = System.Windows.Forms.DockStyle.Fill;
 			grid.Name = Name;
 			grid.RowHeadersVisible = false;
-			grid.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_CellValueChanged);
-			grid.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.dataGridView_RowsRemoved);
 			return grid;
 		}
 
@@ -121,7 +115,9 @@ namespace Tortetro
 			this.groupBoxPicture.Controls.Add(this.buttonAddPicture);
 			this.groupBoxPicture.Controls.Add(this.buttonDeletePicture);
 			this.groupBoxPicture.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.groupBoxPicture.Location = new System.Drawing.Point(0, 260);
 			this.groupBoxPicture.Name = "groupBoxPicture";
+			this.groupBoxPicture.Size = new System.Drawing.Size(400, 120);
 			this.groupBoxPicture.TabIndex = 2;
 			this.groupBoxPicture.TabStop = false;
 			this.groupBoxPicture.Text = "Bild";
@@ -172,7 +168,7 @@ namespace Tortetro
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.SizableToolWindow;
 			this.Name = "FormEditExtension";
 			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.WindowsDefaultLocation;
 			this.Text = "Erweiterungen und Bild";
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormEditExtension_FormClosing);
 			this.LocationChanged += new System.EventHandler(this.FormEditExtension_LocationOrSizeChanged);
@@ -192,7 +188,10 @@ namespace Tortetro
 			this.groupBoxLanguage2.Text = Language2;
 			CONFIGURATION.EDITORRow editor = Configuration.EDITOR[0];
 			if (editor.EXTWINPOSX >= 0 && editor.EXTWINPOSY >= 0)
+			{
+				this.StartPosition = FormStartPosition.Manual;
 				this.Location = new Point(editor.EXTWINPOSX, editor.EXTWINPOSY);
+			}
 			if (editor.EXTWINWIDTH > 0 && editor.EXTWINHEIGHT > 0)
 				this.Size = new Size(editor.EXTWINWIDTH, editor.EXTWINHEIGHT);
 			this.Configuration = Configuration;
@@ -204,7 +203,6 @@ namespace Tortetro
 		/// </summary>
 		public void SetEntry(string Language1Extension, string Language1ExtensionComment, string Language2Extension, string Language2ExtensionComment, string PicturePath)
 		{
-			this.Loading = true;
 			_FillGrid(this.dataGridViewLanguage1, Language1Extension, Language1ExtensionComment);
 			_FillGrid(this.dataGridViewLanguage2, Language2Extension, Language2ExtensionComment);
 			try
@@ -215,7 +213,6 @@ namespace Tortetro
 			{
 			}
 			this.PicturePath = "NO_CHANGE";
-			this.Loading = false;
 		}
 
 		/// <summary>
@@ -227,13 +224,18 @@ namespace Tortetro
 			DataGridView grid = (LanguageIndex == 0) ? this.dataGridViewLanguage1 : this.dataGridViewLanguage2;
 			string extension = null, comment = null;
 			bool hasComment = false;
+			// A cell still being typed in counts too.
+			grid.EndEdit();
 			foreach (DataGridViewRow row in grid.Rows)
 			{
-				string entry = Convert.ToString(row.Cells[1].Value);
-				if (row.IsNewRow || entry.Length == 0)
+				if (row.IsNewRow)
 					continue;
-				int type = Array.IndexOf(ExtensionTypes, Convert.ToString(row.Cells[0].Value));
-				string line = ExtensionMarkers[type < 0 ? 0 : type] + entry;
+				string entry = Convert.ToString(row.Cells[1].Value);
+				if (entry.Length == 0)
+					continue;
+				string type = Convert.ToString(row.Cells[0].Value);
+				// Without a known marker the line is a synonym.
+				string line = (type.Length == 1 && ExtensionMarkers.Contains(type) ? type : "=") + entry;
 				string lineComment = Convert.ToString(row.Cells[2].Value);
 				hasComment = hasComment || lineComment.Length > 0;
 				extension = (extension == null) ? line : extension + "\r\n" + line;
@@ -260,8 +262,7 @@ namespace Tortetro
 			{
 				if (lines[i].Length == 0)
 					continue;
-				int type = ExtensionMarkers.IndexOf(lines[i][0]);
-				Grid.Rows.Add(ExtensionTypes[type < 0 ? 0 : type], lines[i].Substring(1), i < comments.Length ? comments[i] : "");
+				Grid.Rows.Add(lines[i].Substring(0, 1), lines[i].Substring(1), i < comments.Length ? comments[i] : "");
 			}
 		}
 
@@ -275,12 +276,6 @@ namespace Tortetro
 			// A copy, so the file stays free to be replaced.
 			using (Image image = Image.FromFile(Path))
 				this.pictureBoxPicture.Image = new Bitmap(image);
-		}
-
-		private void _OnContentChanged()
-		{
-			if (!this.Loading && this.ContentChanged != null)
-				this.ContentChanged(this, EventArgs.Empty);
 		}
 
 		private void buttonAddPicture_Click(object sender, EventArgs e)
@@ -300,24 +295,12 @@ namespace Tortetro
 				return;
 			}
 			this.PicturePath = this.openFileDialogPicture.FileName;
-			this._OnContentChanged();
 		}
 
 		private void buttonDeletePicture_Click(object sender, EventArgs e)
 		{
 			this._ShowPicture(null);
 			this.PicturePath = "DELETE";
-			this._OnContentChanged();
-		}
-
-		private void dataGridView_CellValueChanged(object sender, DataGridViewCellEventArgs e)
-		{
-			this._OnContentChanged();
-		}
-
-		private void dataGridView_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
-		{
-			this._OnContentChanged();
 		}
 
 		/// <summary>Closing by the user only hides the window; the page keeps it.</summary>

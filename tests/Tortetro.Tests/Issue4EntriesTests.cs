@@ -175,7 +175,7 @@ public class Issue4EntriesTests : IDisposable
         string id = G(page).GetEntries()[0].ID;
         G(page).AddPicture(id, Picture(Color.Red));
         ChoosePicture(page, Picture(Color.Blue));
-        F<DataGridView>(page.formEditExtension, "dataGridViewLanguage1").Rows.Add("Synonym", "Mieze", "");
+        F<DataGridView>(page.formEditExtension, "dataGridViewLanguage1").Rows.Add("=", "Mieze", "");
         Compare("radioButtonMerge", true);
         Enter(page, "Zoo", "Katze", "cat", "neu");
         GLR1.ENTRYRow row = Row(page, "Katze");
@@ -260,10 +260,10 @@ public class Issue4EntriesTests : IDisposable
         page.SetExtendedWindowVisibility(true);
         page.formEditExtension.Location = new Point(30, 40);
         DataGridView grid1 = F<DataGridView>(page.formEditExtension, "dataGridViewLanguage1");
-        grid1.Rows.Add("Synonym", "Köter", "");
-        grid1.Rows.Add("Synonym", "Töle", "");
-        grid1.Rows.Add("Antonym", "Katze", "Feind");
-        F<DataGridView>(page.formEditExtension, "dataGridViewLanguage2").Rows.Add("Sonstiges", "hound", "");
+        grid1.Rows.Add("=", "Köter", "");
+        grid1.Rows.Add("=", "Töle", "");
+        grid1.Rows.Add("!", "Katze", "Feind");
+        F<DataGridView>(page.formEditExtension, "dataGridViewLanguage2").Rows.Add("?", "hound", "");
         Enter(page, "Zoo", "Hund", "dog");
         Assert.Equal("=Köter\r\n=Töle\r\n!Katze", Row(page, "Hund").LANGUAGE1_EXTENSION);
         Assert.Equal("\r\n\r\nFeind", Row(page, "Hund").LANGUAGE1_EXTENSION_COMMENT);
