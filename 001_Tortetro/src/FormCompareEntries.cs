@@ -132,6 +132,7 @@ namespace Tortetro
 			this.textBoxExisting.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 			this.textBoxExisting.Size = new System.Drawing.Size(239, 140);
 			this.textBoxExisting.TabIndex = 0;
+			this.textBoxExisting.TabStop = false;
 			// 
 			// pictureBoxExisting
 			// 
@@ -162,6 +163,7 @@ namespace Tortetro
 			this.textBoxNew.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 			this.textBoxNew.Size = new System.Drawing.Size(239, 140);
 			this.textBoxNew.TabIndex = 0;
+			this.textBoxNew.TabStop = false;
 			// 
 			// pictureBoxNew
 			// 

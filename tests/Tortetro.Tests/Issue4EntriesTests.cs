@@ -193,6 +193,13 @@ public class Issue4EntriesTests : IDisposable
         Assert.Equal(1, G(page).GetEntryCount());
     }
 
+    /// <summary>The import's call: _AddEntry with a fixed action and Synchronize.</summary>
+    private static object Synchronize(Glossar g, string id, string word2, string comment, string picture, int action)
+    {
+        MethodInfo add = typeof(Glossar).GetMethod("_AddEntry", BindingFlags.NonPublic | BindingFlags.Instance, null, new Type[] { typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(int), typeof(bool), typeof(FormProgress) }, null);
+        return add.Invoke(g, new object[] { id, "Zoo", "Maus", null, word2, null, comment, null, null, picture, action, true, null });
+    }
+
     [Fact]
     public void FixedCompareActionEndsWithTheCallThatSetIt()
     {
@@ -200,10 +207,27 @@ public class Issue4EntriesTests : IDisposable
         Enter(page, "Zoo", "Maus", "mouse");
         Glossar g = G(page);
         string id = g.GetEntries()[0].ID;
-        MethodInfo add = typeof(Glossar).GetMethod("_AddEntry", BindingFlags.NonPublic | BindingFlags.Instance, null, new Type[] { typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(int), typeof(bool), typeof(FormProgress) }, null);
-        Assert.Equal(id, add.Invoke(g, new object[] { id, "Zoo", "Maus", null, "mouse", null, "", null, null, null, 0, true, null }));
+        Assert.Equal(id, Synchronize(g, id, "mouse", "", null, 0));
         Assert.False(F<bool>(g, "SuppressComparisonDialog"));
         Assert.Equal(-1, F<int>(g, "CompareEntriesAction"));
+    }
+
+    [Fact]
+    public void ChangedSynchronisedEntryGoesThroughSynchronizeDialog()
+    {
+        ControlEditPage page = NewPage("Zoo");
+        Enter(page, "Zoo", "Maus", "mouse", "alt");
+        Glossar g = G(page);
+        string id = g.GetEntries()[0].ID;
+        When("FormSynchronizeEntries", f => { F<RadioButton>(f, "radioButtonMerge").Checked = true; F<Button>(f, "buttonOk").PerformClick(); });
+        Assert.Equal(id, Synchronize(g, id, "mouse", "neu", Picture(Color.Red), -1));
+        Assert.Equal("alt\r\nneu", g.GetEntries()[0].COMMENT);
+        Assert.True(g.IsPictureExisting(id));
+        When("FormSynchronizeEntries", f => F<Button>(f, "buttonOk").PerformClick());
+        Assert.Equal(id, Synchronize(g, id, "mice", "", "NO_CHANGE", -1));
+        Assert.Equal("mice", g.GetEntries()[0].LANGUAGE2);
+        Assert.Null(g.GetEntries()[0].COMMENT);
+        Assert.Equal(1, g.GetEntryCount());
     }
 
     [Fact]
