@@ -209,7 +209,6 @@ namespace Tortetro
             this.buttonCancel.TabIndex = 5;
             this.buttonCancel.Text = "Abbruch";
             this.buttonCancel.UseVisualStyleBackColor = true;
-            this.buttonCancel.Click += new EventHandler(this.buttonOk_Click);
             this.radioButtonJumpOver.AutoSize = true;
             this.radioButtonJumpOver.BackColor = Color.Transparent;
             this.radioButtonJumpOver.Location = new Point(15, 0x6b);
