@@ -18,13 +18,14 @@ namespace Tortetro
 
 		/// <summary>
 		/// Asks the settings of a new glossary and creates it, empty, in its own folder. Returns
-		/// false if the user cancels.
+		/// false if the user cancels. An import passes the file's data (Prefill), so the dialog
+		/// starts with the title and languages the file gives.
 		/// </summary>
-		public bool New()
+		public bool New(GLR1 Prefill = null)
 		{
 			if (this.FGlossarSettings != null)
 				this.FGlossarSettings.Dispose();
-			this.FGlossarSettings = new FormGlossarSettings(null, null, this.Configuration);
+			this.FGlossarSettings = new FormGlossarSettings(Prefill, null, this.Configuration);
 			if (this.FGlossarSettings.ShowDialog(this.ParentForm) != DialogResult.OK)
 				return false;
 
