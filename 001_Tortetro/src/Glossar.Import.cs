@@ -148,23 +148,27 @@ namespace Tortetro
 		}
 
 		/// <summary>
-		/// Reads CSV/TXT text into Data: what the CSV export writes (text separator and
-		/// compatibility as in EXPORTOPTIONS; a line with one field is a chapter heading) and plain
-		/// lines "word;translation[;comment]". The field separator is the first of tab, ";", ","
-		/// and ":" the text has outside quoted fields.
+		/// Reads CSV/TXT text into Data. A line of one field is a chapter heading. A line with as
+		/// many fields as the CSV export writes with the EXPORTOPTIONS ([chapter,] language 1, [its
+		/// synonyms/antonyms,] language 2, [its synonyms/antonyms,] [comment], languages swapped if
+		/// chosen) is read that way; any other is "word;translation[;comment]". Text separator and
+		/// compatibility are those of EXPORTOPTIONS; the field separator is the first of tab, ";",
+		/// "," and ":" that splits a line.
 		/// </summary>
 		private void _CSVRead(string Text, GLR1 Data)
 		{
-			string textSeperator = this.Configuration.EXPORTOPTIONS[0].CSV_TEXTSEPERATOR;
-			char quote = (textSeperator != null && textSeperator.Length > 0) ? textSeperator[0] : '\0';
-			int compatibility = this.Configuration.EXPORTOPTIONS[0].CSV_COMPATIBILITY;
+			CONFIGURATION.EXPORTOPTIONSRow options = this.Configuration.EXPORTOPTIONS[0];
+			char quote = options.CSV_TEXTSEPERATOR.Length > 0 ? options.CSV_TEXTSEPERATOR[0] : '\0';
 			List<List<string>> records = null;
 			foreach (char fieldSeperator in CSVFieldSeperators)
 			{
-				records = _CSVSplit(Text, fieldSeperator, quote, compatibility);
+				records = _CSVSplit(Text, fieldSeperator, quote, options.CSV_COMPATIBILITY);
 				if (records.Exists(fields => fields.Count > 1))
 					break;
 			}
+			bool themeField = (options.CSV_CHAPTERFORMAT == 1);
+			int extensions = options.SHOWSYNONYMS ? 1 : 0;
+			int exportFields = (themeField ? 1 : 0) + 2 + 2 * extensions + (options.SHOWCOMMENTS ? 1 : 0);
 
 			string theme = null;
 			foreach (List<string> fields in records)
@@ -178,8 +182,59 @@ namespace Tortetro
 						Data.THEME.AddTHEMERow(theme, (short)(Data.THEME.Count + 1));
 					continue;
 				}
-				Data.ENTRY.AddENTRYRow(Convert.ToString(Data.ENTRY.Count), theme, fields[0].Trim(), null, fields[1].Trim(), null, fields.Count > 2 ? fields[2].Trim() : null, null, null);
+				if (fields.Count != exportFields)
+				{
+					Data.ENTRY.AddENTRYRow(Convert.ToString(Data.ENTRY.Count), theme, fields[0].Trim(), null, fields[1].Trim(), null, fields.Count > 2 ? fields[2].Trim() : null, null, null);
+					continue;
+				}
+				int n = 0;
+				string entryTheme = themeField ? Module1.ConvertThemeName(fields[n++], this.Configuration) : theme;
+				if (themeField && entryTheme.Length > 0 && Data.THEME.Select("NAME='" + Module1._MakeSQLEscapeSequenceForStrings(entryTheme, false) + "'").Length == 0)
+					Data.THEME.AddTHEMERow(entryTheme, (short)(Data.THEME.Count + 1));
+				string[] first = new string[] { fields[n].Trim(), null, null };
+				if (extensions == 1)
+					first = _CSVSplitExtensions(fields[n].Trim(), fields[++n]);
+				string[] second = new string[] { fields[++n].Trim(), null, null };
+				if (extensions == 1)
+					second = _CSVSplitExtensions(fields[n].Trim(), fields[++n]);
+				string comment = options.SHOWCOMMENTS ? fields[++n].Trim() : null;
+				if (options.EXCHANGELANGUAGES)
+				{
+					string[] exchange = first;
+					first = second;
+					second = exchange;
+				}
+				Data.ENTRY.AddENTRYRow(Convert.ToString(Data.ENTRY.Count), entryTheme, first[0], first[1], second[0], second[1], comment, first[2], second[2]);
 			}
+		}
+
+		/// <summary>
+		/// Term, extensions and their comments back from the export's field, in which each
+		/// synonym is "= word (comment)", each antonym "≠ word (comment)" and any other extension
+		/// its stored line (see _MergeExtensionsWithItsComment).
+		/// </summary>
+		private static string[] _CSVSplitExtensions(string Term, string Field)
+		{
+			string extensions = null, comments = null;
+			bool anyComment = false;
+			foreach (string line in Field.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries))
+			{
+				string extension = line, comment = "";
+				if (line.StartsWith("= ") || line.StartsWith("≠ "))
+				{
+					extension = (line[0] == '=' ? "=" : "!") + line.Substring(2);
+					int open = extension.LastIndexOf(" (");
+					if (open > 0 && extension.EndsWith(")"))
+					{
+						comment = extension.Substring(open + 2, extension.Length - open - 3);
+						extension = extension.Substring(0, open);
+						anyComment = true;
+					}
+				}
+				extensions = (extensions == null ? "" : extensions + "\r\n") + extension;
+				comments = (comments == null ? "" : comments + "\r\n") + comment;
+			}
+			return new string[] { Term, extensions, anyComment ? comments : null };
 		}
 
 		/// <summary>
