@@ -19,7 +19,8 @@ public static partial class Module1
             return null;
         if (config.AUTOCORRECTION.Count > 0 && config.AUTOCORRECTION[0].DELETESTUPIDSPACES)
             text = Regex.Replace(text, " {2,}", " ").Trim(' ');
-        return WebUtility.HtmlEncode(text);
+        // Only these: the terms are compared with typed and imported text as stored (Glossar.2.cs).
+        return text.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;").Replace("'", "&#39;");
     }
 
     /// <summary>

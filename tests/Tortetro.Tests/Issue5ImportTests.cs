@@ -134,7 +134,7 @@ public class Issue5ImportTests : IDisposable
     [Fact]
     public void SynchronizeKeepsUnchangedAsksForChangedAndAddsNew()
     {
-        ControlEditPage page = ImportNew(Write("a.csv", "\"Tiere\"\r\nHund;dog\r\nKatze;cat\r\nPferd;horse\r\n"));
+        ControlEditPage page = ImportNew(Write("a.csv", "\"Tiere\"\r\nHund;dog\r\nKatze;cat\r\nBär;bear\r\n"));
         GLR1 copy = Field<GLR1>(Field<Glossar>(page, "glossar"), "GlossarData").Copy() as GLR1;
         // The copy: Katze changed, Maus added.
         foreach (GLR1.ENTRYRow row in copy.ENTRY)
