@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using System.Net;
 using System.Text;
 using System.Windows.Forms;
 
@@ -102,8 +101,8 @@ namespace Tortetro
 			for (int i = themeCount; i < themeList.Count; i++)
 				this.GlossarData.THEME.AddTHEMERow(themeList[i], ++position);
 
-			// Terms and comments of a .glr are stored encoded; _AddEntry encodes them again.
-			bool encoded = (format == ".glr");
+			// A .glr brings its IDs (matched when synchronising) and its pictures beside it.
+			bool glr = (format == ".glr");
 			string pictureDirectory = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(FileName)), "bilder");
 			FormProgress formProgress = new FormProgress(importData.ENTRY.Count, "Die Einträge werden importiert...");
 			formProgress.Show(this.ParentForm);
@@ -122,14 +121,11 @@ namespace Tortetro
 						continue;
 					}
 					string picturePath = Path.Combine(pictureDirectory, row.ID + ".pic");
-					if (!encoded || !File.Exists(picturePath))
+					if (!glr || !File.Exists(picturePath))
 						picturePath = null;
 					// Empty terms and comment are passed as "", which _AddEntry stores as null.
-					string id = this._AddEntry(encoded ? row.ID : "", theme,
-						(encoded ? WebUtility.HtmlDecode(row.LANGUAGE1) : row.LANGUAGE1) ?? "", row.LANGUAGE1_EXTENSION,
-						(encoded ? WebUtility.HtmlDecode(row.LANGUAGE2) : row.LANGUAGE2) ?? "", row.LANGUAGE2_EXTENSION,
-						(encoded ? WebUtility.HtmlDecode(row.COMMENT) : row.COMMENT) ?? "", row.LANGUAGE1_EXTENSION_COMMENT, row.LANGUAGE2_EXTENSION_COMMENT,
-						picturePath, -1, Synchronize, formProgress);
+					string id = this._AddEntry(glr ? row.ID : "", theme, row.LANGUAGE1 ?? "", row.LANGUAGE1_EXTENSION, row.LANGUAGE2 ?? "", row.LANGUAGE2_EXTENSION,
+						row.COMMENT ?? "", row.LANGUAGE1_EXTENSION_COMMENT, row.LANGUAGE2_EXTENSION_COMMENT, picturePath, -1, Synchronize, formProgress);
 					// null: the demo limit is reached (FormBuy was shown) or a dialog was cancelled.
 					if (id == null)
 						break;

@@ -9,9 +9,11 @@ using Tortetro;
 public static partial class Module1
 {
     /// <summary>
-    /// Encodes a term or comment for storage in a glossary: the characters that would break a
-    /// DataTable filter or an HTML page become HTML entities, and with AUTOCORRECTION.DELETESTUPIDSPACES
-    /// doubled, leading and trailing spaces are removed. null stays null.
+    /// A term or comment in its stored form: with AUTOCORRECTION.DELETESTUPIDSPACES doubled,
+    /// leading and trailing spaces are removed; otherwise it is stored as typed, because the
+    /// stored terms are compared with typed and imported text (Glossar.2.cs, _AddEntry), filters
+    /// escape them (_MakeSQLEscapeSequenceForStrings) and the HTML page encodes them (ec).
+    /// null stays null.
     /// </summary>
     public static string _MakeSQLHTMLEncode(string text, CONFIGURATION config)
     {
@@ -19,8 +21,7 @@ public static partial class Module1
             return null;
         if (config.AUTOCORRECTION.Count > 0 && config.AUTOCORRECTION[0].DELETESTUPIDSPACES)
             text = Regex.Replace(text, " {2,}", " ").Trim(' ');
-        // Only these: the terms are compared with typed and imported text as stored (Glossar.2.cs).
-        return text.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;").Replace("'", "&#39;");
+        return text;
     }
 
     /// <summary>

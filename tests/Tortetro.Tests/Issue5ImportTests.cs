@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Net;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -77,7 +76,7 @@ public class Issue5ImportTests : IDisposable
     {
         GLR1.ENTRYDataTable entries = Field<Glossar>(page, "glossar").GetEntries();
         for (int i = 0; i < entries.Count; i++)
-            if (WebUtility.HtmlDecode(entries[i].LANGUAGE1) == language1) return entries[i];
+            if (entries[i].LANGUAGE1 == language1) return entries[i];
         return null;
     }
 
@@ -103,7 +102,7 @@ public class Issue5ImportTests : IDisposable
         GLR1.ENTRYRow hund = Entry(page, "Hund");
         Assert.Equal(new object[] { "Tiere", "=Köter", "dog", "ugs.", "bellt" }, new object[] { hund.THEME, hund.LANGUAGE1_EXTENSION, hund.LANGUAGE2, hund.LANGUAGE1_EXTENSION_COMMENT, hund.COMMENT });
         Assert.Equal("Zeile 1\r\nZeile 2", Entry(page, "Katze").COMMENT);
-        Assert.Equal("\"Kreide\"\tund Schwamm", WebUtility.HtmlDecode(Entry(page, "Tafel").COMMENT));
+        Assert.Equal("\"Kreide\"\tund Schwamm", Entry(page, "Tafel").COMMENT);
         Assert.Equal("Schule", Entry(page, "Tafel").THEME);
         Assert.Equal("!book", Entry(page, "Heft").LANGUAGE2_EXTENSION);
         Assert.Equal(5, Field<ListView>(page, "listViewEntries").Items.Count);
@@ -125,7 +124,7 @@ public class Issue5ImportTests : IDisposable
         Assert.Equal(1, Field<TabControl>(editor, "tabControl").TabCount);
         Assert.Equal(5, Field<Glossar>(page, "glossar").GetEntryCount());
         Assert.Equal("chair", Entry(page, "Stuhl").LANGUAGE2);
-        Assert.Equal("Möbel", WebUtility.HtmlDecode(Entry(page, "Stuhl").COMMENT));
+        Assert.Equal("Möbel", Entry(page, "Stuhl").COMMENT);
         Assert.Equal("tree", Entry(page, "Baum").LANGUAGE2);
         Assert.Equal("im Wald", Entry(page, "Baum").COMMENT);
         Assert.Equal("flower", Entry(page, "Blume").LANGUAGE2);
@@ -134,7 +133,7 @@ public class Issue5ImportTests : IDisposable
     [Fact]
     public void SynchronizeKeepsUnchangedAsksForChangedAndAddsNew()
     {
-        ControlEditPage page = ImportNew(Write("a.csv", "\"Tiere\"\r\nHund;dog\r\nKatze;cat\r\nBär;bear\r\n"));
+        ControlEditPage page = ImportNew(Write("a.csv", "\"Tiere\"\r\nHund;dog\r\nKatze;cat\r\nBär;bear\r\nTafel;board;Kreide & \"Schwamm\"\r\n"));
         GLR1 copy = Field<GLR1>(Field<Glossar>(page, "glossar"), "GlossarData").Copy() as GLR1;
         // The copy: Katze changed, Maus added.
         foreach (GLR1.ENTRYRow row in copy.ENTRY)
@@ -155,7 +154,7 @@ public class Issue5ImportTests : IDisposable
         sync.Stop();
         Assert.Equal(1, asked);
         Assert.Contains("kitten", shown);
-        Assert.Equal(4, Field<Glossar>(page, "glossar").GetEntryCount());
+        Assert.Equal(5, Field<Glossar>(page, "glossar").GetEntryCount());
         Assert.Equal("kitten", Entry(page, "Katze").LANGUAGE2);
         Assert.Equal("dog", Entry(page, "Hund").LANGUAGE2);
         Assert.Equal("mouse", Entry(page, "Maus").LANGUAGE2);
@@ -206,7 +205,7 @@ public class Issue5ImportTests : IDisposable
         ControlEditPage page = ImportNew(Write("a.txt", "Haus" + separator + "house" + separator + "ein Gebäude\r\n\r\nTür" + separator + "door\r\n"));
         Assert.Equal(2, Field<Glossar>(page, "glossar").GetEntryCount());
         Assert.Equal("house", Entry(page, "Haus").LANGUAGE2);
-        Assert.Equal("ein Gebäude", WebUtility.HtmlDecode(Entry(page, "Haus").COMMENT));
+        Assert.Equal("ein Gebäude", Entry(page, "Haus").COMMENT);
         Assert.Null(Entry(page, "Tür").COMMENT);
     }
 
@@ -225,7 +224,7 @@ public class Issue5ImportTests : IDisposable
         foreach (string field in new string[] { "Tafel", "", "board", "=Brett", comment })
             line += (line == "" ? "" : ";") + addField.Invoke(writer, new object[] { "\"", field, level });
         ControlEditPage page = ImportNew(Write("a.csv", line + lineEnd + "Stift;pen" + lineEnd));
-        Assert.Equal(comment, WebUtility.HtmlDecode(Entry(page, "Tafel").COMMENT));
+        Assert.Equal(comment, Entry(page, "Tafel").COMMENT);
         Assert.Equal("=Brett", Entry(page, "Tafel").LANGUAGE2_EXTENSION);
         Assert.Equal("pen", Entry(page, "Stift").LANGUAGE2);
     }
