@@ -131,6 +131,28 @@ public class Issue5ImportTests : IDisposable
     }
 
     [Fact]
+    public void GlrImportsIntoNewGlossarAskingItsSettings()
+    {
+        ControlEditPage page = ImportNew(Write("a.csv", "\"Tiere\"\r\nHund;dog\r\nKatze;cat\r\n"));
+        string glr = Path.Combine(dir, "a.glr");
+        Field<GLR1>(Field<Glossar>(page, "glossar"), "GlossarData").WriteXml(glr);
+        string prefilled = null;
+        Timer settings = Every("FormGlossarSettings", f =>
+        {
+            prefilled = Field<TextBox>(f, "textBoxTitle").Text + " " + Field<ComboBox>(f, "comboBoxLanguage2").Text;
+            Field<TextBox>(f, "textBoxTitle").Text = "Kopie";
+            Field<Button>(f, "buttonOk").PerformClick();
+        });
+        editor.ShellImportFilesIfAny(new string[] { glr });
+        settings.Stop();
+        Assert.Equal("Import Sprache2", prefilled);
+        ControlEditPage copy = (ControlEditPage)Field<TabControl>(editor, "tabControl").SelectedTab;
+        Assert.Equal("Kopie [Sprache1-Sprache2]", copy.GetFullGlossarName());
+        Assert.Equal(Entry(page, "Katze").ID, Entry(copy, "Katze").ID);
+        Assert.Equal("Tiere", Entry(copy, "Katze").THEME);
+    }
+
+    [Fact]
     public void SynchronizeKeepsUnchangedAsksForChangedAndAddsNew()
     {
         ControlEditPage page = ImportNew(Write("a.csv", "\"Tiere\"\r\nHund;dog\r\nKatze;cat\r\nBär;bear\r\nTafel;board;Kreide & \"Schwamm\"\r\n"));
