@@ -50,12 +50,12 @@ namespace Tortetro
 						using (RichTextBox richTextBox = new RichTextBox())
 						{
 							richTextBox.LoadFile(FileName, RichTextBoxStreamType.RichText);
-							this._CSVRead(richTextBox.Text, importData);
+							this._CSVRead(richTextBox.Text, importData, Path.GetFileNameWithoutExtension(FileName));
 						}
 						break;
 					case ".csv":
 					case ".txt":
-						this._CSVRead(File.ReadAllText(FileName, Encoding.Default), importData);
+						this._CSVRead(File.ReadAllText(FileName, Encoding.Default), importData, Path.GetFileNameWithoutExtension(FileName));
 						break;
 					default:
 						MessageBox.Show("Das Format der Datei '" + FileName + "' wird nicht unterstützt.", "Importieren", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -74,17 +74,11 @@ namespace Tortetro
 			// The file's chapters: one that exists already is renamed, merged or skipped (""), as
 			// the user decides; when synchronising, they are the glossary's own and are merged.
 			Dictionary<string, string> themeNames = new Dictionary<string, string>();
-			List<string> themeList = new List<string>();
-			short position = 0;
-			for (int i = 0; i < this.GlossarData.THEME.Count; i++)
-			{
-				themeList.Add(this.GlossarData.THEME[i].NAME);
-				position = Math.Max(position, this.GlossarData.THEME[i].POSITION);
-			}
+			List<string> themeList = new List<string>(this.GetThemes());
 			int themeCount = themeList.Count;
-			for (int i = 0; i < importData.THEME.Count; i++)
+			foreach (GLR1.THEMERow row in importData.THEME.Select("", "POSITION ASC"))
 			{
-				string theme = importData.THEME[i].NAME;
+				string theme = row.NAME;
 				if (!Synchronize && themeList.Contains(theme))
 				{
 					using (FormImportRenameTheme formRename = new FormImportRenameTheme(theme, themeList.ToArray(), this.Configuration))
@@ -94,12 +88,12 @@ namespace Tortetro
 						theme = formRename.GetThemeName();
 					}
 				}
-				themeNames[importData.THEME[i].NAME] = theme;
+				themeNames[row.NAME] = theme;
 				if (theme != "" && !themeList.Contains(theme))
 					themeList.Add(theme);
 			}
 			for (int i = themeCount; i < themeList.Count; i++)
-				this.GlossarData.THEME.AddTHEMERow(themeList[i], ++position);
+				this.AddTheme(themeList[i]);
 
 			// A .glr brings its IDs (matched when synchronising) and its pictures beside it.
 			bool glr = (format == ".glr");
@@ -149,9 +143,10 @@ namespace Tortetro
 		/// synonyms/antonyms,] language 2, [its synonyms/antonyms,] [comment], languages swapped if
 		/// chosen) is read that way; any other is "word;translation[;comment]". Text separator and
 		/// compatibility are those of EXPORTOPTIONS; the field separator is the first of tab, ";",
-		/// "," and ":" that splits a line.
+		/// "," and ":" that splits a line. Entries before the first heading go into the chapter
+		/// Theme.
 		/// </summary>
-		private void _CSVRead(string Text, GLR1 Data)
+		private void _CSVRead(string Text, GLR1 Data, string Theme)
 		{
 			CONFIGURATION.EXPORTOPTIONSRow options = this.Configuration.EXPORTOPTIONS[0];
 			char quote = options.CSV_TEXTSEPERATOR.Length > 0 ? options.CSV_TEXTSEPERATOR[0] : '\0';
@@ -166,7 +161,7 @@ namespace Tortetro
 			int extensions = options.SHOWSYNONYMS ? 1 : 0;
 			int exportFields = (themeField ? 1 : 0) + 2 + 2 * extensions + (options.SHOWCOMMENTS ? 1 : 0);
 
-			string theme = null;
+			string theme = Theme;
 			foreach (List<string> fields in records)
 			{
 				if (fields.TrueForAll(field => field.Trim().Length == 0))
@@ -174,32 +169,40 @@ namespace Tortetro
 				if (fields.Count == 1)
 				{
 					theme = Module1.ConvertThemeName(fields[0], this.Configuration);
-					if (Data.THEME.Select("NAME='" + Module1._MakeSQLEscapeSequenceForStrings(theme, false) + "'").Length == 0)
-						Data.THEME.AddTHEMERow(theme, (short)(Data.THEME.Count + 1));
 					continue;
 				}
+				string entryTheme = theme;
+				string[] first, second;
+				string comment = null;
 				if (fields.Count != exportFields)
 				{
-					Data.ENTRY.AddENTRYRow(Convert.ToString(Data.ENTRY.Count), theme, fields[0].Trim(), null, fields[1].Trim(), null, fields.Count > 2 ? fields[2].Trim() : null, null, null);
-					continue;
+					first = new string[] { fields[0].Trim(), null, null };
+					second = new string[] { fields[1].Trim(), null, null };
+					if (fields.Count > 2)
+						comment = fields[2].Trim();
 				}
-				int n = 0;
-				string entryTheme = themeField ? Module1.ConvertThemeName(fields[n++], this.Configuration) : theme;
-				if (themeField && entryTheme.Length > 0 && Data.THEME.Select("NAME='" + Module1._MakeSQLEscapeSequenceForStrings(entryTheme, false) + "'").Length == 0)
-					Data.THEME.AddTHEMERow(entryTheme, (short)(Data.THEME.Count + 1));
-				string[] first = new string[] { fields[n].Trim(), null, null };
-				if (extensions == 1)
-					first = _CSVSplitExtensions(fields[n].Trim(), fields[++n]);
-				string[] second = new string[] { fields[++n].Trim(), null, null };
-				if (extensions == 1)
-					second = _CSVSplitExtensions(fields[n].Trim(), fields[++n]);
-				string comment = options.SHOWCOMMENTS ? fields[++n].Trim() : null;
-				if (options.EXCHANGELANGUAGES)
+				else
 				{
-					string[] exchange = first;
-					first = second;
-					second = exchange;
+					int n = 0;
+					if (themeField && fields[n++].Trim().Length > 0)
+						entryTheme = Module1.ConvertThemeName(fields[0], this.Configuration);
+					first = new string[] { fields[n].Trim(), null, null };
+					if (extensions == 1)
+						first = _CSVSplitExtensions(fields[n].Trim(), fields[++n]);
+					second = new string[] { fields[++n].Trim(), null, null };
+					if (extensions == 1)
+						second = _CSVSplitExtensions(fields[n].Trim(), fields[++n]);
+					if (options.SHOWCOMMENTS)
+						comment = fields[++n].Trim();
+					if (options.EXCHANGELANGUAGES)
+					{
+						string[] exchange = first;
+						first = second;
+						second = exchange;
+					}
 				}
+				if (Data.THEME.Select("NAME='" + Module1._MakeSQLEscapeSequenceForStrings(entryTheme, false) + "'").Length == 0)
+					Data.THEME.AddTHEMERow(entryTheme, (short)(Data.THEME.Count + 1));
 				Data.ENTRY.AddENTRYRow(Convert.ToString(Data.ENTRY.Count), entryTheme, first[0], first[1], second[0], second[1], comment, first[2], second[2]);
 			}
 		}

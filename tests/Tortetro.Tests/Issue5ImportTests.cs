@@ -97,8 +97,8 @@ public class Issue5ImportTests : IDisposable
         Assert.Equal("Import [Sprache1-Sprache2]", page.GetFullGlossarName());
         GLR1 data = Field<GLR1>(Field<Glossar>(page, "glossar"), "GlossarData");
         Assert.Equal(5, data.ENTRY.Count);
-        Assert.Equal(new object[] { "Tiere", (short)1 }, data.THEME[0].ItemArray);
-        Assert.Equal(new object[] { "Schule", (short)2 }, data.THEME[1].ItemArray);
+        Assert.Equal(new object[] { "Tiere", (short)0 }, data.THEME[0].ItemArray);
+        Assert.Equal(new object[] { "Schule", (short)1 }, data.THEME[1].ItemArray);
         GLR1.ENTRYRow hund = Entry(page, "Hund");
         Assert.Equal(new object[] { "Tiere", "=Köter", "dog", "ugs.", "bellt" }, new object[] { hund.THEME, hund.LANGUAGE1_EXTENSION, hund.LANGUAGE2, hund.LANGUAGE1_EXTENSION_COMMENT, hund.COMMENT });
         Assert.Equal("Zeile 1\r\nZeile 2", Entry(page, "Katze").COMMENT);
@@ -106,6 +106,7 @@ public class Issue5ImportTests : IDisposable
         Assert.Equal("Schule", Entry(page, "Tafel").THEME);
         Assert.Equal("!book", Entry(page, "Heft").LANGUAGE2_EXTENSION);
         Assert.Equal(5, Field<ListView>(page, "listViewEntries").Items.Count);
+        Assert.Equal(2, data.THEME.Count);
         Assert.Null(Application.OpenForms["FormProgress"]);
     }
 
@@ -124,6 +125,8 @@ public class Issue5ImportTests : IDisposable
         Assert.Equal(1, Field<TabControl>(editor, "tabControl").TabCount);
         Assert.Equal(5, Field<Glossar>(page, "glossar").GetEntryCount());
         Assert.Equal("chair", Entry(page, "Stuhl").LANGUAGE2);
+        Assert.Equal("c", Entry(page, "Stuhl").THEME); // lines without a heading: the file's name
+        Assert.Equal("b", Entry(page, "Blume").THEME);
         Assert.Equal("Möbel", Entry(page, "Stuhl").COMMENT);
         Assert.Equal("tree", Entry(page, "Baum").LANGUAGE2);
         Assert.Equal("im Wald", Entry(page, "Baum").COMMENT);
