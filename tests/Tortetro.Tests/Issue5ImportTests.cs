@@ -211,6 +211,17 @@ public class Issue5ImportTests : IDisposable
     }
 
     [Fact]
+    public void UnknownFormatIsRefusedAndItsPageClosed()
+    {
+        string seen = null;
+        Timer answer = TestSupport.AnswerMessageBoxes(text => seen = text);
+        editor.ShellImportFilesIfAny(new string[] { Write("a.doc", "Haus;house") });
+        answer.Stop();
+        Assert.Contains("nicht unterstützt", seen);
+        Assert.Equal(0, Field<TabControl>(editor, "tabControl").TabCount);
+    }
+
+    [Fact]
     public void CancelledRenameKeepsTheChapterName()
     {
         FormImportRenameTheme form = new FormImportRenameTheme("Tiere", new string[] { "Tiere" }, config);
