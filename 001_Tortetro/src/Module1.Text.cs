@@ -9,10 +9,11 @@ using Tortetro;
 public static partial class Module1
 {
     /// <summary>
-    /// Encodes a term or comment for storage in a glossary: the characters that would break an
-    /// HTML page (&amp; &lt; &gt; ") become HTML entities, and with AUTOCORRECTION.DELETESTUPIDSPACES
-    /// doubled, leading and trailing spaces are removed. null stays null. Other text (umlauts,
-    /// apostrophes) stays as it is, because _AddEntry looks for duplicates with the typed words.
+    /// A term or comment in its stored form: with AUTOCORRECTION.DELETESTUPIDSPACES doubled,
+    /// leading and trailing spaces are removed; otherwise it is stored as typed, because the
+    /// stored terms are compared with typed and imported text (Glossar.2.cs, _AddEntry), filters
+    /// escape them (_MakeSQLEscapeSequenceForStrings) and the HTML page encodes them (ec).
+    /// null stays null.
     /// </summary>
     public static string _MakeSQLHTMLEncode(string text, CONFIGURATION config)
     {
@@ -20,7 +21,7 @@ public static partial class Module1
             return null;
         if (config.AUTOCORRECTION.Count > 0 && config.AUTOCORRECTION[0].DELETESTUPIDSPACES)
             text = Regex.Replace(text, " {2,}", " ").Trim(' ');
-        return text.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;");
+        return text;
     }
 
     /// <summary>
