@@ -375,8 +375,9 @@ namespace Tortetro
             bool themeNameOk;
             // In chapter mode, each pass picks the theme with the smallest POSITION above the last
             // one printed, so chapters come out in position order. Example: positions 5, 1 and 3
-            // are printed as 1, 3, 5. Themes that share a position are only visited once. Without
-            // chapter mode, the loop body runs once and breaks.
+            // are printed as 1, 3, 5. Of themes that share a position only the first is visited,
+            // and the loop ends when no theme is left (or there is none at all). Without chapter
+            // mode, the loop body runs once and breaks.
             do
             {
                 minPosition = -1;
@@ -394,6 +395,8 @@ namespace Tortetro
                     }
                 }
 
+                if (themeIndex == -1)
+                    break;
                 position = GlossarData.THEME[themeIndex].POSITION;
 
                 if (chapterSort == true)
@@ -591,7 +594,7 @@ namespace Tortetro
                                         if (isForExport == true)
                                         {
                                             ua = GfxDirectory + rows[j].ItemArray[0].ToString() + "_thumbnail.pic";
-                                            ua = "<a href=\"" + Uri.EscapeDataString(GfxDirectory) + Uri.EscapeDataString(rows[j].ItemArray[0].ToString()) + ".pic\" target=\"_blank\"><img src=\"" + Module1.ec(ua) + "\" width=\"48\" border=\"0\" alt=\"Gro&szlig;ansicht\"></a>";
+                                            ua = "<a href=\"" + Uri.EscapeUriString(GfxDirectory) + Uri.EscapeDataString(rows[j].ItemArray[0].ToString()) + ".pic\" target=\"_blank\"><img src=\"" + Module1.ec(ua) + "\" width=\"48\" border=\"0\" alt=\"Gro&szlig;ansicht\"></a>";
                                         }
                                         else
                                         {
@@ -767,11 +770,11 @@ namespace Tortetro
                     }
                 }
 
-                // The unchaptered view has a single result set, so the progress bar is filled and
-                // the loop is left after the first pass.
+                // The unchaptered view has a single result set, so the progress window is closed
+                // and the loop is left after the first pass.
                 if (chapterSort != true)
                 {
-                    pgr.SetProgression(rows.Length);
+                    pgr.Finished();
                     break;
                 }
                 i = i + 1;
