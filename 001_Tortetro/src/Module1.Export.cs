@@ -13,8 +13,8 @@ public static partial class Module1
     /// <summary>
     /// Text for the HTML page. The page says ISO-8859-1 but is written as UTF-8, so every
     /// character outside ASCII becomes a numeric entity, as do &lt; &gt; &amp; and the quotes.
-    /// Terms and comments are stored HTML-encoded already (_MakeSQLHTMLEncode), other text is
-    /// not: the text is decoded first, so both come out encoded once. null gives "".
+    /// Text that is HTML-encoded already (as _MakeSQLHTMLEncode may store terms) is decoded
+    /// first, so it comes out encoded once, as plain text does. null gives "".
     /// </summary>
     public static string ec(string text)
     {

@@ -62,10 +62,9 @@ public class Issue6ExportTests : IDisposable
         try { Directory.Delete(dir, true); } catch (Exception) { }
     }
 
-    /// <summary>An entry as the editor stores it (terms and comment HTML-encoded).</summary>
     private void Entry(string id, string theme, string l1, string l1Ext, string l2, string l2Ext, string comment, string l1ExtComment, string l2ExtComment)
     {
-        data.ENTRY.AddENTRYRow(id, theme, Module1._MakeSQLHTMLEncode(l1, config), l1Ext, Module1._MakeSQLHTMLEncode(l2, config), l2Ext, Module1._MakeSQLHTMLEncode(comment, config), l1ExtComment, l2ExtComment);
+        data.ENTRY.AddENTRYRow(id, theme, l1, l1Ext, l2, l2Ext, comment, l1ExtComment, l2ExtComment);
     }
 
     /// <summary>A field of o, also a private one of a base class (the save dialog's).</summary>
