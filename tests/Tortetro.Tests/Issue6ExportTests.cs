@@ -250,7 +250,6 @@ public class Issue6ExportTests : IDisposable
             Check(f, "checkedListBoxExportThemes", "Tiere", "Farben");
             Field<ComboBox>(f, "comboBoxExportChapterFormat").SelectedIndex = 2;
             Field<CheckBox>(f, "checkBoxExportSynAntonyms").Checked = false;
-            Field<CheckBox>(f, "checkBoxExportComments").Checked = true;
             Field<ComboBox>(f, "comboBoxExportSortOrder").SelectedIndex = 1; // Sprache1 Z-A
             Field<CheckBox>(f, "checkBoxExportExchangeLanguages").Checked = true;
             Field<Button>(f, "buttonOK").PerformClick();
