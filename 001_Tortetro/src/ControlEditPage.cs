@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Net;
 using System.Windows.Forms;
 
 namespace Tortetro
@@ -450,7 +449,7 @@ namespace Tortetro
 			for (int i = 0; i < entries.Count; i++)
 			{
 				// Terms and comments are stored HTML-encoded.
-				ListViewItem item = new ListViewItem(new string[] { entries[i].THEME, WebUtility.HtmlDecode(entries[i].LANGUAGE1), WebUtility.HtmlDecode(entries[i].LANGUAGE2), WebUtility.HtmlDecode(entries[i].COMMENT) });
+				ListViewItem item = new ListViewItem(new string[] { entries[i].THEME, entries[i].LANGUAGE1, entries[i].LANGUAGE2, entries[i].COMMENT });
 				item.Tag = entries[i].ID;
 				this.listViewEntries.Items.Add(item);
 			}
@@ -466,9 +465,9 @@ namespace Tortetro
 			this.Loading = true;
 			this.CurrentID = ID;
 			this.comboBoxTheme.SelectedItem = row.THEME;
-			this.textBoxLanguage1.Text = WebUtility.HtmlDecode(row.LANGUAGE1);
-			this.textBoxLanguage2.Text = WebUtility.HtmlDecode(row.LANGUAGE2);
-			this.textBoxComment.Text = WebUtility.HtmlDecode(row.COMMENT);
+			this.textBoxLanguage1.Text = row.LANGUAGE1;
+			this.textBoxLanguage2.Text = row.LANGUAGE2;
+			this.textBoxComment.Text = row.COMMENT;
 			this.formEditExtension.SetEntry(row.LANGUAGE1_EXTENSION, row.LANGUAGE1_EXTENSION_COMMENT, row.LANGUAGE2_EXTENSION, row.LANGUAGE2_EXTENSION_COMMENT, this.glossar.GetPicturePath(ID));
 			this.LoadedContent = this._GetContent();
 			this.Loading = false;

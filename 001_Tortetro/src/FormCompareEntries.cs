@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Net;
 using System.Windows.Forms;
 
 namespace Tortetro
@@ -54,7 +53,7 @@ namespace Tortetro
 			this.bitmap = null;
 
 			// The existing row is stored HTML-encoded, the new entry comes as typed.
-			this.textBoxExisting.Text = _Describe(ExistingRow.THEME, WebUtility.HtmlDecode(ExistingRow.LANGUAGE1), ExistingRow.LANGUAGE1_EXTENSION, ExistingRow.LANGUAGE1_EXTENSION_COMMENT, WebUtility.HtmlDecode(ExistingRow.LANGUAGE2), ExistingRow.LANGUAGE2_EXTENSION, ExistingRow.LANGUAGE2_EXTENSION_COMMENT, WebUtility.HtmlDecode(ExistingRow.COMMENT), HeadLanguage1, HeadLanguage2);
+			this.textBoxExisting.Text = _Describe(ExistingRow.THEME, ExistingRow.LANGUAGE1, ExistingRow.LANGUAGE1_EXTENSION, ExistingRow.LANGUAGE1_EXTENSION_COMMENT, ExistingRow.LANGUAGE2, ExistingRow.LANGUAGE2_EXTENSION, ExistingRow.LANGUAGE2_EXTENSION_COMMENT, ExistingRow.COMMENT, HeadLanguage1, HeadLanguage2);
 			this.textBoxNew.Text = _Describe(Theme, Language1, Language1Extension, Language1ExtensionComment, Language2, Language2Extension, Language2ExtensionComment, Comment, HeadLanguage1, HeadLanguage2);
 			this.pictureBoxExisting.Image = _LoadPicture(ExistingPicturePath);
 			this.pictureBoxNew.Image = _LoadPicture(PicturePath);
@@ -298,7 +297,7 @@ namespace Tortetro
 			}
 			else if (Action == 3 || Action == 5)
 			{
-				string existingComment = WebUtility.HtmlDecode(this.ExistingRow.COMMENT);
+				string existingComment = this.ExistingRow.COMMENT;
 				string comment = existingComment;
 				if (string.IsNullOrEmpty(existingComment))
 					comment = this.Comment;

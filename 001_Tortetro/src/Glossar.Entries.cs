@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.IO;
-using System.Net;
 
 namespace Tortetro
 {
@@ -92,13 +91,13 @@ namespace Tortetro
 				return null;
 			GLR1.ENTRYRow row = this.GlossarData.ENTRY[nIndex];
 			row.THEME = _NullIfEmpty(Theme);
-			row.LANGUAGE1 = Module1._MakeSQLHTMLEncode(WebUtility.HtmlDecode(_NullIfEmpty(Language1)), Configuration);
-			row.LANGUAGE2 = Module1._MakeSQLHTMLEncode(WebUtility.HtmlDecode(_NullIfEmpty(Language2)), Configuration);
+			row.LANGUAGE1 = Module1._MakeSQLHTMLEncode(_NullIfEmpty(Language1), Configuration);
+			row.LANGUAGE2 = Module1._MakeSQLHTMLEncode(_NullIfEmpty(Language2), Configuration);
 			row.LANGUAGE1_EXTENSION = _NullIfEmpty(Language1Extension);
 			row.LANGUAGE1_EXTENSION_COMMENT = _NullIfEmpty(Language1ExtensionComment);
 			row.LANGUAGE2_EXTENSION = _NullIfEmpty(Language2Extension);
 			row.LANGUAGE2_EXTENSION_COMMENT = _NullIfEmpty(Language2ExtensionComment);
-			row.COMMENT = Module1._MakeSQLHTMLEncode(WebUtility.HtmlDecode(_NullIfEmpty(Comment)), Configuration);
+			row.COMMENT = Module1._MakeSQLHTMLEncode(_NullIfEmpty(Comment), Configuration);
 			this._ReinsertSelectedThemesEntry(row);
 			return ID;
 		}

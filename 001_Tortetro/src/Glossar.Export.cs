@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using System.Net;
 using System.Text;
 using System.Windows.Forms;
 
@@ -149,14 +148,14 @@ namespace Tortetro
 						string line = "";
 						if (o.CSV_CHAPTERFORMAT == 1)
 							line += this._CSVAddField(textSep, row["THEME"] as string, level) + fieldSep;
-						line += this._CSVAddField(textSep, WebUtility.HtmlDecode(row[first] as string), level);
+						line += this._CSVAddField(textSep, row[first] as string, level);
 						if (o.SHOWSYNONYMS)
 							line += fieldSep + this._CSVAddField(textSep, this._ExportExtensions(row, first, level), level);
-						line += fieldSep + this._CSVAddField(textSep, WebUtility.HtmlDecode(row[second] as string), level);
+						line += fieldSep + this._CSVAddField(textSep, row[second] as string, level);
 						if (o.SHOWSYNONYMS)
 							line += fieldSep + this._CSVAddField(textSep, this._ExportExtensions(row, second, level), level);
 						if (o.SHOWCOMMENTS)
-							line += fieldSep + this._CSVAddField(textSep, WebUtility.HtmlDecode(row["COMMENT"] as string), level);
+							line += fieldSep + this._CSVAddField(textSep, row["COMMENT"] as string, level);
 						sw.Write(line + lineEnd);
 					}
 				}

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Net;
 using System.Text;
 using Tortetro;
 
@@ -13,14 +12,12 @@ public static partial class Module1
     /// <summary>
     /// Text for the HTML page. The page says ISO-8859-1 but is written as UTF-8, so every
     /// character outside ASCII becomes a numeric entity, as do &lt; &gt; &amp; and the quotes.
-    /// Text that is HTML-encoded already (as _MakeSQLHTMLEncode may store terms) is decoded
-    /// first, so it comes out encoded once, as plain text does. null gives "".
+    /// null gives "".
     /// </summary>
     public static string ec(string text)
     {
         if (text == null)
             return "";
-        text = WebUtility.HtmlDecode(text);
         StringBuilder result = new StringBuilder(text.Length);
         foreach (char c in text)
         {
