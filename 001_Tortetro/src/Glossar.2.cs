@@ -629,10 +629,10 @@ namespace Tortetro
                                     Bitmap bmp = new Bitmap(image1, new_width, new_height);
                                     // The merged picture goes through a file under temp, named
                                     // after the entry ID, because AddPicture takes a path.
-                                    Module1._WriteBitmapImageToFile(bmp, Module1._GetPath(null) + @"temp\" + ((GLR1.ENTRYRow)TempRows[0]).ID + "_combined.pic", 100);
+                                    Module1._WriteBitmapImageToFile(bmp, Module1._GetPath(null) + @"temp/" + ((GLR1.ENTRYRow)TempRows[0]).ID + "_combined.pic", 100);
                                     bmp.Dispose();
                                     image1.Dispose();
-                                    this.AddPicture(((GLR1.ENTRYRow)TempRows[0]).ID, Module1._GetPath(null) + @"temp\" + ((GLR1.ENTRYRow)TempRows[0]).ID + "_combined.pic");
+                                    this.AddPicture(((GLR1.ENTRYRow)TempRows[0]).ID, Module1._GetPath(null) + @"temp/" + ((GLR1.ENTRYRow)TempRows[0]).ID + "_combined.pic");
                                 }
 
                                 break;
@@ -736,8 +736,8 @@ namespace Tortetro
                                 // to be stored.
                                 if ((this.FCompareEntries.bitmap != null))
                                 {
-                                    Module1._WriteBitmapImageToFile(this.FCompareEntries.bitmap, Module1._GetPath(null) + @"temp\" + ((GLR1.ENTRYRow)this.TempRows[0]).ID + "_combined.pic", 100);
-                                    this.AddPicture(((GLR1.ENTRYRow)this.TempRows[0]).ID, Module1._GetPath(null) + @"temp\" + ((GLR1.ENTRYRow)this.TempRows[0]).ID + "_combined.pic");
+                                    Module1._WriteBitmapImageToFile(this.FCompareEntries.bitmap, Module1._GetPath(null) + @"temp/" + ((GLR1.ENTRYRow)this.TempRows[0]).ID + "_combined.pic", 100);
+                                    this.AddPicture(((GLR1.ENTRYRow)this.TempRows[0]).ID, Module1._GetPath(null) + @"temp/" + ((GLR1.ENTRYRow)this.TempRows[0]).ID + "_combined.pic");
                                 }
                                 break;
                             }
@@ -750,8 +750,8 @@ namespace Tortetro
                                 ID = this._SynchronizeSelectedThemesEntry(((GLR1.ENTRYRow)EntryRows[0]).ID);
                                 if (this.FSynchronizeEntries.bitmap != null)
                                 {
-                                    Module1._WriteBitmapImageToFile(this.FSynchronizeEntries.bitmap, Module1._GetPath(null) + @"temp\" + ((GLR1.ENTRYRow)EntryRows[0]).ID + "_combined.pic", 100);
-                                    this.AddPicture(((GLR1.ENTRYRow)EntryRows[0]).ID, Module1._GetPath(null) + @"temp\" + ((GLR1.ENTRYRow)EntryRows[0]).ID + "_combined.pic");
+                                    Module1._WriteBitmapImageToFile(this.FSynchronizeEntries.bitmap, Module1._GetPath(null) + @"temp/" + ((GLR1.ENTRYRow)EntryRows[0]).ID + "_combined.pic", 100);
+                                    this.AddPicture(((GLR1.ENTRYRow)EntryRows[0]).ID, Module1._GetPath(null) + @"temp/" + ((GLR1.ENTRYRow)EntryRows[0]).ID + "_combined.pic");
                                 }
                                 break;
                             }
