@@ -448,7 +448,6 @@ namespace Tortetro
 			GLR1.ENTRYDataTable entries = this.glossar.GetSelectedThemesEntries();
 			for (int i = 0; i < entries.Count; i++)
 			{
-				// Terms and comments are stored HTML-encoded.
 				ListViewItem item = new ListViewItem(new string[] { entries[i].THEME, entries[i].LANGUAGE1, entries[i].LANGUAGE2, entries[i].COMMENT });
 				item.Tag = entries[i].ID;
 				this.listViewEntries.Items.Add(item);

@@ -52,7 +52,6 @@ namespace Tortetro
 			this.Configuration = Configuration;
 			this.bitmap = null;
 
-			// The existing row is stored HTML-encoded, the new entry comes as typed.
 			this.textBoxExisting.Text = _Describe(ExistingRow.THEME, ExistingRow.LANGUAGE1, ExistingRow.LANGUAGE1_EXTENSION, ExistingRow.LANGUAGE1_EXTENSION_COMMENT, ExistingRow.LANGUAGE2, ExistingRow.LANGUAGE2_EXTENSION, ExistingRow.LANGUAGE2_EXTENSION_COMMENT, ExistingRow.COMMENT, HeadLanguage1, HeadLanguage2);
 			this.textBoxNew.Text = _Describe(Theme, Language1, Language1Extension, Language1ExtensionComment, Language2, Language2Extension, Language2ExtensionComment, Comment, HeadLanguage1, HeadLanguage2);
 			this.pictureBoxExisting.Image = _LoadPicture(ExistingPicturePath);

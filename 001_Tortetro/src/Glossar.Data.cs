@@ -193,7 +193,7 @@ namespace Tortetro
 			return this.GlossarData.ENTRY.Count;
 		}
 
-		/// <summary>The entries, as stored (terms and comments HTML-encoded).</summary>
+		/// <summary>The entries, as stored.</summary>
 		public GLR1.ENTRYDataTable GetEntries()
 		{
 			return this.GlossarData.ENTRY;

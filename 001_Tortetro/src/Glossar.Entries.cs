@@ -79,8 +79,7 @@ namespace Tortetro
 
 		/// <summary>
 		/// Changes the entry with this ID, with the same arguments and storage rules as the
-		/// 9-argument _AddEntry. Terms and comment are taken as typed or as stored (the callers
-		/// hand both), so they are decoded before they are encoded again. The selected themes
+		/// 9-argument _AddEntry: terms and comment pass through _MakeSQLHTMLEncode. The selected themes
 		/// view follows: the entry is taken out and put in again at its sorted place if its
 		/// theme is shown. Returns the ID, or null if no entry has it.
 		/// </summary>

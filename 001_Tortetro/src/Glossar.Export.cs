@@ -142,7 +142,6 @@ namespace Tortetro
 					DataRow[] rows = this.GlossarData.ENTRY.Select(filters[c], sort);
 					if (o.CHAPTERSORT && o.CSV_CHAPTERFORMAT == 0)
 						sw.Write(this._CSVAddField(textSep, chapters[c], level) + lineEnd);
-					// Terms and comment as typed (decoded, in case _MakeSQLHTMLEncode stored them encoded).
 					foreach (DataRow row in rows)
 					{
 						string line = "";
