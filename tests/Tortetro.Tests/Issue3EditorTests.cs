@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Tortetro;
 using Xunit;
+using static Tortetro.Tests.TestSupport;
 
 /// <summary>
 /// Issue 3: the glossary editor's new, open, save, properties and close, through FormEditMain,
@@ -35,33 +36,10 @@ public class Issue3EditorTests : IDisposable
         try { Directory.Delete(dir, true); } catch (Exception) { }
     }
 
-    private static T Field<T>(object o, string name)
-    {
-        return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-    }
-
     private static void Click(object form, string button)
     {
         object item = Field<object>(form, button);
         if (item is ToolStripItem) ((ToolStripItem)item).PerformClick(); else ((Button)item).PerformClick();
-    }
-
-    /// <summary>Runs act on the form (by Name or type name) as soon as it is open, e.g. a modal dialog.</summary>
-    private static void When(string name, Action<Form> act)
-    {
-        Timer timer = new Timer();
-        timer.Interval = 50;
-        timer.Tick += delegate
-        {
-            foreach (Form f in Application.OpenForms)
-                if (f.Name == name || f.GetType().Name == name)
-                {
-                    timer.Stop();
-                    act(f);
-                    return;
-                }
-        };
-        timer.Start();
     }
 
     /// <summary>Fills FormGlossarSettings and clicks OK (if allowed) or Abbruch.</summary>

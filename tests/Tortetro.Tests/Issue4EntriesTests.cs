@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Tortetro;
 using Tortetro.Tests;
 using Xunit;
+using static Tortetro.Tests.TestSupport;
 
 /// <summary>
 /// Issue 4: editing the entries of a glossary through the editor's page (ControlEditPage) and
@@ -37,36 +38,15 @@ public class Issue4EntriesTests : IDisposable
         try { Directory.Delete(dir, true); } catch (Exception) { }
     }
 
-    private static T F<T>(object o, string name)
-    {
-        for (Type t = o.GetType(); t != null; t = t.BaseType)
-        {
-            FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-            if (f != null) return (T)f.GetValue(o);
-        }
-        throw new MissingFieldException(name);
-    }
-
-    private static void When(string name, Action<Form> act)
-    {
-        Timer timer = new Timer { Interval = 50 };
-        timer.Tick += delegate
-        {
-            foreach (Form f in Application.OpenForms)
-                if (f.Name == name || f.GetType().Name == name) { timer.Stop(); act(f); return; }
-        };
-        timer.Start();
-    }
-
     /// <summary>Chooses an action in the compare dialog (radio button name, or null to cancel).</summary>
     private static void Compare(string radio, bool forAll = false)
     {
         When("FormCompareEntries", f =>
         {
-            if (radio == null) { F<Button>(f, "buttonCancel").PerformClick(); return; }
-            F<RadioButton>(f, radio).Checked = true;
-            F<CheckBox>(f, "checkBoxSameActionForAll").Checked = forAll;
-            F<Button>(f, "buttonOk").PerformClick();
+            if (radio == null) { Field<Button>(f, "buttonCancel").PerformClick(); return; }
+            Field<RadioButton>(f, radio).Checked = true;
+            Field<CheckBox>(f, "checkBoxSameActionForAll").Checked = forAll;
+            Field<Button>(f, "buttonOk").PerformClick();
         });
     }
 
@@ -74,37 +54,37 @@ public class Issue4EntriesTests : IDisposable
     {
         When("FormGlossarSettings", f =>
         {
-            F<ComboBox>(f, "comboBoxLanguage1").Text = "Deutsch";
-            F<ComboBox>(f, "comboBoxLanguage2").Text = "Englisch";
-            F<TextBox>(f, "textBoxTitle").Text = "Tiere";
-            F<Button>(f, "buttonOk").PerformClick();
+            Field<ComboBox>(f, "comboBoxLanguage1").Text = "Deutsch";
+            Field<ComboBox>(f, "comboBoxLanguage2").Text = "Englisch";
+            Field<TextBox>(f, "textBoxTitle").Text = "Tiere";
+            Field<Button>(f, "buttonOk").PerformClick();
         });
-        F<ToolStripButton>(editor, "toolStripButtonNew").PerformClick();
-        ControlEditPage page = (ControlEditPage)F<TabControl>(editor, "tabControl").SelectedTab;
+        Field<ToolStripButton>(editor, "toolStripButtonNew").PerformClick();
+        ControlEditPage page = (ControlEditPage)Field<TabControl>(editor, "tabControl").SelectedTab;
         foreach (string theme in themes)
         {
-            F<TextBox>(page, "textBoxTheme").Text = theme;
-            F<Button>(page, "buttonAddTheme").PerformClick();
+            Field<TextBox>(page, "textBoxTheme").Text = theme;
+            Field<Button>(page, "buttonAddTheme").PerformClick();
         }
         return page;
     }
 
     private static void Enter(ControlEditPage page, string theme, string word1, string word2, string comment = "")
     {
-        F<ComboBox>(page, "comboBoxTheme").SelectedItem = theme;
-        F<TextBox>(page, "textBoxLanguage1").Text = word1;
-        F<TextBox>(page, "textBoxLanguage2").Text = word2;
-        F<TextBox>(page, "textBoxComment").Text = comment;
-        F<Button>(page, "buttonApply").PerformClick();
+        Field<ComboBox>(page, "comboBoxTheme").SelectedItem = theme;
+        Field<TextBox>(page, "textBoxLanguage1").Text = word1;
+        Field<TextBox>(page, "textBoxLanguage2").Text = word2;
+        Field<TextBox>(page, "textBoxComment").Text = comment;
+        Field<Button>(page, "buttonApply").PerformClick();
     }
 
     private static void Select(ControlEditPage page, string word1)
     {
-        foreach (ListViewItem item in F<ListView>(page, "listViewEntries").Items)
+        foreach (ListViewItem item in Field<ListView>(page, "listViewEntries").Items)
             item.Selected = item.SubItems[1].Text == word1;
     }
 
-    private static Glossar G(ControlEditPage page) { return F<Glossar>(page, "glossar"); }
+    private static Glossar G(ControlEditPage page) { return Field<Glossar>(page, "glossar"); }
 
     private static GLR1.ENTRYRow Row(ControlEditPage page, string word1)
     {
@@ -137,9 +117,9 @@ public class Issue4EntriesTests : IDisposable
         Assert.NotEqual(entries[0].ID, entries[1].ID);
         Assert.Equal("l'eau", entries[0].LANGUAGE1);
         Assert.Equal("a < b", entries[0].COMMENT); // stored as typed (Module1._MakeSQLHTMLEncode)
-        ListView list = F<ListView>(page, "listViewEntries");
+        ListView list = Field<ListView>(page, "listViewEntries");
         Assert.Equal("l'eau", list.Items[0].SubItems[1].Text);
-        Assert.Equal("", F<TextBox>(page, "textBoxLanguage1").Text);
+        Assert.Equal("", Field<TextBox>(page, "textBoxLanguage1").Text);
     }
 
     [Fact]
@@ -150,11 +130,11 @@ public class Issue4EntriesTests : IDisposable
         Compare(null);
         Enter(page, "Zoo", "Bär", "bear", "x");
         Assert.Equal(1, G(page).GetEntryCount());
-        Assert.Equal("Bär", F<TextBox>(page, "textBoxLanguage1").Text);
+        Assert.Equal("Bär", Field<TextBox>(page, "textBoxLanguage1").Text);
 
         Timer errors = TestSupport.AnswerMessageBoxes(boxes.Add);
         page.ShowOrHideExtendedWindow();
-        F<Button>(page.formEditExtension, "buttonDeletePicture").PerformClick();
+        Field<Button>(page.formEditExtension, "buttonDeletePicture").PerformClick();
         Compare("radioButtonNew");
         Enter(page, "Zoo", "Bär", "bear", "neu");
         errors.Stop();
@@ -175,7 +155,7 @@ public class Issue4EntriesTests : IDisposable
         string id = G(page).GetEntries()[0].ID;
         G(page).AddPicture(id, Picture(Color.Red));
         ChoosePicture(page, Picture(Color.Blue));
-        F<DataGridView>(page.formEditExtension, "dataGridViewLanguage1").Rows.Add("=", "Mieze", "");
+        Field<DataGridView>(page.formEditExtension, "dataGridViewLanguage1").Rows.Add("=", "Mieze", "");
         Compare("radioButtonMerge", true);
         Enter(page, "Zoo", "Katze", "cat", "neu");
         GLR1.ENTRYRow row = Row(page, "Katze");
@@ -208,8 +188,8 @@ public class Issue4EntriesTests : IDisposable
         Glossar g = G(page);
         string id = g.GetEntries()[0].ID;
         Assert.Equal(id, Synchronize(g, id, "mouse", "", null, 0));
-        Assert.False(F<bool>(g, "SuppressComparisonDialog"));
-        Assert.Equal(-1, F<int>(g, "CompareEntriesAction"));
+        Assert.False(Field<bool>(g, "SuppressComparisonDialog"));
+        Assert.Equal(-1, Field<int>(g, "CompareEntriesAction"));
     }
 
     [Fact]
@@ -219,11 +199,11 @@ public class Issue4EntriesTests : IDisposable
         Enter(page, "Zoo", "Maus", "mouse", "alt");
         Glossar g = G(page);
         string id = g.GetEntries()[0].ID;
-        When("FormSynchronizeEntries", f => { F<RadioButton>(f, "radioButtonMerge").Checked = true; F<Button>(f, "buttonOk").PerformClick(); });
+        When("FormSynchronizeEntries", f => { Field<RadioButton>(f, "radioButtonMerge").Checked = true; Field<Button>(f, "buttonOk").PerformClick(); });
         Assert.Equal(id, Synchronize(g, id, "mouse", "neu", Picture(Color.Red), -1));
         Assert.Equal("alt\r\nneu", g.GetEntries()[0].COMMENT);
         Assert.True(g.IsPictureExisting(id));
-        When("FormSynchronizeEntries", f => F<Button>(f, "buttonOk").PerformClick());
+        When("FormSynchronizeEntries", f => Field<Button>(f, "buttonOk").PerformClick());
         Assert.Equal(id, Synchronize(g, id, "mice", "", "NO_CHANGE", -1));
         Assert.Equal("mice", g.GetEntries()[0].LANGUAGE2);
         Assert.Null(g.GetEntries()[0].COMMENT);
@@ -237,16 +217,16 @@ public class Issue4EntriesTests : IDisposable
         Enter(page, "Zoo", "Pferd", "hors");
         Enter(page, "Zoo", "Esel", "donkey");
         Select(page, "Pferd");
-        Assert.Equal("hors", F<TextBox>(page, "textBoxLanguage2").Text);
-        F<TextBox>(page, "textBoxLanguage2").Text = "horse";
-        F<Button>(page, "buttonApply").PerformClick();
+        Assert.Equal("hors", Field<TextBox>(page, "textBoxLanguage2").Text);
+        Field<TextBox>(page, "textBoxLanguage2").Text = "horse";
+        Field<Button>(page, "buttonApply").PerformClick();
         Assert.Equal("horse", Row(page, "Pferd").LANGUAGE2);
         Assert.Equal(2, G(page).GetEntryCount());
 
         Select(page, "Esel");
-        F<Button>(page, "buttonDeleteEntry").PerformClick();
+        Field<Button>(page, "buttonDeleteEntry").PerformClick();
         Assert.Null(Row(page, "Esel"));
-        Assert.Single(F<ListView>(page, "listViewEntries").Items);
+        Assert.Single(Field<ListView>(page, "listViewEntries").Items);
     }
 
     [Fact]
@@ -256,23 +236,23 @@ public class Issue4EntriesTests : IDisposable
         Enter(page, "Zoo", "Zebra", "zebra");
         Enter(page, "Zoo", "Affe", "monkey");
         Enter(page, "Wald", "Reh", "deer");
-        ListView list = F<ListView>(page, "listViewEntries");
+        ListView list = Field<ListView>(page, "listViewEntries");
         Assert.Equal("Affe", list.Items[0].SubItems[1].Text);   // LANGUAGE1 order
-        CheckedListBox themes = F<CheckedListBox>(page, "checkedListBoxThemes");
+        CheckedListBox themes = Field<CheckedListBox>(page, "checkedListBoxThemes");
         themes.SetItemChecked(1, false); // Wald hidden
         Assert.Equal(2, list.Items.Count);
         Enter(page, "Zoo", "Bär", "bear");
         Assert.Equal(new[] { "Affe", "Bär", "Zebra" }, new[] { list.Items[0].SubItems[1].Text, list.Items[1].SubItems[1].Text, list.Items[2].SubItems[1].Text });
 
         themes.SelectedItem = "Zoo";
-        F<TextBox>(page, "textBoxTheme").Text = "Tierpark";
-        F<Button>(page, "buttonRenameTheme").PerformClick();
+        Field<TextBox>(page, "textBoxTheme").Text = "Tierpark";
+        Field<Button>(page, "buttonRenameTheme").PerformClick();
         Assert.Equal(new[] { "Tierpark", "Wald" }, G(page).GetThemes());
         Assert.Equal("Tierpark", Row(page, "Affe").THEME);
         Assert.Equal("Tierpark", list.Items[0].Text);
 
         themes.SelectedItem = "Tierpark";
-        F<Button>(page, "buttonDeleteTheme").PerformClick();
+        Field<Button>(page, "buttonDeleteTheme").PerformClick();
         Assert.Equal(new[] { "Wald" }, G(page).GetThemes());
         Assert.Equal(1, G(page).GetEntryCount());
     }
@@ -283,11 +263,11 @@ public class Issue4EntriesTests : IDisposable
         ControlEditPage page = NewPage("Zoo");
         page.SetExtendedWindowVisibility(true);
         page.formEditExtension.Location = new Point(30, 40);
-        DataGridView grid1 = F<DataGridView>(page.formEditExtension, "dataGridViewLanguage1");
+        DataGridView grid1 = Field<DataGridView>(page.formEditExtension, "dataGridViewLanguage1");
         grid1.Rows.Add("=", "Köter", "");
         grid1.Rows.Add("=", "Töle", "");
         grid1.Rows.Add("!", "Katze", "Feind");
-        F<DataGridView>(page.formEditExtension, "dataGridViewLanguage2").Rows.Add("?", "hound", "");
+        Field<DataGridView>(page.formEditExtension, "dataGridViewLanguage2").Rows.Add("?", "hound", "");
         Enter(page, "Zoo", "Hund", "dog");
         Assert.Equal("=Köter\r\n=Töle\r\n!Katze", Row(page, "Hund").LANGUAGE1_EXTENSION);
         Assert.Equal("\r\n\r\nFeind", Row(page, "Hund").LANGUAGE1_EXTENSION_COMMENT);
@@ -299,11 +279,11 @@ public class Issue4EntriesTests : IDisposable
 
         When("FormGlossarOpen", f =>
         {
-            foreach (ListViewItem item in F<ListView>(f, "listViewGlossars").Items) item.Selected = true;
-            F<Button>(f, "buttonOk").PerformClick();
+            foreach (ListViewItem item in Field<ListView>(f, "listViewGlossars").Items) item.Selected = true;
+            Field<Button>(f, "buttonOk").PerformClick();
         });
-        F<ToolStripButton>(editor, "toolStripButtonOpen").PerformClick();
-        page = (ControlEditPage)F<TabControl>(editor, "tabControl").SelectedTab;
+        Field<ToolStripButton>(editor, "toolStripButtonOpen").PerformClick();
+        page = (ControlEditPage)Field<TabControl>(editor, "tabControl").SelectedTab;
         Select(page, "Hund");
         string[] extension = page.formEditExtension.GetExtension(0);
         Assert.Equal("=Köter\r\n=Töle\r\n!Katze", extension[0]);
@@ -324,8 +304,8 @@ public class Issue4EntriesTests : IDisposable
 
         Select(page, "Frosch");
         page.ShowOrHideExtendedWindow();
-        F<Button>(page.formEditExtension, "buttonDeletePicture").PerformClick();
-        F<Button>(page, "buttonApply").PerformClick();
+        Field<Button>(page.formEditExtension, "buttonDeletePicture").PerformClick();
+        Field<Button>(page, "buttonApply").PerformClick();
         Assert.False(File.Exists(file));
         Assert.False(G(page).IsPictureExisting(id));
     }
@@ -341,7 +321,7 @@ public class Issue4EntriesTests : IDisposable
         Enter(page, "Zoo", "Gnu", "gnu");
         Assert.True(buy);
         Assert.Equal(20, G(page).GetEntryCount());
-        Assert.Equal("Gnu", F<TextBox>(page, "textBoxLanguage1").Text);
+        Assert.Equal("Gnu", Field<TextBox>(page, "textBoxLanguage1").Text);
     }
 
     [Fact]
@@ -349,7 +329,7 @@ public class Issue4EntriesTests : IDisposable
     {
         ControlEditPage page = NewPage("Zoo");
         Assert.True(page.AskForDiscardUnappliedContentAndContinue());
-        F<TextBox>(page, "textBoxLanguage1").Text = "Ente";
+        Field<TextBox>(page, "textBoxLanguage1").Text = "Ente";
         Assert.True(page.AskForDiscardUnappliedContentAndContinue()); // DISABLEWARNINGS
         config.EDITOR[0].DISABLEWARNINGS = false;
         When("MessageBoxForm", f => f.DialogResult = DialogResult.No);
@@ -362,7 +342,7 @@ public class Issue4EntriesTests : IDisposable
         config.EDITOR[0].AUTOSAVE = true;
         config.EDITOR[0].AUTOSAVE_TIME = 2;
         ControlEditPage page = NewPage("Zoo");
-        Timer timer = F<Timer>(page, "timerAutoSave");
+        Timer timer = Field<Timer>(page, "timerAutoSave");
         Assert.True(timer.Enabled);
         Assert.Equal(120000, timer.Interval);
         Enter(page, "Zoo", "Igel", "hedgehog");
@@ -377,7 +357,7 @@ public class Issue4EntriesTests : IDisposable
         ControlEditPage page = NewPage("Zoo");
         MethodInfo key = typeof(ExtendedTextBox).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance);
         Message m = new Message();
-        ExtendedTextBox box = F<ExtendedTextBox>(page, "textBoxLanguage1");
+        ExtendedTextBox box = Field<ExtendedTextBox>(page, "textBoxLanguage1");
         Assert.True((bool)key.Invoke(box, new object[] { m, Keys.Alt | Keys.Shift | Keys.U }));
         Assert.Equal("Ü", box.Text);
         Assert.False((bool)key.Invoke(box, new object[] { m, Keys.Alt | Keys.N })); // ñ: Spanisch

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Tortetro;
 using Tortetro.Tests;
 using Xunit;
+using static Tortetro.Tests.TestSupport;
 
 /// <summary>
 /// Issue 5: import of CSV/TXT, RTF and .glr files into a new glossary or the current one, and
@@ -32,11 +33,6 @@ public class Issue5ImportTests : IDisposable
         for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
             Application.OpenForms[i].Dispose();
         try { Directory.Delete(dir, true); } catch (Exception) { }
-    }
-
-    private static T Field<T>(object o, string name)
-    {
-        return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
     }
 
     /// <summary>Runs act on every form of this type name that opens until the returned timer stops.</summary>

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Tortetro;
 using Tortetro.Tests;
 using Xunit;
+using static Tortetro.Tests.TestSupport;
 
 /// <summary>
 /// Issue 6: export of a glossary as Tortetro-Dokument, HTML page and CSV file through
@@ -65,32 +66,6 @@ public class Issue6ExportTests : IDisposable
     private void Entry(string id, string theme, string l1, string l1Ext, string l2, string l2Ext, string comment, string l1ExtComment, string l2ExtComment)
     {
         data.ENTRY.AddENTRYRow(id, theme, l1, l1Ext, l2, l2Ext, comment, l1ExtComment, l2ExtComment);
-    }
-
-    /// <summary>A field of o, also a private one of a base class (the save dialog's).</summary>
-    private static T Field<T>(object o, string name)
-    {
-        Type type = o.GetType();
-        while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance) == null)
-            type = type.BaseType;
-        return (T)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-    }
-
-    /// <summary>Runs act on the form (by Name) as soon as it is open, e.g. a modal dialog.</summary>
-    private static void When(string name, Action<Form> act)
-    {
-        Timer timer = new Timer { Interval = 50 };
-        timer.Tick += delegate
-        {
-            foreach (Form f in Application.OpenForms)
-                if (f.Name == name)
-                {
-                    timer.Stop();
-                    act(f);
-                    return;
-                }
-        };
-        timer.Start();
     }
 
     /// <summary>

@@ -51,5 +51,28 @@ namespace Tortetro.Tests
             timer.Start();
             return timer;
         }
+
+        /// <summary>A field of o, also a private one of a base class.</summary>
+        public static T Field<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        /// <summary>Runs act on the form (by Name or type name) as soon as it is open, e.g. a modal dialog.</summary>
+        public static void When(string name, Action<Form> act)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.Name == name || f.GetType().Name == name) { timer.Stop(); act(f); return; }
+            };
+            timer.Start();
+        }
     }
 }
