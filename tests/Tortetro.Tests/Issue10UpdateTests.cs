@@ -5,11 +5,12 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using Tortetro;
+using Tortetro.Tests;
 using Xunit;
 
 public class Issue10UpdateTests : IDisposable
 {
-    private readonly string temp = Path.Combine(Path.GetTempPath(), "i10_" + Guid.NewGuid().ToString("N"));
+    private readonly string temp = TestSupport.Isolate("i10");
     private readonly string www;
     private readonly TcpListener server;
     private readonly CONFIGURATION config;
@@ -20,9 +21,6 @@ public class Issue10UpdateTests : IDisposable
     {
         www = Path.Combine(temp, "www");
         Directory.CreateDirectory(Path.Combine(www, "daten"));
-        Environment.SetEnvironmentVariable("HOME", temp);
-        Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(temp, ".config")); // Mono keeps the HOME it started with
-        Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(temp, "registry"));
         SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         server = UpdateServer.Start(www, 0);
         // what http_proxy=http://127.0.0.1:PORT does for the program

@@ -6,14 +6,12 @@ namespace Tortetro.Tests
 {
     public class Issue11AnswerTests : IDisposable
     {
-        private readonly string temp = Path.Combine(Path.GetTempPath(), "tortetro-answer-" + Guid.NewGuid().ToString("N"));
+        private readonly string temp = TestSupport.Isolate("answer");
         private readonly CONFIGURATION config;
         private readonly GlossarEntry entry;
 
         public Issue11AnswerTests()
         {
-            Environment.SetEnvironmentVariable("HOME", Path.Combine(temp, "home"));
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(temp, "registry"));
             config = Module1.LoadUserSettings();
             // As Glossar._GetEntryFromRow builds it: the words as _AddEntry stores them, the
             // extensions without their marker.

@@ -18,12 +18,7 @@ public class Issue3EditorTests : IDisposable
 
     public Issue3EditorTests()
     {
-        dir = Path.Combine(Path.GetTempPath(), "i3test-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(dir);
-        Environment.SetEnvironmentVariable("HOME", dir);
-        Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(dir, ".config"));
-        Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(dir, ".local", "share"));
-        Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(dir, "registry"));
+        dir = Isolate("i3");
         config = Module1.LoadUserSettings();
         root = Path.Combine(dir, "Glossare");
         config.EDITOR[0].GLOSSARPATH = root;

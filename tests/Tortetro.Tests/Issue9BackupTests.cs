@@ -2,11 +2,12 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using Tortetro;
+using Tortetro.Tests;
 using Xunit;
 
 public class Issue9BackupTests : IDisposable
 {
-    private readonly string temp = Path.Combine(Path.GetTempPath(), "i9_" + Guid.NewGuid().ToString("N"));
+    private readonly string temp = TestSupport.Isolate("i9");
     private readonly CONFIGURATION config;
 
     public Issue9BackupTests()
@@ -14,9 +15,6 @@ public class Issue9BackupTests : IDisposable
         Directory.CreateDirectory(Path.Combine(temp, "Glossare", "Englisch", "bilder"));
         File.WriteAllText(Path.Combine(temp, "Glossare", "Englisch", "Englisch.xml"), "<GLR1 />");
         File.WriteAllText(Path.Combine(temp, "Glossare", "Englisch", "bilder", "haus.png"), "png");
-        Environment.SetEnvironmentVariable("HOME", temp);
-        Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(temp, ".config")); // Mono keeps the HOME it started with
-        Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(temp, "registry"));
         config = Module1.LoadUserSettings();
         config.EDITOR[0].GLOSSARPATH = Path.Combine(temp, "Glossare");
         config.BACKUP[0].PATH = Path.Combine(temp, "Backups");
