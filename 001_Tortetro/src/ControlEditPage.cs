@@ -679,9 +679,13 @@ namespace Tortetro
 			if (this.Parent is TabControl)
 			{
 				// Mono fails to take out the page that holds the focus (its tab control reads the
-				// old selection), so the tab control takes the focus first.
-				this.Parent.Focus();
-				((TabControl)this.Parent).TabPages.Remove(this);
+				// old selection), so the tab control takes the focus first. When the selected page
+				// goes and the index stays, Mono does not show the page now at that index.
+				TabControl tabControl = (TabControl)this.Parent;
+				tabControl.Focus();
+				tabControl.TabPages.Remove(this);
+				if (tabControl.SelectedTab != null)
+					tabControl.SelectedTab.Show();
 			}
 			return true;
 		}

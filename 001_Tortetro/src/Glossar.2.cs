@@ -721,7 +721,12 @@ namespace Tortetro
                             {
                                 /// Angepasst wird auch der Themenverweis des Eintrags!
                                 ID = this._SynchronizeSelectedThemesEntry(((GLR1.ENTRYRow)this.TempRows[0]).ID);
-                                if ((PicturePath != null) && (PicturePath.Length > 0) && (PicturePath != "NO_CHANGE"))
+                                // "DELETE" means the overwritten entry has no picture any more.
+                                if (PicturePath == "DELETE")
+                                {
+                                    this.DeletePicture(((GLR1.ENTRYRow)this.TempRows[0]).ID);
+                                }
+                                else if ((PicturePath != null) && (PicturePath.Length > 0) && (PicturePath != "NO_CHANGE"))
                                 {
                                     this.AddPicture(((GLR1.ENTRYRow)this.TempRows[0]).ID, PicturePath);
                                 }

@@ -105,6 +105,7 @@ namespace Tortetro
 				this.XmlFileStream.SetLength(0);
 				this.GlossarData.WriteXml(this.XmlFileStream);
 				this.XmlFileStream.Flush();
+				this._SavePictures();
 				this.GlossarData.AcceptChanges();
 			}
 			catch (Exception ex)

@@ -7,7 +7,8 @@ namespace Tortetro
 {
 	/// <summary>
 	/// The entries of a glossary and their pictures: "&lt;glossary folder&gt;/bilder/&lt;ID&gt;.pic" and
-	/// its "&lt;ID&gt;_thumbnail.pic".
+	/// its "&lt;ID&gt;_thumbnail.pic". Pictures wait for Save as the rest of the entry does: an added
+	/// one is kept as "&lt;ID&gt;.pic.tmp" (AddPictureList), a removed one is listed (DeletePictureList).
 	/// </summary>
 	public partial class Glossar
 	{
@@ -16,7 +17,39 @@ namespace Tortetro
 
 		private string _GetInternalPicturePath(string ID)
 		{
-			return Path.Combine(Path.Combine(this.GetFullDirectoryPath(), "bilder"), ID + ".pic");
+			string path = Path.Combine(Path.Combine(this.GetFullDirectoryPath(), "bilder"), ID + ".pic");
+			return Array.IndexOf(this.AddPictureList ?? new string[0], ID) >= 0 ? path + ".tmp" : path;
+		}
+
+		/// <summary>The ID list without ID, or with it if Add; null when it is empty.</summary>
+		private static string[] _ChangePictureList(string[] List, string ID, bool Add)
+		{
+			System.Collections.Generic.List<string> ids = new System.Collections.Generic.List<string>(List ?? new string[0]);
+			ids.Remove(ID);
+			if (Add)
+				ids.Add(ID);
+			return ids.Count > 0 ? ids.ToArray() : null;
+		}
+
+		/// <summary>Puts the pictures added and removed since the last save into effect (Save).</summary>
+		private void _SavePictures()
+		{
+			string[] added = this.AddPictureList ?? new string[0];
+			this.AddPictureList = null;
+			foreach (string ID in (this.DeletePictureList ?? new string[0]))
+			{
+				File.Delete(this._GetInternalPicturePath(ID));
+				File.Delete(_GetThumbnailPath(this._GetInternalPicturePath(ID)));
+			}
+			this.DeletePictureList = null;
+			foreach (string ID in added)
+			{
+				string path = this._GetInternalPicturePath(ID);
+				File.Delete(path);
+				File.Delete(_GetThumbnailPath(path));
+				File.Move(path + ".tmp", path);
+				File.Move(_GetThumbnailPath(path + ".tmp"), _GetThumbnailPath(path));
+			}
 		}
 
 		private static string _GetThumbnailPath(string PicturePath)
@@ -26,12 +59,12 @@ namespace Tortetro
 
 		public bool IsPictureExisting(string ID)
 		{
-			return File.Exists(this._GetInternalPicturePath(ID));
+			return Array.IndexOf(this.DeletePictureList ?? new string[0], ID) < 0 && File.Exists(this._GetInternalPicturePath(ID));
 		}
 
 		/// <summary>
-		/// Stores the picture file as the entry's picture (and its thumbnail). false if the file
-		/// cannot be read as a picture.
+		/// Stores the picture file as the entry's picture (and its thumbnail), as "&lt;ID&gt;.pic.tmp"
+		/// until Save. false if the file cannot be read as a picture.
 		/// </summary>
 		public bool AddPicture(string ID, string PicturePath)
 		{
@@ -43,6 +76,8 @@ namespace Tortetro
 					picture = new Bitmap(image);
 				using (picture)
 				{
+					this.DeletePictureList = _ChangePictureList(this.DeletePictureList, ID, false);
+					this.AddPictureList = _ChangePictureList(this.AddPictureList, ID, true);
 					string path = this._GetInternalPicturePath(ID);
 					Module1._WriteBitmapImageToFile(picture, path, 100);
 					int width = ThumbnailSize, height = ThumbnailSize;
@@ -62,9 +97,14 @@ namespace Tortetro
 			return true;
 		}
 
+		/// <summary>Removes the entry's picture: one added since the last save at once, a saved one on Save.</summary>
 		public bool DeletePicture(string ID)
 		{
 			string path = this._GetInternalPicturePath(ID);
+			this.AddPictureList = _ChangePictureList(this.AddPictureList, ID, false);
+			this.DeletePictureList = _ChangePictureList(this.DeletePictureList, ID, true);
+			if (!path.EndsWith(".tmp"))
+				return true;
 			try
 			{
 				File.Delete(path);

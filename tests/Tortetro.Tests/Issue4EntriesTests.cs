@@ -291,23 +291,67 @@ public class Issue4EntriesTests : IDisposable
         Assert.Equal("?hound", page.formEditExtension.GetExtension(1)[0]);
     }
 
-    [Fact]
-    public void PictureAddedAndRemoved()
+    private static void RemovePicture(ControlEditPage page, string word1)
     {
-        ControlEditPage page = NewPage("Zoo");
-        ChoosePicture(page, Picture(Color.Green));
-        Enter(page, "Zoo", "Frosch", "frog");
-        string id = Row(page, "Frosch").ID;
-        string file = Path.Combine(G(page).GetFullDirectoryPath(), "bilder", id + ".pic");
-        Assert.True(File.Exists(file));
-        Assert.True(File.Exists(Path.Combine(G(page).GetFullDirectoryPath(), "bilder", id + "_thumbnail.pic")));
-
-        Select(page, "Frosch");
+        Select(page, word1);
         page.ShowOrHideExtendedWindow();
         Field<Button>(page.formEditExtension, "buttonDeletePicture").PerformClick();
         Field<Button>(page, "buttonApply").PerformClick();
-        Assert.False(File.Exists(file));
-        Assert.False(G(page).IsPictureExisting(id));
+    }
+
+    private static string[] Pictures(string folder)
+    {
+        string[] files = Directory.GetFiles(Path.Combine(folder, "bilder"));
+        for (int i = 0; i < files.Length; i++) files[i] = Path.GetFileName(files[i]);
+        Array.Sort(files);
+        return files;
+    }
+
+    [Fact]
+    public void PicturesWaitForSave()
+    {
+        ControlEditPage page = NewPage("Zoo");
+        string folder = G(page).GetFullDirectoryPath();
+        ChoosePicture(page, Picture(Color.Green));
+        Enter(page, "Zoo", "Frosch", "frog");
+        string frosch = Row(page, "Frosch").ID;
+        Assert.True(G(page).IsPictureExisting(frosch));
+        Assert.Equal(new[] { frosch + ".pic.tmp", frosch + ".pic_thumbnail.tmp" }, Pictures(folder));
+        page.Save();
+        Assert.Equal(new[] { frosch + ".pic", frosch + "_thumbnail.pic" }, Pictures(folder));
+
+        // Save applies an added and a removed picture.
+        ChoosePicture(page, Picture(Color.Red));
+        Enter(page, "Zoo", "Hund", "dog");
+        string hund = Row(page, "Hund").ID;
+        RemovePicture(page, "Frosch");
+        Assert.False(G(page).IsPictureExisting(frosch));
+        page.Save();
+        Assert.Equal(new[] { hund + ".pic", hund + "_thumbnail.pic" }, Pictures(folder));
+
+        // A glossary closed without saving keeps the pictures of its last save.
+        Select(page, "Hund");
+        Field<Button>(page, "buttonDeleteEntry").PerformClick();
+        ChoosePicture(page, Picture(Color.Blue));
+        Enter(page, "Zoo", "Katze", "cat");
+        page.Clear();
+        Assert.Equal(new[] { hund + ".pic", hund + "_thumbnail.pic" }, Pictures(folder));
+    }
+
+    [Fact]
+    public void OverwriteAfterRemovingThePictureLeavesNoPicture()
+    {
+        ControlEditPage page = NewPage("Zoo");
+        ChoosePicture(page, Picture(Color.Green));
+        Enter(page, "Zoo", "Hund", "dog");
+        bool error = false;
+        When("FormException", f => { error = true; f.Close(); });
+        page.ShowOrHideExtendedWindow();
+        Field<Button>(page.formEditExtension, "buttonDeletePicture").PerformClick();
+        Compare("radioButtonOverwrite");
+        Enter(page, "Zoo", "Hund", "dog");
+        Assert.False(error);
+        Assert.False(G(page).IsPictureExisting(Row(page, "Hund").ID));
     }
 
     [Fact]
