@@ -142,20 +142,25 @@ namespace Tortetro
 		/// many fields as the CSV export writes with the EXPORTOPTIONS ([chapter,] language 1, [its
 		/// synonyms/antonyms,] language 2, [its synonyms/antonyms,] [comment], languages swapped if
 		/// chosen) is read that way; any other is "word;translation[;comment]". Text separator and
-		/// compatibility are those of EXPORTOPTIONS; the field separator is the first of tab, ";",
-		/// "," and ":" that splits a line. Entries before the first heading go into the chapter
-		/// Theme.
+		/// compatibility are those of EXPORTOPTIONS; the field separator is the one of tab, ";",
+		/// "," and ":" that splits the most lines (ties go to the earlier). Entries before the first
+		/// heading go into the chapter Theme.
 		/// </summary>
 		private void _CSVRead(string Text, GLR1 Data, string Theme)
 		{
 			CONFIGURATION.EXPORTOPTIONSRow options = this.Configuration.EXPORTOPTIONS[0];
 			char quote = options.CSV_TEXTSEPERATOR.Length > 0 ? options.CSV_TEXTSEPERATOR[0] : '\0';
 			List<List<string>> records = null;
+			int mostSplit = -1;
 			foreach (char fieldSeperator in CSVFieldSeperators)
 			{
-				records = _CSVSplit(Text, fieldSeperator, quote, options.CSV_COMPATIBILITY);
-				if (records.Exists(fields => fields.Count > 1))
-					break;
+				List<List<string>> split = _CSVSplit(Text, fieldSeperator, quote, options.CSV_COMPATIBILITY);
+				int splitLines = split.FindAll(fields => fields.Count > 1).Count;
+				if (splitLines > mostSplit)
+				{
+					records = split;
+					mostSplit = splitLines;
+				}
 			}
 			bool themeField = (options.CSV_CHAPTERFORMAT == 1);
 			int extensions = options.SHOWSYNONYMS ? 1 : 0;

@@ -118,8 +118,11 @@ public class Issue5ImportTests : IDisposable
         }
         Assert.True(page.Import(Write("c.txt", "Tisch,table\r\nStuhl,chair,Möbel\r\n"), 4));
         Assert.True(page.Import(rtf, 0));
+        Assert.True(page.Import(Write("d.txt", "Zahlen\r\neins:one:Zahl, ungerade\r\nzwei:two\r\n"), 4));
         Assert.Equal(1, Field<TabControl>(editor, "tabControl").TabCount);
-        Assert.Equal(5, Field<Glossar>(page, "glossar").GetEntryCount());
+        Assert.Equal(7, Field<Glossar>(page, "glossar").GetEntryCount());
+        Assert.Equal(new object[] { "Zahlen", "one", "Zahl, ungerade" }, new object[] { Entry(page, "eins").THEME, Entry(page, "eins").LANGUAGE2, Entry(page, "eins").COMMENT });
+        Assert.Equal(new object[] { "Zahlen", "two" }, new object[] { Entry(page, "zwei").THEME, Entry(page, "zwei").LANGUAGE2 });
         Assert.Equal("chair", Entry(page, "Stuhl").LANGUAGE2);
         Assert.Equal("c", Entry(page, "Stuhl").THEME); // lines without a heading: the file's name
         Assert.Equal("b", Entry(page, "Blume").THEME);
