@@ -89,10 +89,13 @@ public static partial class Module1
         return WithSeparator(path);
     }
 
-    /// <summary>The glossary root as the uninstaller asks for it.</summary>
+    /// <summary>
+    /// The glossary root that tortetro.exe uses: the user's saved configuration's when there is
+    /// one, the given configuration's otherwise.
+    /// </summary>
     public static string cr(CONFIGURATION config)
     {
-        return dl(config);
+        return dl(File.Exists(GetUserConfigFile()) ? LoadUserSettings() : config);
     }
 
     private static string WithSeparator(string path)

@@ -20,8 +20,10 @@ namespace Tortetro.Tests
             Directory.CreateDirectory(Path.Combine(install, "daten"));
             CONFIGURATION config = new CONFIGURATION();
             config.ReadXml(Module1.GetDefaultConfigFile());
-            config.EDITOR[0].GLOSSARPATH = glossaries;
             config.WriteXml(Path.Combine(install, "daten", "konfiguration.xml"));
+            // The glossary folder chosen in the wizard lives in the user's configuration only.
+            config.EDITOR[0].GLOSSARPATH = glossaries;
+            Module1.SaveUserSettings(config);
         }
 
         public void Dispose()
