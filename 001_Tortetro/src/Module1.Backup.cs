@@ -52,7 +52,7 @@ public static partial class Module1
             }
         }
         if (Directory.Exists(dl(config)))
-            CopyFolder(dl(config), target);
+            CopyFolder(dl(config), target, Path.GetDirectoryName(target));
         if (backup.MAXBACKUPS > 0)
         {
             string[] backups = GetBackups(backup.PATH);
@@ -95,12 +95,14 @@ public static partial class Module1
         }
     }
 
-    private static void CopyFolder(string source, string target)
+    /// <summary>Copies a folder into target, leaving out the backup folder and the backup being made when they lie inside it.</summary>
+    private static void CopyFolder(string source, string target, string backupFolder)
     {
         Directory.CreateDirectory(target);
         foreach (string file in Directory.GetFiles(source))
             File.Copy(file, Path.Combine(target, Path.GetFileName(file)));
         foreach (string folder in Directory.GetDirectories(source))
-            CopyFolder(folder, Path.Combine(target, Path.GetFileName(folder)));
+            if (Path.GetFullPath(folder) != backupFolder && Path.GetFullPath(folder) != target)
+                CopyFolder(folder, Path.Combine(target, Path.GetFileName(folder)), backupFolder);
     }
 }

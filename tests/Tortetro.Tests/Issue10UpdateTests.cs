@@ -69,14 +69,14 @@ public class Issue10UpdateTests : IDisposable
     [Fact]
     public void NewerVersionIsFetchedAndSetupStarted()
     {
-        ServeVersion("99.0.0.0");
+        ServeVersion("1.0.0.1");
 
         Module1.CheckForUpdate(config);
 
         for (int i = 0; i < 100 && !File.Exists(setupRecord); i++)
             Thread.Sleep(100);
         Assert.Equal(Module1.dk(), File.ReadAllText(setupRecord));
-        Assert.Equal("Neu in 99.0.0.0", File.ReadAllText(Path.Combine(Path.GetTempPath(), "liesmich.txt")));
+        Assert.Equal("Neu in 1.0.0.1", File.ReadAllText(Path.Combine(Path.GetTempPath(), "liesmich.txt")));
         Assert.True(main.IsDisposed);
         Assert.Equal(DateTime.Today, SavedConfig().UPDATE[0].LASTUPDATEDATETIME.Date);
     }
@@ -84,7 +84,7 @@ public class Issue10UpdateTests : IDisposable
     [Fact]
     public void SameVersionSaysUpToDateAndOffersRepair()
     {
-        ServeVersion(typeof(FormUpdate).Assembly.GetName().Version.ToString());
+        ServeVersion("1.0.0.0");
         string state = null;
         When(() => Application.OpenForms["FormUpdate"] != null && Find("FormUpdate", "buttonForceUpdate").Visible, () =>
         {
@@ -125,6 +125,29 @@ public class Issue10UpdateTests : IDisposable
         string log = File.ReadAllText(Module1.GetConfigDir() + "fehler.log");
         Assert.Contains("DownloadUpdateVersionCallback(..): Die Versionsdaten konnten nicht heruntergeladen werden", log);
         Assert.Contains("refused", log);
+    }
+
+    [Fact]
+    public void WindowThreadErrorReachesLogAsUnhandled()
+    {
+        Program.CatchErrors();
+        try
+        {
+            bool shown = false;
+            TestSupport.When("FormException", form => { shown = true; ((Button)Find("FormException", "buttonOk")).PerformClick(); });
+
+            main.Resize += delegate { throw new InvalidOperationException("Fehler im Fenster"); };
+            main.Width += 100; // the resize message reaches the handler through the window's message handling
+            Application.DoEvents();
+
+            Assert.True(shown);
+            Assert.Contains("[1] Program.cs Main(..): \r\nFehler im Fenster", File.ReadAllText(Module1.GetConfigDir() + "fehler.log"));
+        }
+        finally
+        {
+            Application.ThreadException -= Program.ThreadException;
+            AppDomain.CurrentDomain.UnhandledException -= Program.UnhandledException;
+        }
     }
 
     [Fact]

@@ -62,6 +62,20 @@ public class Issue9BackupTests : IDisposable
         Assert.Equal(new[] { recent }, Array.ConvertAll(Backups(Path.Combine(temp, "Backups")), Path.GetFileName));
     }
 
+    [Fact]
+    public void BackupFolderInsideGlossaryRootIsLeftOut()
+    {
+        config.BACKUP[0].PATH = Path.Combine(temp, "Glossare", "Backups");
+        Directory.CreateDirectory(config.BACKUP[0].PATH);
+
+        Module1.Backup(config);
+
+        string[] backups = Backups(config.BACKUP[0].PATH);
+        Assert.Single(backups);
+        Assert.Equal(new[] { "Englisch" }, Array.ConvertAll(Directory.GetDirectories(backups[0]), Path.GetFileName));
+        Assert.Equal("<GLR1 />", File.ReadAllText(Path.Combine(backups[0], "Englisch", "Englisch.xml")));
+    }
+
     private void AnswerDialog(string path, string button)
     {
         Timer timer = new Timer { Interval = 100 };
