@@ -345,11 +345,12 @@ public class Issue4EntriesTests : IDisposable
         ChoosePicture(page, Picture(Color.Green));
         Enter(page, "Zoo", "Hund", "dog");
         bool error = false;
-        When("FormException", f => { error = true; f.Close(); });
+        Timer errors = When("FormException", f => { error = true; f.Close(); });
         page.ShowOrHideExtendedWindow();
         Field<Button>(page.formEditExtension, "buttonDeletePicture").PerformClick();
         Compare("radioButtonOverwrite");
         Enter(page, "Zoo", "Hund", "dog");
+        errors.Stop();
         Assert.False(error);
         Assert.False(G(page).IsPictureExisting(Row(page, "Hund").ID));
     }

@@ -63,8 +63,8 @@ namespace Tortetro.Tests
             throw new MissingFieldException(name);
         }
 
-        /// <summary>Runs act on the form (by Name or type name) as soon as it is open, e.g. a modal dialog.</summary>
-        public static void When(string name, Action<Form> act)
+        /// <summary>Runs act on the form (by Name or type name) as soon as it is open, e.g. a modal dialog; stop the timer if it may not open.</summary>
+        public static Timer When(string name, Action<Form> act)
         {
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
@@ -73,6 +73,7 @@ namespace Tortetro.Tests
                     if (f.Name == name || f.GetType().Name == name) { timer.Stop(); act(f); return; }
             };
             timer.Start();
+            return timer;
         }
     }
 }
