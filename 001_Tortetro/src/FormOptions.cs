@@ -19,10 +19,12 @@ namespace Tortetro
         private System.Windows.Forms.BindingSource sEARCHBindingSource;
         private System.Windows.Forms.TabPage tabPageAutoCorrection;
         private System.Windows.Forms.Button buttonAutoCorrectionDeleteRow;
+        private System.Windows.Forms.Button buttonAutoCorrectionAddRow;
         private System.Windows.Forms.DataGridView dataGridViewAutoCorrection;
         private System.Windows.Forms.CheckBox checkBoxAutoCorrection;
         private System.Windows.Forms.TabPage tabPageSymbols;
         private System.Windows.Forms.Button buttonSymbolDeleteRow;
+        private System.Windows.Forms.Button buttonSymbolAddRow;
         private System.Windows.Forms.DataGridView dataGridViewSymbols;
         public System.Windows.Forms.TabPage tabPageEdit;
         public System.Windows.Forms.TabPage tabPageTrainer;
@@ -127,6 +129,7 @@ namespace Tortetro
             this.tabPageAutoCorrection = new System.Windows.Forms.TabPage();
             this.checkBoxAutoCorrectionDeleteStupidSpaces = new System.Windows.Forms.CheckBox();
             this.buttonAutoCorrectionDeleteRow = new System.Windows.Forms.Button();
+            this.buttonAutoCorrectionAddRow = new System.Windows.Forms.Button();
             this.dataGridViewAutoCorrection = new System.Windows.Forms.DataGridView();
             this.dataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -135,6 +138,7 @@ namespace Tortetro
             this.checkBoxAutoCorrection = new System.Windows.Forms.CheckBox();
             this.tabPageSymbols = new System.Windows.Forms.TabPage();
             this.buttonSymbolDeleteRow = new System.Windows.Forms.Button();
+            this.buttonSymbolAddRow = new System.Windows.Forms.Button();
             this.dataGridViewSymbols = new System.Windows.Forms.DataGridView();
             this.dataGridViewTextBoxColumn5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.sHORTCUTSHIFTDataGridViewCheckBoxColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
@@ -256,6 +260,7 @@ namespace Tortetro
             // 
             this.tabPageAutoCorrection.Controls.Add(this.checkBoxAutoCorrectionDeleteStupidSpaces);
             this.tabPageAutoCorrection.Controls.Add(this.buttonAutoCorrectionDeleteRow);
+            this.tabPageAutoCorrection.Controls.Add(this.buttonAutoCorrectionAddRow);
             this.tabPageAutoCorrection.Controls.Add(this.dataGridViewAutoCorrection);
             this.tabPageAutoCorrection.Controls.Add(this.checkBoxAutoCorrection);
             this.tabPageAutoCorrection.Location = new System.Drawing.Point(4, 22);
@@ -286,8 +291,19 @@ namespace Tortetro
             this.buttonAutoCorrectionDeleteRow.UseVisualStyleBackColor = true;
             this.buttonAutoCorrectionDeleteRow.Click += new System.EventHandler(this.buttonAutoCorrectionDeleteRow_Click);
             // 
+            // buttonAutoCorrectionAddRow
+            // 
+            this.buttonAutoCorrectionAddRow.Location = new System.Drawing.Point(188, 256);
+            this.buttonAutoCorrectionAddRow.Name = "buttonAutoCorrectionAddRow";
+            this.buttonAutoCorrectionAddRow.Size = new System.Drawing.Size(105, 23);
+            this.buttonAutoCorrectionAddRow.TabIndex = 4;
+            this.buttonAutoCorrectionAddRow.Text = "Eintrag hinzufügen";
+            this.buttonAutoCorrectionAddRow.UseVisualStyleBackColor = true;
+            this.buttonAutoCorrectionAddRow.Click += new System.EventHandler(this.buttonAddRow_Click);
+            // 
             // dataGridViewAutoCorrection
             // 
+            this.dataGridViewAutoCorrection.AllowUserToAddRows = false;
             this.dataGridViewAutoCorrection.AllowUserToResizeColumns = false;
             this.dataGridViewAutoCorrection.AllowUserToResizeRows = false;
             this.dataGridViewAutoCorrection.AutoGenerateColumns = false;
@@ -356,6 +372,7 @@ namespace Tortetro
             // tabPageSymbols
             // 
             this.tabPageSymbols.Controls.Add(this.buttonSymbolDeleteRow);
+            this.tabPageSymbols.Controls.Add(this.buttonSymbolAddRow);
             this.tabPageSymbols.Controls.Add(this.dataGridViewSymbols);
             this.tabPageSymbols.Location = new System.Drawing.Point(4, 22);
             this.tabPageSymbols.Name = "tabPageSymbols";
@@ -375,8 +392,19 @@ namespace Tortetro
             this.buttonSymbolDeleteRow.UseVisualStyleBackColor = true;
             this.buttonSymbolDeleteRow.Click += new System.EventHandler(this.buttonSymbolDeleteRow_Click);
             // 
+            // buttonSymbolAddRow
+            // 
+            this.buttonSymbolAddRow.Location = new System.Drawing.Point(188, 256);
+            this.buttonSymbolAddRow.Name = "buttonSymbolAddRow";
+            this.buttonSymbolAddRow.Size = new System.Drawing.Size(105, 23);
+            this.buttonSymbolAddRow.TabIndex = 2;
+            this.buttonSymbolAddRow.Text = "Eintrag hinzufügen";
+            this.buttonSymbolAddRow.UseVisualStyleBackColor = true;
+            this.buttonSymbolAddRow.Click += new System.EventHandler(this.buttonAddRow_Click);
+            // 
             // dataGridViewSymbols
             // 
+            this.dataGridViewSymbols.AllowUserToAddRows = false;
             this.dataGridViewSymbols.AllowUserToResizeColumns = false;
             this.dataGridViewSymbols.AllowUserToResizeRows = false;
             this.dataGridViewSymbols.AutoGenerateColumns = false;
@@ -1117,6 +1145,14 @@ namespace Tortetro
 
                 // Marks the edited rows unchanged before they are merged back into config.
                 userconfig.AcceptChanges();
+                // Rows the text boxes could not use (no symbol or key, no input or correction),
+                // such as a row added with "Eintrag hinzufügen" and left empty, are not saved.
+                for (int i = userconfig.SYMBOLS.Count - 1; i >= 0; i--)
+                    if (userconfig.SYMBOLS[i].IsSYMBOLNull() || userconfig.SYMBOLS[i].SYMBOL == "" || userconfig.SYMBOLS[i].SHORTCUT_LETTER == "")
+                        userconfig.SYMBOLS.Rows.RemoveAt(i);
+                for (int i = userconfig.AUTOCORRECTIONLIST.Count - 1; i >= 0; i--)
+                    if (userconfig.AUTOCORRECTIONLIST[i].IsORIGINALNull() || userconfig.AUTOCORRECTIONLIST[i].ORIGINAL == "" || userconfig.AUTOCORRECTIONLIST[i].IsCORRECTEDNull())
+                        userconfig.AUTOCORRECTIONLIST.Rows.RemoveAt(i);
                 #region Speichere Sonderzeichen
                 for (int i = 0; i < config.SYMBOLS.Count; i++)
                 {
@@ -1289,6 +1325,7 @@ namespace Tortetro
             this.checkBoxAutoCorrection.Checked = this.config.AUTOCORRECTION[0].ENABLED;
             this.checkBoxHotkeyActive.Checked = this.config.SEARCH[0].HOTKEY_ACTIVE;
             this.dataGridViewAutoCorrection.Enabled = this.checkBoxAutoCorrection.Checked;
+            this.buttonAutoCorrectionAddRow.Enabled = this.checkBoxAutoCorrection.Checked;
             this.dataGridViewHotkey.Enabled = this.checkBoxHotkeyActive.Checked;
 
             try
@@ -1358,6 +1395,7 @@ namespace Tortetro
         private void checkBoxAutoCorrection_CheckedChanged(object sender, EventArgs e)
         {
             this.dataGridViewAutoCorrection.Enabled = checkBoxAutoCorrection.Checked;
+            this.buttonAutoCorrectionAddRow.Enabled = checkBoxAutoCorrection.Checked;
         }
         /// <summary>
         /// unerlaubte Werte werden zurückgesetzt
@@ -1418,6 +1456,23 @@ namespace Tortetro
             {
 
             }
+        }
+        /// <summary>
+        /// Neuen Sonderzeichen- bzw. Ersetzungseintrag anlegen und zur Bearbeitung öffnen
+        /// </summary>
+        private void buttonAddRow_Click(object sender, EventArgs e)
+        {
+            // The grids' own new-row line ends the program under Mono when it is committed, and so
+            // does a row that moves in a sorted grid while it is edited. So the sort is dropped, the
+            // row goes at the end of the bound table, and its first cell is opened for editing.
+            DataGridView grid = sender == buttonSymbolAddRow ? dataGridViewSymbols : dataGridViewAutoCorrection;
+            DataTable table = (DataTable)grid.DataSource;
+            table.DefaultView.Sort = "";
+            if (grid.SortedColumn != null)
+                grid.SortedColumn.HeaderCell.SortGlyphDirection = SortOrder.None;
+            table.Rows.Add(table.NewRow());
+            grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
+            grid.BeginEdit(true);
         }
         /// <summary>
         /// De-/Aktiviert den Button zum Entfernen des Autokorrektureintrages

@@ -146,6 +146,39 @@ public class Issue7OptionsTests : IDisposable
         Assert.True(correctionDisabled("dei"));
     }
 
+    // Issue 16: "Eintrag hinzufügen" adds a row and opens its first cell; the user types into it
+    // and sets the other cells. A row left empty is not saved.
+    [Fact]
+    public void AddedRows_AreSavedOnOk_EmptyOnesAreNot()
+    {
+        FormOptions form = Open(Module1.LoadUserSettings(), 4);
+        Action<string, string, object[]> add = (grid, button, values) =>
+        {
+            DataGridView view = Find<DataGridView>(form, grid);
+            Find<Button>(form, button).PerformClick();
+            if (values.Length == 0)
+                return;
+            view.EditingControl.Text = (string)values[0];
+            for (int i = 1; i < values.Length; i++)
+            {
+                view.CurrentCell = view.CurrentRow.Cells[i];
+                view.CurrentCell.Value = values[i];
+            }
+        };
+        add("dataGridViewSymbols", "buttonSymbolAddRow", new object[] { "å", false, true, "Q", "Deutsch" });
+        add("dataGridViewSymbols", "buttonSymbolAddRow", new object[0]);
+        form.tabControl.SelectedIndex = 5;
+        add("dataGridViewAutoCorrection", "buttonAutoCorrectionAddRow", new object[] { "hte", "the", "Englisch (Allgemein)" });
+        add("dataGridViewAutoCorrection", "buttonAutoCorrectionAddRow", new object[0]);
+        Find<Button>(form, "buttonOk").PerformClick();
+
+        CONFIGURATION saved = Module1.LoadUserSettings();
+        Assert.Equal(13, saved.SYMBOLS.Count);
+        Assert.Equal(new object[] { "å", "Q", false, true, "Deutsch" }, saved.SYMBOLS[12].ItemArray.Take(5));
+        Assert.Equal(4, saved.AUTOCORRECTIONLIST.Count);
+        Assert.Equal(new object[] { "hte", "the", "Englisch (Allgemein)" }, saved.AUTOCORRECTIONLIST[3].ItemArray.Take(3));
+    }
+
     [Fact]
     public void ProviderDialog_AcceptsOnlyAUrlWithSuchtermAndBothLanguages()
     {
