@@ -107,6 +107,7 @@ namespace Tortetro
 				this.XmlFileStream.Flush();
 				this._SavePictures();
 				this.GlossarData.AcceptChanges();
+				this.RowsDeleted = false;
 			}
 			catch (Exception ex)
 			{
@@ -149,7 +150,7 @@ namespace Tortetro
 		/// <summary>True if the glossary has changes that are not saved.</summary>
 		public bool IsChanged()
 		{
-			return this.GlossarData.HasChanges();
+			return this.GlossarData.HasChanges() || this.RowsDeleted;
 		}
 
 		public string GetTitle()

@@ -174,6 +174,7 @@ namespace Tortetro
 			if (i > -1)
 				this.SelectedThemesData.Rows.RemoveAt(i);
 			this.GlossarData.ENTRY.RemoveENTRYRow(this.GlossarData.ENTRY[nIndex]);
+			this.RowsDeleted = true;
 			this.DeletePicture(ID);
 			return true;
 		}
@@ -296,6 +297,7 @@ namespace Tortetro
 			for (int i = 0; i < rows.Length; i++)
 				this.DeleteEntry(((GLR1.ENTRYRow)rows[i]).ID);
 			this.GlossarData.THEME.RemoveTHEMERow(this.GlossarData.THEME[nIndex]);
+			this.RowsDeleted = true;
 			if (this.SelectedThemes != null && Array.IndexOf(this.SelectedThemes, Theme) >= 0)
 				this.SelectedThemes = Array.FindAll(this.SelectedThemes, delegate (string t) { return t != Theme; });
 			return true;

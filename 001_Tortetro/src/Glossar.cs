@@ -52,6 +52,9 @@ namespace Tortetro
 
 		private bool ReadOnly;
 
+		/// <summary>An entry or chapter was deleted since the last save (HasChanges does not see it).</summary>
+		private bool RowsDeleted;
+
 		public Glossar(Form ParentForm, CONFIGURATION Configuration)
 		{
 			this.FCompareEntries = null;

@@ -230,6 +230,23 @@ public class Issue4EntriesTests : IDisposable
     }
 
     [Fact]
+    public void DeletedEntryIsAChangeUntilSaved()
+    {
+        ControlEditPage page = NewPage("Zoo");
+        Enter(page, "Zoo", "Pferd", "horse");
+        Enter(page, "Zoo", "Esel", "donkey");
+        page.Save();
+        Select(page, "Esel");
+        Field<Button>(page, "buttonDeleteEntry").PerformClick();
+        Assert.True(G(page).IsChanged());
+        page.Save();
+        Assert.False(G(page).IsChanged());
+        string xml = File.ReadAllText(Path.Combine(G(page).GetFullDirectoryPath(), "Tiere [Deutsch-Englisch].xml"));
+        Assert.Contains("Pferd", xml);
+        Assert.DoesNotContain("Esel", xml);
+    }
+
+    [Fact]
     public void ChaptersRenameDeleteAndSelect()
     {
         ControlEditPage page = NewPage("Zoo", "Wald");
