@@ -327,6 +327,7 @@ namespace Tortetro
             this.dataGridViewAutoCorrection.TabIndex = 2;
             this.dataGridViewAutoCorrection.CellErrorTextChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewAutoCorrection_CellErrorTextChanged);
             this.dataGridViewAutoCorrection.SelectionChanged += new System.EventHandler(this.dataGridViewAutoCorrection_SelectionChanged);
+            this.dataGridViewAutoCorrection.Sorted += new System.EventHandler(this.dataGridView_Sorted);
             // 
             // dataGridViewTextBoxColumn2
             // 
@@ -430,6 +431,7 @@ namespace Tortetro
             this.dataGridViewSymbols.TabIndex = 0;
             this.dataGridViewSymbols.CellErrorTextChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewSymbols_CellErrorTextChanged);
             this.dataGridViewSymbols.SelectionChanged += new System.EventHandler(this.dataGridViewSymbols_SelectionChanged);
+            this.dataGridViewSymbols.Sorted += new System.EventHandler(this.dataGridView_Sorted);
             // 
             // dataGridViewTextBoxColumn5
             // 
@@ -1473,6 +1475,22 @@ namespace Tortetro
             table.Rows.Add(table.NewRow());
             grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
             grid.BeginEdit(true);
+        }
+        /// <summary>
+        /// Sortierte Reihenfolge in die Tabelle übernehmen
+        /// </summary>
+        private void dataGridView_Sorted(object sender, EventArgs e)
+        {
+            // A row that moves in a sorted grid when its edit is committed ends the program under
+            // Mono. So, as for an added row, the sort is dropped, and the rows of the bound table
+            // take the values in the order shown: each row stays where the user sees and edits it.
+            DataView view = ((DataTable)((DataGridView)sender).DataSource).DefaultView;
+            object[][] shown = new object[view.Count][];
+            for (int i = 0; i < shown.Length; i++)
+                shown[i] = view[i].Row.ItemArray;
+            view.Sort = "";
+            for (int i = 0; i < shown.Length; i++)
+                view[i].Row.ItemArray = shown[i];
         }
         /// <summary>
         /// De-/Aktiviert den Button zum Entfernen des Autokorrektureintrages

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -177,6 +178,33 @@ public class Issue7OptionsTests : IDisposable
         Assert.Equal(new object[] { "å", "Q", false, true, "Deutsch" }, saved.SYMBOLS[12].ItemArray.Take(5));
         Assert.Equal(4, saved.AUTOCORRECTIONLIST.Count);
         Assert.Equal(new object[] { "hte", "the", "Englisch (Allgemein)" }, saved.AUTOCORRECTIONLIST[3].ItemArray.Take(3));
+    }
+
+    // Issue 22: the user sorts a grid by its first column, changes the first row's value so that
+    // it sorts elsewhere, and moves on to another row. The row stays where it was edited, and Ok
+    // saves it.
+    [Fact]
+    public void SortedGrids_EditedRowsStay_AndAreSavedOnOk()
+    {
+        FormOptions form = Open(Module1.LoadUserSettings(), 4);
+        Action<string, string> edit = (name, value) =>
+        {
+            DataGridView grid = Find<DataGridView>(form, name);
+            grid.Sort(grid.Columns[0], ListSortDirection.Ascending);
+            grid.CurrentCell = grid.Rows[0].Cells[0];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = value;
+            grid.CurrentCell = grid.Rows[1].Cells[0];
+            Assert.Equal(value, grid.Rows[0].Cells[0].Value);
+        };
+        edit("dataGridViewSymbols", "zz");
+        form.tabControl.SelectedIndex = 5;
+        edit("dataGridViewAutoCorrection", "zzz");
+        Find<Button>(form, "buttonOk").PerformClick();
+
+        CONFIGURATION saved = Module1.LoadUserSettings();
+        Assert.Contains(saved.SYMBOLS.Cast<CONFIGURATION.SYMBOLSRow>(), r => r.SYMBOL == "zz" && !r.DISABLED);
+        Assert.Contains(saved.AUTOCORRECTIONLIST.Cast<CONFIGURATION.AUTOCORRECTIONLISTRow>(), r => r.ORIGINAL == "zzz" && r.CORRECTED == "die" && !r.DISABLED);
     }
 
     [Fact]
