@@ -1464,12 +1464,11 @@ namespace Tortetro
         /// </summary>
         private void buttonAddRow_Click(object sender, EventArgs e)
         {
-            // The grids' own new-row line ends the program under Mono when it is committed, and so
-            // does a row that moves in a sorted grid while it is edited. So the sort is dropped, the
-            // row goes at the end of the bound table, and its first cell is opened for editing.
+            // The grids' own new-row line ends the program under Mono when it is committed. So the
+            // row goes at the end of the bound table (its sort is already dropped, see
+            // dataGridView_Sorted), the sort glyph goes, and its first cell is opened for editing.
             DataGridView grid = sender == buttonSymbolAddRow ? dataGridViewSymbols : dataGridViewAutoCorrection;
             DataTable table = (DataTable)grid.DataSource;
-            table.DefaultView.Sort = "";
             if (grid.SortedColumn != null)
                 grid.SortedColumn.HeaderCell.SortGlyphDirection = SortOrder.None;
             table.Rows.Add(table.NewRow());
