@@ -359,9 +359,8 @@ namespace Tortetro
         }
 
         /// <summary>
-        /// Setting DialogResult to None keeps the dialog open. The method still carries on
-        /// afterwards, so the settings below are written to the configuration even when a check has
-        /// failed.
+        /// Setting DialogResult to None keeps the dialog open; the settings are then left as they
+        /// were.
         /// </summary>
         private void buttonOK_Click(object sender, EventArgs e)
         {
@@ -391,6 +390,8 @@ namespace Tortetro
                     this.DialogResult = DialogResult.None;
                 }
             }
+            if (this.DialogResult == DialogResult.None)
+                return;
 
             // Test, ob Nach-Kapitel-sortieren deaktiviert wurde
             if (!this.checkBoxExportChapterSort.Enabled)
@@ -414,8 +415,6 @@ namespace Tortetro
             for (int i = 0; i < this.checkedListBoxExportThemes.CheckedItems.Count; i++)
                 this.SelectedThemes[i] = this.checkedListBoxExportThemes.CheckedItems[i].ToString();
 
-            // This runs on every OK click, including those where a check above kept the dialog
-            // open.
             Module1.dr(this.config);
         }
 

@@ -267,6 +267,7 @@ namespace Tortetro
             // navigation passes through unchanged.
             if (e.Url.Fragment.StartsWith("#send"))
             {
+                e.Cancel = true;
                 // DoEvents lets the progress window paint before the blocking work below runs on
                 // the UI thread.
                 var progress = new FormProgress(1, "Fehlerbericht wird gesendet...");
@@ -283,12 +284,14 @@ namespace Tortetro
                 reqparm.Add("REPORT", fehlerInhalt);
                 // The ID is derived from the report text, so identical logs send identical IDs.
                 reqparm.Add("ID", Convert.ToString(Module1.GetHashCode(fehlerInhalt)));
-                // The upload runs asynchronously, and the following text shows success without
-                // waiting for or checking its result.
-                client.UploadValuesAsync(uri, reqparm);
+                // The text shows whether the server took the report.
+                string sent = "Versenden erfolgreich.";
+                try { client.UploadValues(uri, reqparm); }
+                catch (System.Net.WebException) { sent = "Versenden fehlgeschlagen."; }
+                client.Dispose();
 
                 System.Threading.Thread.Sleep(1000);
-                progress.SetText("Versenden erfolgreich.");
+                progress.SetText(sent);
 				progress.Add();
                 System.Threading.Thread.Sleep(1000);
 

@@ -258,23 +258,24 @@ namespace Tortetro {
         /// <summary>
         /// Fills the chapter list ordered by POSITION, not by table order, using a repeated minimum
         /// search: each pass picks the smallest POSITION greater than the previous pass's. For
-        /// positions 5, 2, 9 the passes yield 2, then 5, then 9. Every chapter starts checked.
+        /// positions 5, 2, 9 the passes yield 2, then 5, then 9. Chapters sharing a POSITION follow
+        /// in table order. Every chapter starts checked.
         /// </summary>
         private void FormGlossarExportOptions_Load(object sender, EventArgs e) {
             this.checkedListBoxExportThemes.Items.Clear();
             int lastPosition = -1;
+            int lastIndex = -1;
             for (int j = 0; (j < this.GlossarData.THEME.Count); j++) {
                 int minPosition = -1;
                 int minIndex = -1;
                 for (int k = 0; (k < this.GlossarData.THEME.Count); k++) {
-                    // Strictly greater than lastPosition, so two chapters sharing a POSITION
-                    // cannot both be found; a later pass then finds nothing and minIndex stays -1,
-                    // which fails on the next index.
-                    if ((this.GlossarData.THEME[k].POSITION > lastPosition) && (((minPosition == -1) || (this.GlossarData.THEME[k].POSITION < minPosition)))) {
+                    // A chapter sharing lastPosition counts only behind the last one picked.
+                    if ((this.GlossarData.THEME[k].POSITION > lastPosition || (this.GlossarData.THEME[k].POSITION == lastPosition && k > lastIndex)) && (((minPosition == -1) || (this.GlossarData.THEME[k].POSITION < minPosition)))) {
                         minPosition = this.GlossarData.THEME[k].POSITION;
                         minIndex = k;
                     }
                 }
+                lastIndex = minIndex;
                 lastPosition = this.GlossarData.THEME[minIndex].POSITION;
                 this.checkedListBoxExportThemes.Items.Add(this.GlossarData.THEME[minIndex].NAME, true);
             }

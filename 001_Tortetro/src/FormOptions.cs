@@ -1563,9 +1563,12 @@ namespace Tortetro
         private void FormOptions_FormClosed(object sender, FormClosedEventArgs e)
         {
             // Closing through the window frame, or any path other than OK, reports Cancel to the
-            // caller.
+            // caller and, like Cancel, drops the changes.
             if (this.DialogResult != DialogResult.OK)
+            {
+                this.config.RejectChanges();
                 this.DialogResult = DialogResult.Cancel;
+            }
         }
 
         private FormWindowState PreviewsWindowState;

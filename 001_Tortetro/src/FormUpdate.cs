@@ -54,6 +54,10 @@ namespace Tortetro
             {
                 components.Dispose();
             }
+            if (this.webClient != null)
+            {
+                this.webClient.Dispose();
+            }
         }
 
         private void InitializeComponent()

@@ -685,9 +685,19 @@ namespace Tortetro
                         this.CompareEntriesAction = Temp;
                         nTempResult = Temp;
                     }
-                    // On cancel, nothing is added and null is returned to the caller.
+                    // On cancel, nothing is added and null is returned to the caller; a fixed
+                    // CompareAction ends with this call as well.
                     if (bDialogOK == false)
                     {
+                        if (this.FCompareEntries != null)
+                            this.FCompareEntries.Dispose();
+                        if (this.FSynchronizeEntries != null)
+                            this.FSynchronizeEntries.Dispose();
+                        if (CompareAction != -1)
+                        {
+                            this.SuppressComparisonDialog = false;
+                            this.CompareEntriesAction = -1;
+                        }
                         return null;
                     }
                     switch (nTempResult)

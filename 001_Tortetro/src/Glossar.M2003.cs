@@ -375,9 +375,10 @@ namespace Tortetro
             bool themeNameOk;
             // In chapter mode, each pass picks the theme with the smallest POSITION above the last
             // one printed, so chapters come out in position order. Example: positions 5, 1 and 3
-            // are printed as 1, 3, 5. Of themes that share a position only the first is visited,
-            // and the loop ends when no theme is left (or there is none at all). Without chapter
-            // mode, the loop body runs once and breaks.
+            // are printed as 1, 3, 5. Themes that share a position follow in table order, and the
+            // loop ends when no theme is left (or there is none at all). Without chapter mode, the
+            // loop body runs once and breaks.
+            int lastThemeIndex = -1;
             do
             {
                 minPosition = -1;
@@ -385,7 +386,7 @@ namespace Tortetro
 
                 for (j = 0; j <= GlossarData.THEME.Count - 1; j++)
                 {
-                    if (GlossarData.THEME[j].POSITION > position)
+                    if (GlossarData.THEME[j].POSITION > position || (GlossarData.THEME[j].POSITION == position && j > lastThemeIndex))
                     {
                         if (minPosition == -1 || GlossarData.THEME[j].POSITION < minPosition)
                         {
@@ -397,6 +398,7 @@ namespace Tortetro
 
                 if (themeIndex == -1)
                     break;
+                lastThemeIndex = themeIndex;
                 position = GlossarData.THEME[themeIndex].POSITION;
 
                 if (chapterSort == true)

@@ -255,12 +255,14 @@ namespace Tortetro
 			}
 			else
 			{
-				// Convert.ToInt16 parses only the final character, since LastIndexOfAny finds the
-				// last digit alone. Example: "Glossar3" gives "Glossar4", but "Glossar9" gives
-				// "Glossar10" and "Glossar19" gives "Glossar110". A name with no digit gets "1"
-				// appended.
-				int num2 = Convert.ToInt16(GlossarName.Substring(num)) + 1;
-				result = GlossarName.Substring(0, num) + num2.ToString();
+				// The whole number that ends with the last digit is counted up, and any text after
+				// it stays. Example: "Glossar9" gives "Glossar10", "Glossar19" gives "Glossar20" and
+				// "Glossar2a" gives "Glossar3a". A name with no digit gets "1" appended.
+				int start = num;
+				while (start > 0 && GlossarName[start - 1] >= '0' && GlossarName[start - 1] <= '9')
+					start--;
+				long num2 = Convert.ToInt64(GlossarName.Substring(start, num - start + 1)) + 1;
+				result = GlossarName.Substring(0, start) + num2.ToString() + GlossarName.Substring(num + 1);
 			}
 			return result;
 		}

@@ -290,6 +290,8 @@ public static partial class Module1
     public static void SetLanguageIcon(PictureBox box, string languageName, CONFIGURATION config)
     {
         string file = dv(languageName, config);
+        if (box.Image != null)
+            box.Image.Dispose();
         box.Image = file != "" && File.Exists(FilePath() + "daten" + Path.DirectorySeparatorChar + file)
             ? Image.FromFile(FilePath() + "daten" + Path.DirectorySeparatorChar + file) : null;
     }

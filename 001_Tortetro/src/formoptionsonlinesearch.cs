@@ -322,7 +322,9 @@ namespace Tortetro
             }
 
             // The icon and tooltip check only the placeholder, so a missing language disables OK
-            // without showing an error icon.
+            // without showing an error icon. The previous icon is released first.
+            if (this.pictureBoxUrlCheck.Image != null)
+                this.pictureBoxUrlCheck.Image.Dispose();
             if (this.textBoxUrl.Text.IndexOf("Suchterm", StringComparison.InvariantCultureIgnoreCase) > -1)
             {
                 string daten = Module1.FilePath() + "daten" + "/";

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -186,6 +187,24 @@ public class Issue6ExportTests : IDisposable
     }
 
     [Fact]
+    public void ChaptersSharingAPositionAreAllListedAndExported()
+    {
+        data.THEME[2].POSITION = 2; // Zahlen shares Tiere's position
+        string file = Path.Combine(dir, "gleich.html");
+        string[] listed = null;
+        Assert.True(Export(file, 2, "FormGlossarExportOptions", f =>
+        {
+            listed = Field<CheckedListBox>(f, "checkedListBoxExportThemes").Items.Cast<string>().ToArray();
+            Field<CheckBox>(f, "checkBoxExportChapterSort").Checked = true;
+            Field<Button>(f, "buttonOk").PerformClick();
+        }));
+        Assert.Equal(new[] { "Farben", "Tiere", "Zahlen" }, listed);
+        string html = File.ReadAllText(file);
+        Assert.True(html.IndexOf("italic;\">Farben<") < html.IndexOf("italic;\">Tiere<") && html.IndexOf("italic;\">Tiere<") < html.IndexOf("italic;\">Zahlen<"));
+        Assert.Contains("eins", html);
+    }
+
+    [Fact]
     public void CsvForExcelQuotesFieldsAndHasChapterHeadings()
     {
         string csv = Csv(f => Field<Button>(f, "buttonOK").PerformClick()); // defaults: MS Excel, {Tab}, "
@@ -233,6 +252,30 @@ public class Issue6ExportTests : IDisposable
             "'cat' 'Katze' ''\n" +
             "'dog' 'Hund' 'Haustier'\n" +
             "'light\\\\blue' 'blau \"hell\"' 'Zeile1\\nZeile2'\n", csv);
+    }
+
+    [Fact]
+    public void CsvOptionsRefuseBadSeparatorsAndKeepTheSavedOnes()
+    {
+        string errors = "";
+        Timer boxes = TestSupport.AnswerMessageBoxes(text => errors += text);
+        Assert.False(Export(Path.Combine(dir, "b.csv"), 3, "FormCSVExportOptions", f =>
+        {
+            FormCSVExportOptions o = (FormCSVExportOptions)f;
+            o.comboBoxSystem.SelectedIndex = 2;
+            o.comboBoxFieldSep.Text = "";
+            Field<Button>(f, "buttonOK").PerformClick();
+            o.comboBoxFieldSep.Text = "'";
+            o.comboBoxTextSep.Text = "'";
+            Field<Button>(f, "buttonOK").PerformClick();
+            Field<Button>(f, "buttonCancel").PerformClick();
+        }));
+        boxes.Stop();
+        Assert.Contains("Feldtrennzeichen eingegeben", errors);
+        Assert.Contains("verschieden sein", errors);
+        Assert.Equal(0, config.EXPORTOPTIONS[0].CSV_COMPATIBILITY);
+        Assert.NotEqual("'", config.EXPORTOPTIONS[0].CSV_FIELDSEPERATOR);
+        Assert.False(File.Exists(Module1.GetUserConfigFile()));
     }
 
     [Fact]
