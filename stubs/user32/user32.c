@@ -1,7 +1,7 @@
 /*
  * Stand-in for the Windows hotkey API of User32.dll (RegisterHotKey, UnregisterHotKey), which
  * does not exist outside Windows. tortetro.exe.config maps User32.dll to this library
- * (libuser32.so, built by 001_Tortetro/Tortetro.csproj with gcc into the install folder).
+ * (libuser32.so, built by Tortetro/Tortetro.csproj with gcc into the install folder).
  * It keeps the (window, id) registrations as the API does; no key is really grabbed.
  * RegisterHotKey fails for an id already registered on that window, UnregisterHotKey for one
  * that is not registered.
