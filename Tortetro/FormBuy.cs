@@ -5,7 +5,7 @@ namespace Tortetro
 {
 	/// <summary>
 	/// Shown when an unregistered copy reaches the demo limit of 20 entries a glossary
-	/// (Glossar.2.cs, _AddEntry): more entries need the full version.
+	/// (Glossar._AddEntry): more entries need the full version.
 	/// </summary>
 	public class FormBuy : System.Windows.Forms.Form
 	{

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace Tortetro
 {
 	/// <summary>
-	/// Compares an existing entry with a new one of the same words (Glossar.2.cs, _AddEntry) and
+	/// Compares an existing entry with a new one of the same words (Glossar._AddEntry) and
 	/// lets the user choose: add as a new entry (0), overwrite the existing one (1) or merge both
 	/// into it (3). For 1 and 3 the dialog writes the result into the existing row itself; for 3
 	/// the merged picture is left in bitmap.

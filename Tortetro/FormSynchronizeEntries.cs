@@ -2,7 +2,7 @@ namespace Tortetro
 {
 	/// <summary>
 	/// Compares an entry with its changed copy of the same ID from a synchronised file
-	/// (Glossar.2.cs, _AddEntry): the comparison window of FormCompareEntries, with the choice
+	/// (Glossar._AddEntry): the comparison window of FormCompareEntries, with the choice
 	/// to take over the copy (4) or to merge both (5). The dialog writes the result into the
 	/// existing row; the picture to store is left in bitmap.
 	/// </summary>

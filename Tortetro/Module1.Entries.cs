@@ -6,7 +6,7 @@ using Tortetro;
 
 /// <summary>
 /// Entry helpers of the glossary: new entry IDs, the entries' pictures and the comparison of
-/// extensions (Glossar.2.cs, _AddEntry).
+/// extensions (Glossar._AddEntry).
 /// </summary>
 public static partial class Module1
 {

@@ -10,7 +10,7 @@ public static partial class Module1
     /// <summary>
     /// A term or comment in its stored form: with AUTOCORRECTION.DELETESTUPIDSPACES doubled,
     /// leading and trailing spaces are removed; otherwise it is stored as typed, because the
-    /// stored terms are compared with typed and imported text (Glossar.2.cs, _AddEntry), filters
+    /// stored terms are compared with typed and imported text (Glossar._AddEntry), filters
     /// escape them (_MakeSQLEscapeSequenceForStrings) and the HTML page encodes them (ec).
     /// null stays null.
     /// </summary>
