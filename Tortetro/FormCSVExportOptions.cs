@@ -415,7 +415,7 @@ namespace Tortetro
             for (int i = 0; i < this.checkedListBoxExportThemes.CheckedItems.Count; i++)
                 this.SelectedThemes[i] = this.checkedListBoxExportThemes.CheckedItems[i].ToString();
 
-            Module1.dr(this.config);
+            Module1.SaveUserSettings(this.config);
         }
 
         private void comboBoxSystem_SelectedIndexChanged(object sender, EventArgs e)

@@ -284,13 +284,13 @@ namespace Tortetro
 			if (Action == 1 || Action == 4)
 			{
 				this.ExistingRow.THEME = _NullIfEmpty(this.Theme);
-				this.ExistingRow.LANGUAGE1 = Module1._MakeSQLHTMLEncode(_NullIfEmpty(this.Language1), this.Configuration);
-				this.ExistingRow.LANGUAGE2 = Module1._MakeSQLHTMLEncode(_NullIfEmpty(this.Language2), this.Configuration);
+				this.ExistingRow.LANGUAGE1 = Module1._DeleteStupidSpaces(_NullIfEmpty(this.Language1), this.Configuration);
+				this.ExistingRow.LANGUAGE2 = Module1._DeleteStupidSpaces(_NullIfEmpty(this.Language2), this.Configuration);
 				this.ExistingRow.LANGUAGE1_EXTENSION = _NullIfEmpty(this.Language1Extension);
 				this.ExistingRow.LANGUAGE1_EXTENSION_COMMENT = _NullIfEmpty(this.Language1ExtensionComment);
 				this.ExistingRow.LANGUAGE2_EXTENSION = _NullIfEmpty(this.Language2Extension);
 				this.ExistingRow.LANGUAGE2_EXTENSION_COMMENT = _NullIfEmpty(this.Language2ExtensionComment);
-				this.ExistingRow.COMMENT = Module1._MakeSQLHTMLEncode(_NullIfEmpty(this.Comment), this.Configuration);
+				this.ExistingRow.COMMENT = Module1._DeleteStupidSpaces(_NullIfEmpty(this.Comment), this.Configuration);
 				if (Action == 4 && this.pictureBoxNew.Image != null)
 					this.bitmap = new Bitmap(this.pictureBoxNew.Image);
 			}
@@ -302,7 +302,7 @@ namespace Tortetro
 					comment = this.Comment;
 				else if (!string.IsNullOrEmpty(this.Comment) && this.Comment != existingComment)
 					comment = existingComment + "\r\n" + this.Comment;
-				this.ExistingRow.COMMENT = Module1._MakeSQLHTMLEncode(_NullIfEmpty(comment), this.Configuration);
+				this.ExistingRow.COMMENT = Module1._DeleteStupidSpaces(_NullIfEmpty(comment), this.Configuration);
 				string[] merged = _MergeExtensions(this.ExistingRow.LANGUAGE1_EXTENSION, this.ExistingRow.LANGUAGE1_EXTENSION_COMMENT, this.Language1Extension, this.Language1ExtensionComment);
 				this.ExistingRow.LANGUAGE1_EXTENSION = merged[0];
 				this.ExistingRow.LANGUAGE1_EXTENSION_COMMENT = merged[1];

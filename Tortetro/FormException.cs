@@ -217,7 +217,7 @@ namespace Tortetro
 					stream.Write("<br><b>Es ist ein schwerer Ausnahmefehler aufgetreten. " +
 									"Unter Umst&auml;nden l&auml;uft das Programm nicht mehr stabil. Daher sichern Sie bitte Ihre Arbeit und starten " +
 									"den Tortetro neu.</b><br>");
-					stream.Write("<br><img src=\"file:///" + Module1.TranslateSpecialChars(Module1.GetProgramDir(), null) + 
+					stream.Write("<br><img src=\"file:///" + Module1.TranslateSpecialChars(Module1.FilePath(), null) + 
 						                "linie_schwarz.png" + "\" height=\"3\" width=\"100%\" style=\"margin-left:0px;margin-right:0px;margin-top:2px;margin-bottom:0px;\">");
 					break;
 			}

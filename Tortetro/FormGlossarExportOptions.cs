@@ -314,7 +314,7 @@ namespace Tortetro {
             }
             // Runs before the dialog closes with OK, so the settings are saved even if the caller
             // then abandons the export.
-            Module1.dr(this.config);
+            Module1.SaveUserSettings(this.config);
         }
         
         /// <summary>

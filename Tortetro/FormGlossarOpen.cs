@@ -137,7 +137,7 @@ namespace Tortetro
 		/// </summary>
 		private void FormGlossarOpen_Load(object sender, EventArgs e)
 		{
-			string root = Module1.dl(this.Configuration);
+			string root = Module1.GetGlossarDir(this.Configuration);
 			if (!Directory.Exists(root))
 				return;
 			foreach (string directory in Directory.GetDirectories(root))

@@ -448,25 +448,25 @@ namespace Tortetro
 			else
 				labelEntryCount.Text	+= Themes.ToString() + " Kapiteln.";
 			
-			comboBoxLanguage1.FillRecent(this.Configuration);
-			comboBoxLanguage2.FillRecent(this.Configuration);
+			Module1.InitializeLanguageBox(comboBoxLanguage1, this.Configuration);
+			Module1.InitializeLanguageBox(comboBoxLanguage2, this.Configuration);
 			
-			pictureBoxLang1.FillWithImage(comboBoxLanguage1.Text, this.Configuration);
-			pictureBoxLang2.FillWithImage(comboBoxLanguage2.Text, this.Configuration);
+			Module1.SetLanguageIcon(pictureBoxLang1, comboBoxLanguage1.Text, this.Configuration);
+			Module1.SetLanguageIcon(pictureBoxLang2, comboBoxLanguage2.Text, this.Configuration);
 			
 			textBoxTitle.SelectAll();
 		}
 		
 		private void comboBoxLanguage1_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			pictureBoxLang1.FillWithImage(comboBoxLanguage1.Text, this.Configuration);
+			Module1.SetLanguageIcon(pictureBoxLang1, comboBoxLanguage1.Text, this.Configuration);
 			// The file name depends on the languages, so changing one re-runs validation.
 			textBoxTitle_TextChanged(sender, e);
 		}
 		
 		private void comboBoxLanguage2_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			pictureBoxLang2.FillWithImage(comboBoxLanguage2.Text, this.Configuration);
+			Module1.SetLanguageIcon(pictureBoxLang2, comboBoxLanguage2.Text, this.Configuration);
 			textBoxTitle_TextChanged(sender, e);
 		}
 		

@@ -195,7 +195,7 @@ namespace Tortetro
             if (e.Error != null)
             {
                 this.labelState.Text = "Der Updatevorgang wurde abgebrochen.";
-                Module1.ee(0, "Der Updatevorgang wurde abgebrochen", e.Error.Message, e.Error.Source, e.Error.StackTrace, e.Error.TargetSite.ToString(), e.Error.HelpLink, "FormUpdate.h", "DownloadUpdateSetupCallback(..)");
+                Module1.ShowErrorNew(0, "Der Updatevorgang wurde abgebrochen", e.Error.Message, e.Error.Source, e.Error.StackTrace, e.Error.TargetSite.ToString(), e.Error.HelpLink, "FormUpdate.h", "DownloadUpdateSetupCallback(..)");
                 base.Close();
             }
             else
@@ -220,14 +220,14 @@ namespace Tortetro
                     }
                     else
                     {
-                        Process.Start(Path.GetTempPath() + @"/" + "tortetro_setup.exe", "\"" + Module1.dk() + "\"");
+                        Process.Start(Path.GetTempPath() + @"/" + "tortetro_setup.exe", "\"" + Module1.GetProgramFile() + "\"");
                         base.DialogResult = System.Windows.Forms.DialogResult.OK;
                         Application.OpenForms["FormMain"].Close();
                     }
                 }
                 catch (Exception exception)
                 {
-                    Module1.ee(0, "Der Updatevorgang konnte nicht durchgeführt werden!", exception.Message, exception.Source, exception.StackTrace, exception.TargetSite.ToString(), exception.HelpLink, "FormUpdate.h", "DownloadUpdateSetupCallback(..)");
+                    Module1.ShowErrorNew(0, "Der Updatevorgang konnte nicht durchgeführt werden!", exception.Message, exception.Source, exception.StackTrace, exception.TargetSite.ToString(), exception.HelpLink, "FormUpdate.h", "DownloadUpdateSetupCallback(..)");
                     return;
                 }
             }
@@ -245,7 +245,7 @@ namespace Tortetro
             if (e.Error != null)
             {
                 this.labelState.Text = "Der Updatevorgang wurde abgebrochen.";
-                Module1.ee(0, "Die Versionsdaten konnten nicht heruntergeladen werden", e.Error.Message, e.Error.Source, e.Error.StackTrace, Convert.ToString(e.Error.TargetSite), e.Error.HelpLink, "FormUpdate.h", "DownloadUpdateVersionCallback(..)");
+                Module1.ShowErrorNew(0, "Die Versionsdaten konnten nicht heruntergeladen werden", e.Error.Message, e.Error.Source, e.Error.StackTrace, Convert.ToString(e.Error.TargetSite), e.Error.HelpLink, "FormUpdate.h", "DownloadUpdateVersionCallback(..)");
                 base.Close();
                 return;
             }
@@ -283,7 +283,7 @@ namespace Tortetro
             catch (Exception exception)
             {
                 this.labelState.Text = "Der Updatevorgang wurde abgebrochen.";
-                Module1.ee(0, "Die Versionsdaten konnten nicht gelesen werden", exception.Message, exception.Source, exception.StackTrace, Convert.ToString(exception.TargetSite), exception.HelpLink, "FormUpdate.h", "DownloadUpdateVersionCallback(..)");
+                Module1.ShowErrorNew(0, "Die Versionsdaten konnten nicht gelesen werden", exception.Message, exception.Source, exception.StackTrace, Convert.ToString(exception.TargetSite), exception.HelpLink, "FormUpdate.h", "DownloadUpdateVersionCallback(..)");
                 base.Close();
             }
         }
@@ -314,7 +314,7 @@ namespace Tortetro
             catch (Exception exception)
             {
                 this.labelState.Text = "Der Updatevorgang wurde abgebrochen.";
-                Module1.ee(0, "Der Updatevorgang wurde abgebrochen!", exception.Message, exception.Source, exception.StackTrace, exception.TargetSite.ToString(), exception.HelpLink, "FormUpdate.h", "timer_Tick(..)");
+                Module1.ShowErrorNew(0, "Der Updatevorgang wurde abgebrochen!", exception.Message, exception.Source, exception.StackTrace, exception.TargetSite.ToString(), exception.HelpLink, "FormUpdate.h", "timer_Tick(..)");
                 base.Close();
             }
         }
@@ -332,7 +332,7 @@ namespace Tortetro
         {
             DateTime now = DateTime.Now;
             this.config.UPDATE[0].LASTUPDATEDATETIME = now;
-            Module1.dr(this.config);
+            Module1.SaveUserSettings(this.config);
         }
 
         private void buttonForceUpdate_Click(object sender, EventArgs e)
@@ -349,10 +349,10 @@ namespace Tortetro
             writer.BaseStream.Seek(0L, SeekOrigin.Begin);
             this.formUpdateInfo.webBrowser.DocumentStream = writer.BaseStream;
             this.formUpdateInfo.buttonOk.Text = "Reparatur starten";
-            Module1.df();
+            Module1.StepBackTopMostForms();
             if (this.formUpdateInfo.ShowDialog() == System.Windows.Forms.DialogResult.Yes)
             {
-                Module1.dg();
+                Module1.RestoreTopMostForms();
                 if (this.webClient != null)
                 {
                     this.webClient.Dispose();
@@ -367,7 +367,7 @@ namespace Tortetro
             }
             else
             {
-                Module1.dg();
+                Module1.RestoreTopMostForms();
                 base.Close();
             }
         }

@@ -851,16 +851,16 @@ namespace Tortetro
                 ID = Module1._CreateEntryID(Language1, Language2, Comment);
             }
             // The row is added with nulls first and then filled, so the terms and the comment pass
-            // through _MakeSQLHTMLEncode before they are stored.
+            // through _DeleteStupidSpaces before they are stored.
             GLR1.ENTRYRow newRow = this.GlossarData.ENTRY.AddENTRYRow(ID, null, null, null, null, null, null, null, null);
             newRow.THEME = Theme;
-            newRow.LANGUAGE1 = Module1._MakeSQLHTMLEncode(Language1, Configuration);
-            newRow.LANGUAGE2 = Module1._MakeSQLHTMLEncode(Language2, Configuration);
+            newRow.LANGUAGE1 = Module1._DeleteStupidSpaces(Language1, Configuration);
+            newRow.LANGUAGE2 = Module1._DeleteStupidSpaces(Language2, Configuration);
             newRow.LANGUAGE1_EXTENSION = Language1Extension;
             newRow.LANGUAGE1_EXTENSION_COMMENT = Language1ExtensionComment;
             newRow.LANGUAGE2_EXTENSION = Language2Extension;
             newRow.LANGUAGE2_EXTENSION_COMMENT = Language2ExtensionComment;
-            newRow.COMMENT = Module1._MakeSQLHTMLEncode(Comment, Configuration);
+            newRow.COMMENT = Module1._DeleteStupidSpaces(Comment, Configuration);
             // If the entry's theme is shown, a copy is inserted into the view at its sorted place
             // by the stored, encoded LANGUAGE1, so the view stays ordered without re-sorting.
             if ((this.SelectedThemesData != null) && (this.IsThemeSelected(Theme) == true))

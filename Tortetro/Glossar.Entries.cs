@@ -119,7 +119,7 @@ namespace Tortetro
 
 		/// <summary>
 		/// Changes the entry with this ID, with the same arguments and storage rules as the
-		/// 9-argument _AddEntry: terms and comment pass through _MakeSQLHTMLEncode. The selected themes
+		/// 9-argument _AddEntry: terms and comment pass through _DeleteStupidSpaces. The selected themes
 		/// view follows: the entry is taken out and put in again at its sorted place if its
 		/// theme is shown. Returns the ID, or null if no entry has it.
 		/// </summary>
@@ -130,13 +130,13 @@ namespace Tortetro
 				return null;
 			GLR1.ENTRYRow row = this.GlossarData.ENTRY[nIndex];
 			row.THEME = _NullIfEmpty(Theme);
-			row.LANGUAGE1 = Module1._MakeSQLHTMLEncode(_NullIfEmpty(Language1), Configuration);
-			row.LANGUAGE2 = Module1._MakeSQLHTMLEncode(_NullIfEmpty(Language2), Configuration);
+			row.LANGUAGE1 = Module1._DeleteStupidSpaces(_NullIfEmpty(Language1), Configuration);
+			row.LANGUAGE2 = Module1._DeleteStupidSpaces(_NullIfEmpty(Language2), Configuration);
 			row.LANGUAGE1_EXTENSION = _NullIfEmpty(Language1Extension);
 			row.LANGUAGE1_EXTENSION_COMMENT = _NullIfEmpty(Language1ExtensionComment);
 			row.LANGUAGE2_EXTENSION = _NullIfEmpty(Language2Extension);
 			row.LANGUAGE2_EXTENSION_COMMENT = _NullIfEmpty(Language2ExtensionComment);
-			row.COMMENT = Module1._MakeSQLHTMLEncode(_NullIfEmpty(Comment), Configuration);
+			row.COMMENT = Module1._DeleteStupidSpaces(_NullIfEmpty(Comment), Configuration);
 			this._ReinsertSelectedThemesEntry(row);
 			return ID;
 		}

@@ -61,7 +61,7 @@ namespace Tortetro
 			Directory.CreateDirectory(gfxPath);
 			foreach (string language in new string[] { this.GetLanguage1(), this.GetLanguage2() })
 			{
-				string flag = Module1.dv(language, this.Configuration);
+				string flag = Module1.GetLanguageImage(language, this.Configuration);
 				if (flag != "" && File.Exists(Path.Combine(Module1.FilePath() + "daten", flag)))
 					File.Copy(Path.Combine(Module1.FilePath() + "daten", flag), Path.Combine(gfxPath, flag), true);
 			}

@@ -103,17 +103,17 @@ namespace Tortetro
             sw.Write("\t\t<meta http-equiv=\"content-type\" content=\"Text/html; charset=ISO-8859-1\">\r\n");
 
             string la = (TitlePrefix + GlossarData.HEAD[0].TITLE);
-            sw.Write("\t\t<meta name=\"description\" content=\"" + Module1.ec("Ein Glossar zum Thema " + la + " in " + languageName + " - " + title + ". " + GlossarData.HEAD[0].COMMENT) + "\">\r\n");
-            sw.Write("\t\t<meta name=\"author\" content=\"" + Module1.ec(GlossarData.HEAD[0].AUTHOR) + "\">\r\n");
+            sw.Write("\t\t<meta name=\"description\" content=\"" + Module1.HTMLEncode("Ein Glossar zum Thema " + la + " in " + languageName + " - " + title + ". " + GlossarData.HEAD[0].COMMENT) + "\">\r\n");
+            sw.Write("\t\t<meta name=\"author\" content=\"" + Module1.HTMLEncode(GlossarData.HEAD[0].AUTHOR) + "\">\r\n");
             
 
             // The id variable is reused here as the ", " separator in the keywords, and later as
             // the escaped word text of each cell.
             id = ", ";
 
-            sw.Write("\t\t<meta name=\"keywords\" content=\"" + Module1.ec("Tortetro, Glossar, " + la + ", " + GlossarData.HEAD[0].AUTHOR + id + languageName + id + title) + "\">\r\n");
+            sw.Write("\t\t<meta name=\"keywords\" content=\"" + Module1.HTMLEncode("Tortetro, Glossar, " + la + ", " + GlossarData.HEAD[0].AUTHOR + id + languageName + id + title) + "\">\r\n");
             sw.Write("\t\t<meta name=\"date\" content=\"" + GlossarData.HEAD[0].LASTWRITETIME + "\">\r\n");
-            sw.Write("\t\t<title>Tortetro - " + Module1.ec(la) + "</title>\r\n");
+            sw.Write("\t\t<title>Tortetro - " + Module1.HTMLEncode(la) + "</title>\r\n");
 
             smallFontSize = 8;
             normalFontSize = 10;
@@ -168,13 +168,13 @@ namespace Tortetro
                 sw.Write("\t\timgNo = new Image();\r\n");
                 // Backslashes in the path are doubled because the path sits inside a JavaScript
                 // string literal.
-                sw.Write("\t\timgNo.src=\"" + (Module1.ec(GfxDirectory) + "bobbl.png").Replace("\\", "\\\\") + "\";\r\n");
+                sw.Write("\t\timgNo.src=\"" + (Module1.HTMLEncode(GfxDirectory) + "bobbl.png").Replace("\\", "\\\\") + "\";\r\n");
                 sw.Write("\t\timgCorrect = new Image();\r\n");
-                sw.Write("\t\timgCorrect.src=\"" + (Module1.ec(GfxDirectory) + "richtig.png").Replace("\\", "\\\\") + "\";\r\n");
+                sw.Write("\t\timgCorrect.src=\"" + (Module1.HTMLEncode(GfxDirectory) + "richtig.png").Replace("\\", "\\\\") + "\";\r\n");
                 sw.Write("\t\timgInsert = new Image();\r\n");
-                sw.Write("\t\timgInsert.src=\"" + (Module1.ec(GfxDirectory) + "vokabelkasten_offen.png").Replace("\\", "\\\\") + "\";\r\n");
+                sw.Write("\t\timgInsert.src=\"" + (Module1.HTMLEncode(GfxDirectory) + "vokabelkasten_offen.png").Replace("\\", "\\\\") + "\";\r\n");
                 sw.Write("\t\timgPermanent = new Image();\r\n");
-                sw.Write("\t\timgPermanent.src=\"" + (Module1.ec(GfxDirectory) + "vokabelkasten_abgeschlossen.png").Replace("\\", "\\\\") + "\";\r\n");
+                sw.Write("\t\timgPermanent.src=\"" + (Module1.HTMLEncode(GfxDirectory) + "vokabelkasten_abgeschlossen.png").Replace("\\", "\\\\") + "\";\r\n");
                 sw.Write("\t\tfunction ChangeVBoxState(ID)\r\n");
                 sw.Write("\t\t{\r\n");
                 sw.Write("\t\t\tif(document.images[\"ID\"+ID].src==imgNo.src)\r\n");
@@ -228,8 +228,8 @@ namespace Tortetro
             sw.Write("\t\t<center>\r\n");
 
             // write title and author
-            sw.Write("\t\t\t<span style=\"font-family:Arial; font-size:" + largeFontSize + "pt; font-weight:bold; color:black;\">" + Module1.ec(la) + "</span><br>\r\n");
-            sw.Write("\t\t\t<span style=\"font-family:Arial; font-size:" + smallFontSize + "pt; font-weight:normal; font-style:italic; color:black;\">Autor: " + Module1.ec(GlossarData.HEAD[0].AUTHOR) + "</span> <span style=\"font-family:Arial; font-size:" + smallFontSize + "pt; font-weight:normal; font-style:italic; color:black;\">[Letzte &Auml;nderung: " + GlossarData.HEAD[0].LASTWRITETIME + "]</span><br>\r\n");
+            sw.Write("\t\t\t<span style=\"font-family:Arial; font-size:" + largeFontSize + "pt; font-weight:bold; color:black;\">" + Module1.HTMLEncode(la) + "</span><br>\r\n");
+            sw.Write("\t\t\t<span style=\"font-family:Arial; font-size:" + smallFontSize + "pt; font-weight:normal; font-style:italic; color:black;\">Autor: " + Module1.HTMLEncode(GlossarData.HEAD[0].AUTHOR) + "</span> <span style=\"font-family:Arial; font-size:" + smallFontSize + "pt; font-weight:normal; font-style:italic; color:black;\">[Letzte &Auml;nderung: " + GlossarData.HEAD[0].LASTWRITETIME + "]</span><br>\r\n");
             sw.Write("\t\t\t<br>\r\n");
 
             // Show statistic
@@ -304,11 +304,11 @@ namespace Tortetro
             if (showPics == true)
                 sw.Write("\t\t\t\t\t<td style=\"width:48px;border:solid;border-left-width:0px;border-top-width:0px;border-right-width:0px;border-bottom-width:2px;border-color:black;\"><p style=\"font-weight:bold;\">&nbsp;</p></td>\r\n");
 
-            sw.Write("\t\t\t\t\t<td style=\"width:auto;border:solid;border-left-width:0px;border-top-width:0px;border-right-width:0px;border-bottom-width:2px;border-color:black;\"><p style=\"font-weight:bold;\"><img src=\"" + Module1.ec(GfxDirectory) + Module1.ec(Module1.dv(languageName, Configuration)) + "\" width=16 height=16 border=0 alt=\"" + Module1.ec(languageName) + "\">&nbsp;" + Module1.ec(languageName) + "</p></td>\r\n");
+            sw.Write("\t\t\t\t\t<td style=\"width:auto;border:solid;border-left-width:0px;border-top-width:0px;border-right-width:0px;border-bottom-width:2px;border-color:black;\"><p style=\"font-weight:bold;\"><img src=\"" + Module1.HTMLEncode(GfxDirectory) + Module1.HTMLEncode(Module1.GetLanguageImage(languageName, Configuration)) + "\" width=16 height=16 border=0 alt=\"" + Module1.HTMLEncode(languageName) + "\">&nbsp;" + Module1.HTMLEncode(languageName) + "</p></td>\r\n");
             if (showSynAntonyms == true)
                 sw.Write("\t\t\t<td style=\"width:auto;border:solid;border-left-width:0px;border-top-width:0px;border-right-width:0px;border-bottom-width:2px;border-color:black;\"><p style=\"font-weight:bold;\">&nbsp;</p></td>\r\n");
 
-            sw.Write("\t\t\t\t\t<td style=\"width:auto;border:solid;border-left-width:0px;border-top-width:0px;border-right-width:0px;border-bottom-width:2px;border-color:black;\"><p style=\"font-weight:bold;\"><img src=\"" + Module1.ec(GfxDirectory) + Module1.ec(Module1.dv(title, Configuration)) + "\" width=16 height=16 border=0 alt=\"" + Module1.ec(title) + "\">&nbsp;" + Module1.ec(title) + "</p></td>\r\n");
+            sw.Write("\t\t\t\t\t<td style=\"width:auto;border:solid;border-left-width:0px;border-top-width:0px;border-right-width:0px;border-bottom-width:2px;border-color:black;\"><p style=\"font-weight:bold;\"><img src=\"" + Module1.HTMLEncode(GfxDirectory) + Module1.HTMLEncode(Module1.GetLanguageImage(title, Configuration)) + "\" width=16 height=16 border=0 alt=\"" + Module1.HTMLEncode(title) + "\">&nbsp;" + Module1.HTMLEncode(title) + "</p></td>\r\n");
             if (showSynAntonyms == true)
                 sw.Write("\t\t\t<td style=\"width:auto;border:solid;border-left-width:0px;border-top-width:0px;border-right-width:0px;border-bottom-width:2px;border-color:black;\"><p style=\"font-weight:bold;\">&nbsp;</p></td>\r\n");
 
@@ -317,9 +317,9 @@ namespace Tortetro
 
             if (VocableBox != null)
             {
-                sw.Write("\t\t\t\t\t<td style=\"width:32px;border:solid;border-left-width:0px;border-top-width:0px;border-right-width:0px;border-bottom-width:2px;border-color:black;\" align=\"center\"><img src=\"" + Module1.ec(GfxDirectory) + "abgefragt.png\" width=16 height=16 border=0 alt=\"Abgefragt\"></td>\r\n");
-                sw.Write("\t\t\t\t\t<td style=\"width:32px;border:solid;border-left-width:0px;border-top-width:0px;border-right-width:0px;border-bottom-width:2px;border-color:black;\" align=\"center\"><img src=\"" + Module1.ec(GfxDirectory) + "richtig.png\" width=16 height=16 border=0 alt=\"Richtig\"></td>\r\n");
-                sw.Write("\t\t\t\t\t<td style=\"width:32px;border:solid;border-left-width:0px;border-top-width:0px;border-right-width:0px;border-bottom-width:2px;border-color:black;\" align=\"center\"><img src=\"" + Module1.ec(GfxDirectory) + "falsch.png\" width=16 height=16 border=0 alt=\"Falsch\"></td>\r\n");
+                sw.Write("\t\t\t\t\t<td style=\"width:32px;border:solid;border-left-width:0px;border-top-width:0px;border-right-width:0px;border-bottom-width:2px;border-color:black;\" align=\"center\"><img src=\"" + Module1.HTMLEncode(GfxDirectory) + "abgefragt.png\" width=16 height=16 border=0 alt=\"Abgefragt\"></td>\r\n");
+                sw.Write("\t\t\t\t\t<td style=\"width:32px;border:solid;border-left-width:0px;border-top-width:0px;border-right-width:0px;border-bottom-width:2px;border-color:black;\" align=\"center\"><img src=\"" + Module1.HTMLEncode(GfxDirectory) + "richtig.png\" width=16 height=16 border=0 alt=\"Richtig\"></td>\r\n");
+                sw.Write("\t\t\t\t\t<td style=\"width:32px;border:solid;border-left-width:0px;border-top-width:0px;border-right-width:0px;border-bottom-width:2px;border-color:black;\" align=\"center\"><img src=\"" + Module1.HTMLEncode(GfxDirectory) + "falsch.png\" width=16 height=16 border=0 alt=\"Falsch\"></td>\r\n");
             }
 
             sw.Write("\t\t\t\t</tr>\r\n");
@@ -435,7 +435,7 @@ namespace Tortetro
 
                     if (themeNameOk == true)
                     {
-                        Sortp = "THEME='" + Module1.dz(GlossarData.THEME[themeIndex].NAME, false) + "'";
+                        Sortp = "THEME='" + Module1._MakeSQLEscapeSequenceForStrings(GlossarData.THEME[themeIndex].NAME, false) + "'";
 
                         // A spacer and a page break go before every chapter except the first, so a
                         // printout starts each chapter on a new page.
@@ -444,7 +444,7 @@ namespace Tortetro
                             sw.Write("\t\t\t\t<tr height=\"24\">\r\n\t\t\t\t\t<td colspan=\"" + m + "\"><p style=\"font-size:" + maxFontSize + "px;\">&nbsp;</p><p style=\"page-break-after: always; height:1px;\">&nbsp;</p></td></tr>\r\n");
                         }
                         firstTheme = false;
-                        sw.Write("\t\t\t\t<tr>\r\n\t\t\t\t\t<td colspan=\"" + m + "\" style=\"border:solid;border-left-width:1px;border-top-width:1px;border-right-width:1px;border-bottom-width:1px;border-color:black;\" valign=\"bottom\"><p style=\"font-weight:bold; font-style:italic;\">" + Module1.ec(GlossarData.THEME[themeIndex].NAME) + "</p></td></tr>\r\n");
+                        sw.Write("\t\t\t\t<tr>\r\n\t\t\t\t\t<td colspan=\"" + m + "\" style=\"border:solid;border-left-width:1px;border-top-width:1px;border-right-width:1px;border-bottom-width:1px;border-color:black;\" valign=\"bottom\"><p style=\"font-weight:bold; font-style:italic;\">" + Module1.HTMLEncode(GlossarData.THEME[themeIndex].NAME) + "</p></td></tr>\r\n");
                     }
                 }
                 else
@@ -550,7 +550,7 @@ namespace Tortetro
                             // counts falls under bit 2, but only if it was asked at least once.
                             if (filterPart == 1 && statementCorrectCount > statementCorrectVocables || ((Filter & 2) == 2 && statementCorrectCount <= statementCorrectVocables && statementTotalCount != 0 || (Filter & 4) == 4 && statementTotalCount == 0))
                             {
-                                id = Module1.ec(rows[j].ItemArray[languageIndex].ToString());
+                                id = Module1.HTMLEncode(rows[j].ItemArray[languageIndex].ToString());
 
                                 if (id == "")
                                     id = "&nbsp;";
@@ -568,15 +568,15 @@ namespace Tortetro
                                     // box start at the open or closed box, according to their
                                     // state. All others start at richtig.
                                     if (partialRow == 0 && statementTotalCount == 0)
-                                        r = "<td style=\"border: 1px solid #C8C8C8;\" align=\"center\" valign=\"top\"><a href=\"javascript:ChangeVBoxState('" + rows[j].ItemArray[0].ToString() + "')\"><img src=\"" + Module1.ec(GfxDirectory) + "bobbl.png\" width=16 height=16 border=0 alt=\"Nicht in Vokabelkasten verschieben\" name=\"ID" + rows[j].ItemArray[0].ToString() + "\"></a></td>";
+                                        r = "<td style=\"border: 1px solid #C8C8C8;\" align=\"center\" valign=\"top\"><a href=\"javascript:ChangeVBoxState('" + rows[j].ItemArray[0].ToString() + "')\"><img src=\"" + Module1.HTMLEncode(GfxDirectory) + "bobbl.png\" width=16 height=16 border=0 alt=\"Nicht in Vokabelkasten verschieben\" name=\"ID" + rows[j].ItemArray[0].ToString() + "\"></a></td>";
                                     else
                                     {
                                         if (languageCompareIndex > -1 && VocableBox.WORDINFO[languageCompareIndex].STATE == VocableState.Learning)
-                                            r = "<td style=\"border: 1px solid #C8C8C8;\" align=\"center\" valign=\"top\"><a href=\"javascript:ChangeVBoxState('" + rows[j].ItemArray[0].ToString() + "')\"><img src=\"" + Module1.ec(GfxDirectory) + "vokabelkasten_offen.png\" width=16 height=16 border=0 alt=\"In Vokabelkasten verschieben\" name=\"ID" + rows[j].ItemArray[0].ToString() + "\"></a></td>";
+                                            r = "<td style=\"border: 1px solid #C8C8C8;\" align=\"center\" valign=\"top\"><a href=\"javascript:ChangeVBoxState('" + rows[j].ItemArray[0].ToString() + "')\"><img src=\"" + Module1.HTMLEncode(GfxDirectory) + "vokabelkasten_offen.png\" width=16 height=16 border=0 alt=\"In Vokabelkasten verschieben\" name=\"ID" + rows[j].ItemArray[0].ToString() + "\"></a></td>";
                                         else if (languageCompareIndex > -1 && VocableBox.WORDINFO[languageCompareIndex].STATE == VocableState.Permanent)
-                                            r = "<td style=\"border: 1px solid #C8C8C8;\" align=\"center\" valign=\"top\"><a href=\"javascript:ChangeVBoxState('" + rows[j].ItemArray[0].ToString() + "')\"><img src=\"" + Module1.ec(GfxDirectory) + "vokabelkasten_abgeschlossen.png\" width=16 height=16 border=0 alt=\"Permanent in Vokabelkasten verschieben\" name=\"ID" + rows[j].ItemArray[0].ToString() + "\"></a></td>";
+                                            r = "<td style=\"border: 1px solid #C8C8C8;\" align=\"center\" valign=\"top\"><a href=\"javascript:ChangeVBoxState('" + rows[j].ItemArray[0].ToString() + "')\"><img src=\"" + Module1.HTMLEncode(GfxDirectory) + "vokabelkasten_abgeschlossen.png\" width=16 height=16 border=0 alt=\"Permanent in Vokabelkasten verschieben\" name=\"ID" + rows[j].ItemArray[0].ToString() + "\"></a></td>";
                                         else
-                                            r = "<td style=\"border: 1px solid #C8C8C8;\" align=\"center\" valign=\"top\"><a href=\"javascript:ChangeVBoxStateWasCorrect('" + rows[j].ItemArray[0].ToString() + "')\"><img src=\"" + Module1.ec(GfxDirectory) + "richtig.png\" width=16 height=16 border=0 alt=\"Nicht in Vokabelkasten verschieben\" name=\"ID" + rows[j].ItemArray[0].ToString() + "\"></a></td>";
+                                            r = "<td style=\"border: 1px solid #C8C8C8;\" align=\"center\" valign=\"top\"><a href=\"javascript:ChangeVBoxStateWasCorrect('" + rows[j].ItemArray[0].ToString() + "')\"><img src=\"" + Module1.HTMLEncode(GfxDirectory) + "richtig.png\" width=16 height=16 border=0 alt=\"Nicht in Vokabelkasten verschieben\" name=\"ID" + rows[j].ItemArray[0].ToString() + "\"></a></td>";
                                     }
                                 }
 
@@ -596,14 +596,14 @@ namespace Tortetro
                                         if (isForExport == true)
                                         {
                                             ua = GfxDirectory + rows[j].ItemArray[0].ToString() + "_thumbnail.pic";
-                                            ua = "<a href=\"" + Uri.EscapeUriString(GfxDirectory) + Uri.EscapeDataString(rows[j].ItemArray[0].ToString()) + ".pic\" target=\"_blank\"><img src=\"" + Module1.ec(ua) + "\" width=\"48\" border=\"0\" alt=\"Gro&szlig;ansicht\"></a>";
+                                            ua = "<a href=\"" + Uri.EscapeUriString(GfxDirectory) + Uri.EscapeDataString(rows[j].ItemArray[0].ToString()) + ".pic\" target=\"_blank\"><img src=\"" + Module1.HTMLEncode(ua) + "\" width=\"48\" border=\"0\" alt=\"Gro&szlig;ansicht\"></a>";
                                         }
                                         else
                                         {
-                                            ua = Module1.db(GetFullName(), rows[j].ItemArray[0].ToString(), false, Configuration);
-                                            r = Module1.dc(GetFullName(), rows[j].ItemArray[0].ToString(), false, Configuration);
+                                            ua = Module1.GetEntryPicturePath(GetFullName(), rows[j].ItemArray[0].ToString(), false, Configuration);
+                                            r = Module1.GetEntryThumbnailPath(GetFullName(), rows[j].ItemArray[0].ToString(), false, Configuration);
 
-                                            ua = "<a href=\"#Picture=" + Uri.EscapeDataString(ua) + "\"><img src=\"" + Module1.ec(r) + "\" width=\"48\" border=\"0\" alt=\"Gro&szlig;ansicht\"></a>";
+                                            ua = "<a href=\"#Picture=" + Uri.EscapeDataString(ua) + "\"><img src=\"" + Module1.HTMLEncode(r) + "\" width=\"48\" border=\"0\" alt=\"Gro&szlig;ansicht\"></a>";
                                         }
                                     }
                                     sw.Write("<td style=\"border: 1px solid #C8C8C8;\" align=\"center\" valign=\"top\">" + ua + "</td>");
@@ -636,12 +636,12 @@ namespace Tortetro
                                                 // The first character is dropped as the marker
                                                 // before the escapes are turned back into
                                                 // characters.
-                                                string resultString = Module1.ec(synsmal[k].Substring(1).Replace("\\r", "\r").Replace("\\n", "\n").Replace("\\\\", "\\"));
+                                                string resultString = Module1.HTMLEncode(synsmal[k].Substring(1).Replace("\\r", "\r").Replace("\\n", "\n").Replace("\\\\", "\\"));
                                                 if (synsmal[k].StartsWith("="))
                                                 {
                                                     sw.Write("<tr><td valign=\"top\"><p style=\"font-style:italic;\">=</p></td><td><p style=\"font-style:italic;\">" + resultString);
                                                     if (entryComments.Length > k && entryComments[k].Length > 0)
-                                                        sw.Write(" <i>(" + Module1.ec(entryComments[k].Replace("\\r", "\r").Replace("\\n", "\n").Replace("\\\\", "\\")) + ")</i>");
+                                                        sw.Write(" <i>(" + Module1.HTMLEncode(entryComments[k].Replace("\\r", "\r").Replace("\\n", "\n").Replace("\\\\", "\\")) + ")</i>");
                                                     sw.Write("</p></td></tr>");
 
                                                     someting = true;
@@ -650,7 +650,7 @@ namespace Tortetro
                                                 {
                                                     sw.Write("<tr><td valign=\"top\"><p style=\"font-style:italic;\">&ne;</p></td><td><p style=\"font-style:italic;\">" + resultString);
                                                     if (entryComments.Length > k && entryComments[k].Length > 0)
-                                                        sw.Write(" <i>(" + Module1.ec(entryComments[k].Replace("\\r", "\r").Replace("\\n", "\n").Replace("\\\\", "\\")) + ")</i>");
+                                                        sw.Write(" <i>(" + Module1.HTMLEncode(entryComments[k].Replace("\\r", "\r").Replace("\\n", "\n").Replace("\\\\", "\\")) + ")</i>");
                                                     sw.Write("</p></td></tr>");
 
                                                     someting = true;
@@ -670,7 +670,7 @@ namespace Tortetro
                                     sw.Write("</table></td>\r\n");
                                 }
 
-                                id = Module1.ec(rows[j].ItemArray[mLanguageCompare].ToString());
+                                id = Module1.HTMLEncode(rows[j].ItemArray[mLanguageCompare].ToString());
                                 if (id == "")
                                     id = "&nbsp;";
 
@@ -694,12 +694,12 @@ namespace Tortetro
                                         {
                                             if (otherEntries[s].Length >= 1)
                                             {
-                                                string myString = Module1.ec(otherEntries[s].Substring(1).Replace("\\r", "\r").Replace("\\n", "\n").Replace("\\\\", "\\"));
+                                                string myString = Module1.HTMLEncode(otherEntries[s].Substring(1).Replace("\\r", "\r").Replace("\\n", "\n").Replace("\\\\", "\\"));
                                                 if (otherEntries[s].StartsWith("="))
                                                 {
                                                     sw.Write("<tr><td valign=\"top\"><p style=\"font-style:italic;\">=</p></td><td><p style=\"font-style:italic;\">" + myString);
                                                     if (myAntonyms.Length > s && myAntonyms[s].Length > 0)
-                                                        sw.Write(" <i>(" + Module1.ec(myAntonyms[s].Replace("\\r", "\r").Replace("\\n", "\n").Replace("\\\\", "\\")) + ")</i>");
+                                                        sw.Write(" <i>(" + Module1.HTMLEncode(myAntonyms[s].Replace("\\r", "\r").Replace("\\n", "\n").Replace("\\\\", "\\")) + ")</i>");
 
                                                     sw.Write("</p></td></tr>");
 
@@ -709,7 +709,7 @@ namespace Tortetro
                                                 {
                                                     sw.Write("<tr><td valign=\"top\"><p style=\"font-style:italic;\">&ne;</p></td><td><p style=\"font-style:italic;\">" + myString);
                                                     if (myAntonyms.Length > s && myAntonyms[s].Length > 0)
-                                                        sw.Write(" <i>(" + Module1.ec(myAntonyms[s].Replace("\\r", "\r").Replace("\\n", "\n").Replace("\\\\", "\\")) + ")</i>");
+                                                        sw.Write(" <i>(" + Module1.HTMLEncode(myAntonyms[s].Replace("\\r", "\r").Replace("\\n", "\n").Replace("\\\\", "\\")) + ")</i>");
                                                     sw.Write("</p></td></tr>");
 
                                                     someting = true;
@@ -738,7 +738,7 @@ namespace Tortetro
                                     }
                                     else
                                     {
-                                        id = Module1.ec(id);
+                                        id = Module1.HTMLEncode(id);
                                     }
                                     sw.Write("\t\t\t\t\t<td style=\"border: 1px solid #C8C8C8;\" valign=\"top\"><p style=\"font-style:italic; color:#0000FF;\">" + id + "</p></td>\r\n");
                                 }

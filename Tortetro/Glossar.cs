@@ -159,7 +159,7 @@ namespace Tortetro
 				if (this.XmlPath.EndsWith(".tmp", StringComparison.InvariantCultureIgnoreCase))
 				{
 					string fullName = this.GetFullName("");
-					Directory.Delete(Module1.dl(this.Configuration) + fullName + "/", true);
+					Directory.Delete(Module1.GetGlossarDir(this.Configuration) + fullName + "/", true);
 				}
 			}
 			if (this.GlossarData != null)

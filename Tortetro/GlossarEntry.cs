@@ -279,14 +279,14 @@ namespace Tortetro
 
 		/// <summary>
 		/// Checks the main entry first, then only extensions of type 1. Extensions of any other
-		/// type are never accepted as answers. Module1.cq decides the match using Configuration.
+		/// type are never accepted as answers. Module1.IsAnswerCorrect decides the match using Configuration.
 		/// </summary>
 		public bool IsVocableAnswerCorrect(int LanguageIndex, String Answer)
 		{
 			GlossarEntryLanguage le;
 
 			String CorrectAnswer = Languages[LanguageIndex].GetEntry();
-			if (Module1.cq(Answer, CorrectAnswer, Configuration) == true)
+			if (Module1.IsAnswerCorrect(Answer, CorrectAnswer, Configuration) == true)
 			{
 				return true;
 			}
@@ -302,7 +302,7 @@ namespace Tortetro
 					if (le.GetExtensionType(i) == 1)
 					{
 						CorrectAnswer = le.GetExtensionEntry(i);
-						if (Module1.cq(Answer, CorrectAnswer, Configuration) == true)
+						if (Module1.IsAnswerCorrect(Answer, CorrectAnswer, Configuration) == true)
 						{
 							break;
 						}

@@ -24,7 +24,7 @@ namespace Tortetro
 		public static string CreateFileNamen(string Title, string Language1, string Language2, CONFIGURATION Configuration)
 		{
 			string name = CreateGlossarName(Title, Language1, Language2);
-			return Path.Combine(Module1.dl(Configuration) + name, name + ".xml");
+			return Path.Combine(Module1.GetGlossarDir(Configuration) + name, name + ".xml");
 		}
 
 		/// <summary>

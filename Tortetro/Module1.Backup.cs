@@ -51,8 +51,8 @@ public static partial class Module1
                 SaveUserSettings(config);
             }
         }
-        if (Directory.Exists(dl(config)))
-            CopyFolder(dl(config), target, Path.GetDirectoryName(target));
+        if (Directory.Exists(GetGlossarDir(config)))
+            CopyFolder(GetGlossarDir(config), target, Path.GetDirectoryName(target));
         if (backup.MAXBACKUPS > 0)
         {
             string[] backups = GetBackups(backup.PATH);

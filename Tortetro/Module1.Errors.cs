@@ -25,12 +25,6 @@ public static partial class Module1
             form.ShowDialog();
     }
 
-    /// <summary>Logs an error and shows it (the update dialog calls it so).</summary>
-    public static void ee(int type, string userMessage, string exceptionMessage, string source, string stackTrace, string targetSite, string helpLink, string file, string function)
-    {
-        ShowErrorNew(type, userMessage, exceptionMessage, source, stackTrace, targetSite, helpLink, file, function);
-    }
-
     /// <summary>Escapes a text for the HTML page of the error window (the second argument is unused).</summary>
     public static string TranslateSpecialChars(string text, CONFIGURATION config)
     {
@@ -47,7 +41,7 @@ public static partial class Module1
     }
 
     /// <summary>The argument the downloaded setup is started with: the program to start again after it.</summary>
-    public static string dk()
+    public static string GetProgramFile()
     {
         return FilePath() + "tortetro.exe";
     }
@@ -55,15 +49,15 @@ public static partial class Module1
     private static Form[] topMostForms = new Form[0];
 
     /// <summary>Before a dialog of a topmost window: the open topmost windows step back, so the dialog is seen.</summary>
-    public static void df()
+    public static void StepBackTopMostForms()
     {
         topMostForms = Application.OpenForms.Cast<Form>().Where(f => f.TopMost).ToArray();
         foreach (Form form in topMostForms)
             form.TopMost = false;
     }
 
-    /// <summary>After the dialog: the windows df stepped back are topmost again.</summary>
-    public static void dg()
+    /// <summary>After the dialog: the windows StepBackTopMostForms stepped back are topmost again.</summary>
+    public static void RestoreTopMostForms()
     {
         foreach (Form form in topMostForms)
             form.TopMost = true;

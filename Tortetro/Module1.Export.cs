@@ -14,7 +14,7 @@ public static partial class Module1
     /// character outside ASCII becomes a numeric entity, as do &lt; &gt; &amp; and the quotes.
     /// null gives "".
     /// </summary>
-    public static string ec(string text)
+    public static string HTMLEncode(string text)
     {
         if (text == null)
             return "";
@@ -33,20 +33,14 @@ public static partial class Module1
     /// The full-size picture of an entry: "&lt;root&gt;/&lt;glossary&gt;/bilder/&lt;ID&gt;.pic". Every caller
     /// passes false for the third argument, which changes nothing here.
     /// </summary>
-    public static string db(string glossarName, string id, bool unused, CONFIGURATION config)
+    public static string GetEntryPicturePath(string glossarName, string id, bool unused, CONFIGURATION config)
     {
-        return Path.Combine(dl(config) + glossarName, "bilder", id + ".pic");
+        return Path.Combine(GetGlossarDir(config) + glossarName, "bilder", id + ".pic");
     }
 
     /// <summary>The thumbnail of an entry's picture: "&lt;ID&gt;_thumbnail.pic" beside the picture.</summary>
-    public static string dc(string glossarName, string id, bool unused, CONFIGURATION config)
+    public static string GetEntryThumbnailPath(string glossarName, string id, bool unused, CONFIGURATION config)
     {
-        return Path.Combine(dl(config) + glossarName, "bilder", id + "_thumbnail.pic");
-    }
-
-    /// <summary>A chapter name as a literal in a DataTable filter (quotes doubled).</summary>
-    public static string dz(string text, bool like)
-    {
-        return _MakeSQLEscapeSequenceForStrings(text, like);
+        return Path.Combine(GetGlossarDir(config) + glossarName, "bilder", id + "_thumbnail.pic");
     }
 }

@@ -16,7 +16,7 @@ public static partial class Module1
     /// </summary>
     public static string _GetPath(CONFIGURATION config)
     {
-        return dl(config != null ? config : Configuration);
+        return GetGlossarDir(config != null ? config : Configuration);
     }
 
     /// <summary>

@@ -9,10 +9,10 @@ public static partial class Module1
     /// <summary>
     /// A chapter name as typed, in the form it is stored and compared in: without leading and
     /// trailing spaces and, with AUTOCORRECTION.DELETESTUPIDSPACES, without doubled spaces (as
-    /// _MakeSQLHTMLEncode treats terms).
+    /// _DeleteStupidSpaces treats terms).
     /// </summary>
     public static string ConvertThemeName(string text, CONFIGURATION config)
     {
-        return _MakeSQLHTMLEncode(text, config).Trim();
+        return _DeleteStupidSpaces(text, config).Trim();
     }
 }

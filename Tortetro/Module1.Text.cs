@@ -11,10 +11,10 @@ public static partial class Module1
     /// A term or comment in its stored form: with AUTOCORRECTION.DELETESTUPIDSPACES doubled,
     /// leading and trailing spaces are removed; otherwise it is stored as typed, because the
     /// stored terms are compared with typed and imported text (Glossar._AddEntry), filters
-    /// escape them (_MakeSQLEscapeSequenceForStrings) and the HTML page encodes them (ec).
+    /// escape them (_MakeSQLEscapeSequenceForStrings) and the HTML page encodes them (HTMLEncode).
     /// null stays null.
     /// </summary>
-    public static string _MakeSQLHTMLEncode(string text, CONFIGURATION config)
+    public static string _DeleteStupidSpaces(string text, CONFIGURATION config)
     {
         if (text == null)
             return null;

@@ -26,12 +26,6 @@ public static partial class Module1
         return WithSeparator(AppDomain.CurrentDomain.BaseDirectory);
     }
 
-    /// <summary>The install folder, with a trailing separator.</summary>
-    public static string GetProgramDir()
-    {
-        return FilePath();
-    }
-
     /// <summary>The user's configuration folder (saved configuration, fehler.log), with a trailing separator.</summary>
     public static string GetConfigDir()
     {
@@ -71,17 +65,11 @@ public static partial class Module1
         config.WriteXml(GetUserConfigFile());
     }
 
-    /// <summary>Saves the configuration (the export options and the update dialog call it so).</summary>
-    public static void dr(CONFIGURATION config)
-    {
-        SaveUserSettings(config);
-    }
-
     /// <summary>
     /// The glossary root, with a trailing separator: EDITOR.GLOSSARPATH, or a folder under the
     /// user's data folder when that is empty.
     /// </summary>
-    public static string dl(CONFIGURATION config)
+    public static string GetGlossarDir(CONFIGURATION config)
     {
         string path = config.EDITOR.Count > 0 ? config.EDITOR[0].GLOSSARPATH : "";
         if (path.Trim() == "")
@@ -93,9 +81,9 @@ public static partial class Module1
     /// The glossary root that tortetro.exe uses: the user's saved configuration's when there is
     /// one, the given configuration's otherwise.
     /// </summary>
-    public static string cr(CONFIGURATION config)
+    public static string GetUserGlossarDir(CONFIGURATION config)
     {
-        return dl(File.Exists(GetUserConfigFile()) ? LoadUserSettings() : config);
+        return GetGlossarDir(File.Exists(GetUserConfigFile()) ? LoadUserSettings() : config);
     }
 
     private static string WithSeparator(string path)
@@ -135,7 +123,7 @@ public static partial class Module1
     }
 
     /// <summary>Sets (enable) or removes the autostart entry of tortetro.exe, for all users or the current one.</summary>
-    public static void du(bool enable, bool allUsers)
+    public static void SetAutostart(bool enable, bool allUsers)
     {
         try
         {
@@ -163,7 +151,7 @@ public static partial class Module1
     }
 
     /// <summary>Removes the shell verbs of every file ending.</summary>
-    public static void dy()
+    public static void RemoveShellVerbs()
     {
         foreach (string extension in ShellVerbExtensions)
         {
@@ -200,7 +188,7 @@ public static partial class Module1
     /// Resets the input-language settings: removes the keyboard layouts that Tortetro added.
     /// True when one was removed, so a restart is needed.
     /// </summary>
-    public static bool eb()
+    public static bool RemoveInputLanguages()
     {
         bool changed = false;
         using (RegistryKey added = Registry.CurrentUser.OpenSubKey(TortetroKey + "\\Preload", true))
@@ -276,7 +264,7 @@ public static partial class Module1
     }
 
     /// <summary>The flag image file of a language (relative to the graphics folder), or "" for an unknown one.</summary>
-    public static string dv(string languageName, CONFIGURATION config)
+    public static string GetLanguageImage(string languageName, CONFIGURATION config)
     {
         for (int i = 0; i < config.LANGUAGES.Count; i++)
         {
@@ -289,22 +277,10 @@ public static partial class Module1
     /// <summary>Shows the flag of a language, or nothing for "Alle Sprachen" and unknown text.</summary>
     public static void SetLanguageIcon(PictureBox box, string languageName, CONFIGURATION config)
     {
-        string file = dv(languageName, config);
+        string file = GetLanguageImage(languageName, config);
         if (box.Image != null)
             box.Image.Dispose();
         box.Image = file != "" && File.Exists(FilePath() + "daten" + Path.DirectorySeparatorChar + file)
             ? Image.FromFile(FilePath() + "daten" + Path.DirectorySeparatorChar + file) : null;
-    }
-
-    /// <summary>Fills a language box with the known languages.</summary>
-    public static void FillRecent(this System.Windows.Forms.ComboBox box, CONFIGURATION config)
-    {
-        InitializeLanguageBox(box, config);
-    }
-
-    /// <summary>Shows the flag of a language in a picture box.</summary>
-    public static void FillWithImage(this PictureBox box, string languageName, CONFIGURATION config)
-    {
-        SetLanguageIcon(box, languageName, config);
     }
 }

@@ -94,7 +94,7 @@ namespace TortetroKonfiguration
         config.ReadXml(Module1.GetDefaultConfigFile());
       }
       // The layouts, like the shell verbs below, are removed first and set again as chosen.
-      Module1.eb();
+      Module1.RemoveInputLanguages();
       foreach (Tortetro.CONFIGURATION.LANGUAGESRow row in config.LANGUAGES)
       {
         foreach (CheckBox[] boxes in LanguageBoxes())
@@ -115,12 +115,12 @@ namespace TortetroKonfiguration
       Module1.SaveUserSettings(config);
 
       bool allUsers = standard || radioButtonUserAll.Checked;
-      Module1.du(standard || checkBoxAutostart.Checked, allUsers);
+      Module1.SetAutostart(standard || checkBoxAutostart.Checked, allUsers);
       if (standard || checkBoxLinkDesktop.Checked)
       {
         Module1.CreateDesktopLink(allUsers);
       }
-      Module1.dy();
+      Module1.RemoveShellVerbs();
       if (standard || checkBoxLinkRTF.Checked) { Module1.AddShellVerb(".rtf"); }
       if (standard || checkBoxLinkCSV.Checked) { Module1.AddShellVerb(".csv"); }
       if (standard || checkBoxLinkTXT.Checked) { Module1.AddShellVerb(".txt"); }

@@ -280,7 +280,7 @@ namespace Uninstaller {
 				if(checkBox.Checked == true) {
 					listBox.SelectedIndex = listBox.Items.Add("Entferne Glossare und Vokabelkästen");
 					// This call is unguarded, so a failure here aborts the remaining steps.
-					string[] dirs = Directory.GetDirectories(Module1.cr(config));
+					string[] dirs = Directory.GetDirectories(Module1.GetUserGlossarDir(config));
 					foreach(string cdir in dirs) {
 						try {
 							int lenStart = cdir.LastIndexOf(Path.DirectorySeparatorChar)+1; // +1 for not showing the separator
@@ -290,7 +290,7 @@ namespace Uninstaller {
 							if(File.Exists(cdir+"/"+cname+".xml")) { DeleteRecursive(cdir, null); }
 						} catch(Exception) {}
 					}
-					DeleteRecursive(Module1.cr(config)+"temp",null);
+					DeleteRecursive(Module1.GetUserGlossarDir(config)+"temp",null);
 				}
 				listBox.SelectedIndex = listBox.Items.Add("Entferne Startmenüverknüpfungen");
 				try { Directory.Delete(Module1.GetCommonStartmenuFolder() + "/Tortetro", true); } catch(Exception) {}
@@ -299,16 +299,16 @@ namespace Uninstaller {
 				try { File.Delete(Module1.GetCommonDesktopFolder() + "/Tortetro.lnk"); } catch(Exception) {}
 				try { File.Delete(Module1.GetUserDesktopFolder() + "/Tortetro.lnk"); } catch(Exception) {}
 				listBox.Items.Add("Spracheinstellungen zurücksetzen");
-				// Only a true result from eb() asks for a restart when the form closes. Exceptions
+				// Only a true result from RemoveInputLanguages() asks for a restart when the form closes. Exceptions
 				// leave restart unchanged.
-				try { if(Module1.eb() == true) { restart = true; } } catch(Exception) {}
+				try { if(Module1.RemoveInputLanguages() == true) { restart = true; } } catch(Exception) {}
 				listBox.SelectedIndex = listBox.Items.Add("Entferne Autostarteintrag");
 				// These two calls are unguarded. An exception here ends the run through the outer
 				// handler.
-				Module1.du(false,false);
-				Module1.du(false,true);
+				Module1.SetAutostart(false,false);
+				Module1.SetAutostart(false,true);
 				listBox.SelectedIndex = listBox.Items.Add("Entferne Shellverknüpfungen");
-				try { Module1.dy(); } catch(Exception) {}
+				try { Module1.RemoveShellVerbs(); } catch(Exception) {}
 				
 				listBox.SelectedIndex = listBox.Items.Add("Entferne Registryeinträge");
 				try { Registry.LocalMachine.DeleteSubKeyTree("SOFTWARE\\Tortetro"); } catch(Exception) {}

@@ -75,7 +75,7 @@ public class Issue10UpdateTests : IDisposable
 
         for (int i = 0; i < 100 && !File.Exists(setupRecord); i++)
             Thread.Sleep(100);
-        Assert.Equal(Module1.dk(), File.ReadAllText(setupRecord));
+        Assert.Equal(Module1.GetProgramFile(), File.ReadAllText(setupRecord));
         Assert.Equal("Neu in 1.0.0.1", File.ReadAllText(Path.Combine(Path.GetTempPath(), "liesmich.txt")));
         Assert.True(main.IsDisposed);
         Assert.Equal(DateTime.Today, SavedConfig().UPDATE[0].LASTUPDATEDATETIME.Date);

@@ -16,8 +16,8 @@ namespace Tortetro.Tests
             // As Glossar._GetEntryFromRow builds it: the words as _AddEntry stores them, the
             // extensions without their marker.
             entry = new GlossarEntry(config);
-            entry.AddLanguage("Englisch", Module1._MakeSQLHTMLEncode("café", config));
-            entry.AddLanguage("Deutsch", Module1._MakeSQLHTMLEncode("Haus", config));
+            entry.AddLanguage("Englisch", Module1._DeleteStupidSpaces("café", config));
+            entry.AddLanguage("Deutsch", Module1._DeleteStupidSpaces("Haus", config));
             entry.AddExtension(1, 1, "Gebäude", "Synonym");
             entry.AddExtension(1, 2, "Zelt", "");
             entry.AddExtension(1, 3, "Hütte", "");

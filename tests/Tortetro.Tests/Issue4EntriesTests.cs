@@ -116,7 +116,7 @@ public class Issue4EntriesTests : IDisposable
         Assert.Equal(2, entries.Count);
         Assert.NotEqual(entries[0].ID, entries[1].ID);
         Assert.Equal("l'eau", entries[0].LANGUAGE1);
-        Assert.Equal("a < b", entries[0].COMMENT); // stored as typed (Module1._MakeSQLHTMLEncode)
+        Assert.Equal("a < b", entries[0].COMMENT); // stored as typed (Module1._DeleteStupidSpaces)
         ListView list = Field<ListView>(page, "listViewEntries");
         Assert.Equal("l'eau", list.Items[0].SubItems[1].Text);
         Assert.Equal("", Field<TextBox>(page, "textBoxLanguage1").Text);

@@ -28,7 +28,7 @@ namespace Tortetro.Tests
         public void Dispose()
         {
             form.Dispose();
-            Module1.dy();
+            Module1.RemoveShellVerbs();
             foreach (string variable in Variables)
                 Environment.SetEnvironmentVariable(variable, null);
             try { Directory.Delete(temp, true); } catch (Exception) { }
