@@ -6,7 +6,6 @@ namespace Tortetro {
         ///Represents strongly named DataRow class.
         ///</summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-        [global::System.Reflection.DefaultMember("Item")]
         public class SEARCHRow : global::System.Data.DataRow {
             private SEARCHDataTable tableSEARCH;
 
@@ -39,7 +38,6 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool PIN {
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableSEARCH.PINColumn] = value;
                 }
@@ -50,7 +48,6 @@ namespace Tortetro {
                 get {
                     return ((bool)(this[this.tableSEARCH.HOTKEY_ACTIVEColumn]));
                 }
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableSEARCH.HOTKEY_ACTIVEColumn] = value;
                 }
@@ -71,7 +68,6 @@ namespace Tortetro {
                 get {
                     return ((bool)(this[this.tableSEARCH.HOTKEY_CONTROLColumn]));
                 }
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableSEARCH.HOTKEY_CONTROLColumn] = value;
                 }
@@ -82,7 +78,6 @@ namespace Tortetro {
                 get {
                     return ((bool)(this[this.tableSEARCH.HOTKEY_SHIFTColumn]));
                 }
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableSEARCH.HOTKEY_SHIFTColumn] = value;
                 }
@@ -93,7 +88,6 @@ namespace Tortetro {
                 get {
                     return ((bool)(this[this.tableSEARCH.HOTKEY_ALTColumn]));
                 }
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableSEARCH.HOTKEY_ALTColumn] = value;
                 }
@@ -101,7 +95,6 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool CASESENSITIV {
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableSEARCH.CASESENSITIVColumn] = value;
                 }
@@ -137,7 +130,6 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool PICWINMAXIMIZE {
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableSEARCH.PICWINMAXIMIZEColumn] = value;
                 }
@@ -145,7 +137,6 @@ namespace Tortetro {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool SIMILARSIGNS {
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableSEARCH.SIMILARSIGNSColumn] = value;
                 }
@@ -156,7 +147,6 @@ namespace Tortetro {
         ///Represents strongly named DataRow class.
         ///</summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-        [global::System.Reflection.DefaultMember("Item")]
         public class TRAINERRow : global::System.Data.DataRow {
             private TRAINERDataTable tableTRAINER;
 
@@ -181,7 +171,6 @@ namespace Tortetro {
                 get {
                     return ((bool)(this[this.tableTRAINER.QUERRY_CASESENSITIVColumn]));
                 }
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableTRAINER.QUERRY_CASESENSITIVColumn] = value;
                 }
@@ -192,7 +181,6 @@ namespace Tortetro {
                 get {
                     return ((bool)(this[this.tableTRAINER.QUERRY_MISTAKESColumn]));
                 }
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableTRAINER.QUERRY_MISTAKESColumn] = value;
                 }
@@ -235,7 +223,6 @@ namespace Tortetro {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
             public bool IsGLOSSAR_IN_QUERRY_TITLENull() {
                 return this.IsNull(this.tableTRAINER.GLOSSAR_IN_QUERRY_TITLEColumn);
             }
@@ -250,7 +237,6 @@ namespace Tortetro {
         ///Represents strongly named DataRow class.
         ///</summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-        [global::System.Reflection.DefaultMember("Item")]
         public class VIEWERRow : global::System.Data.DataRow {
             private VIEWERDataTable tableVIEWER;
 
@@ -265,7 +251,6 @@ namespace Tortetro {
                 get {
                     return ((bool)(this[this.tableVIEWER.CHAPTERSORTColumn]));
                 }
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableVIEWER.CHAPTERSORTColumn] = value;
                 }
@@ -286,7 +271,6 @@ namespace Tortetro {
                 get {
                     return ((bool)(this[this.tableVIEWER.SHOWSYNONYMSColumn]));
                 }
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableVIEWER.SHOWSYNONYMSColumn] = value;
                 }
@@ -297,7 +281,6 @@ namespace Tortetro {
                 get {
                     return ((bool)(this[this.tableVIEWER.SHOWCOMMENTSColumn]));
                 }
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableVIEWER.SHOWCOMMENTSColumn] = value;
                 }
@@ -308,7 +291,6 @@ namespace Tortetro {
                 get {
                     return ((bool)(this[this.tableVIEWER.EXCHANGELANGUAGESColumn]));
                 }
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableVIEWER.EXCHANGELANGUAGESColumn] = value;
                 }
@@ -319,7 +301,6 @@ namespace Tortetro {
                 get {
                     return ((bool)(this[this.tableVIEWER.SHOWPICSColumn]));
                 }
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableVIEWER.SHOWPICSColumn] = value;
                 }
@@ -341,7 +322,6 @@ namespace Tortetro {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
             public bool IsFONTSIZENull() {
                 return this.IsNull(this.tableVIEWER.FONTSIZEColumn);
             }
@@ -356,7 +336,6 @@ namespace Tortetro {
         ///Represents strongly named DataRow class.
         ///</summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-        [global::System.Reflection.DefaultMember("Item")]
         public partial class LANGUAGESRow : global::System.Data.DataRow {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -389,7 +368,6 @@ namespace Tortetro {
                 get {
                     return ((bool)(this[this.tableLANGUAGES.AUTOCHANGE_INPUTLANGUAGEColumn]));
                 }
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableLANGUAGES.AUTOCHANGE_INPUTLANGUAGEColumn] = value;
                 }
@@ -405,14 +383,12 @@ namespace Tortetro {
                         throw new global::System.Data.StrongTypingException("Der Wert für Spalte DISABLED in Tabelle LANGUAGES ist DBNull.", e);
                     }
                 }
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableLANGUAGES.DISABLEDColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
             public bool IsIDNull() {
                 return this.IsNull(this.tableLANGUAGES.IDColumn);
             }
@@ -423,7 +399,6 @@ namespace Tortetro {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
             public bool IsNUMBERNull() {
                 return this.IsNull(this.tableLANGUAGES.NUMBERColumn);
             }
@@ -434,7 +409,6 @@ namespace Tortetro {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
             public bool IsDISABLEDNull() {
                 return this.IsNull(this.tableLANGUAGES.DISABLEDColumn);
             }
@@ -449,7 +423,6 @@ namespace Tortetro {
         ///Represents strongly named DataRow class.
         ///</summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-        [global::System.Reflection.DefaultMember("Item")]
         public class EDITORRow : global::System.Data.DataRow {
             private EDITORDataTable tableEDITOR;
 
@@ -524,7 +497,6 @@ namespace Tortetro {
                 get {
                     return ((bool)(this[this.tableEDITOR.AUTOSAVEColumn]));
                 }
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableEDITOR.AUTOSAVEColumn] = value;
                 }
@@ -550,14 +522,12 @@ namespace Tortetro {
                         throw new global::System.Data.StrongTypingException("Der Wert für Spalte DISABLEWARNINGS in Tabelle EDITOR ist DBNull.", e);
                     }
                 }
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableEDITOR.DISABLEWARNINGSColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
             public bool IsDISABLEWARNINGSNull() {
                 return this.IsNull(this.tableEDITOR.DISABLEWARNINGSColumn);
             }
@@ -572,7 +542,6 @@ namespace Tortetro {
         ///Represents strongly named DataRow class.
         ///</summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-        [global::System.Reflection.DefaultMember("Item")]
         public class UPDATERow : global::System.Data.DataRow {
             private UPDATEDataTable tableUPDATE;
 
@@ -587,7 +556,6 @@ namespace Tortetro {
                 get {
                     return ((bool)(this[this.tableUPDATE.AUTOUPDATEColumn]));
                 }
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableUPDATE.AUTOUPDATEColumn] = value;
                 }
@@ -609,7 +577,6 @@ namespace Tortetro {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
             public bool IsLASTUPDATEDATETIMENull() {
                 return this.IsNull(this.tableUPDATE.LASTUPDATEDATETIMEColumn);
             }
@@ -624,7 +591,6 @@ namespace Tortetro {
         ///Represents strongly named DataRow class.
         ///</summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-        [global::System.Reflection.DefaultMember("Item")]
         public class SYMBOLSRow : global::System.Data.DataRow {
             private SYMBOLSDataTable tableSYMBOLS;
 
@@ -664,7 +630,6 @@ namespace Tortetro {
                 get {
                     return ((bool)(this[this.tableSYMBOLS.SHORTCUT_SHIFTColumn]));
                 }
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableSYMBOLS.SHORTCUT_SHIFTColumn] = value;
                 }
@@ -675,7 +640,6 @@ namespace Tortetro {
                 get {
                     return ((bool)(this[this.tableSYMBOLS.SHORTCUT_ALTColumn]));
                 }
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableSYMBOLS.SHORTCUT_ALTColumn] = value;
                 }
@@ -701,14 +665,12 @@ namespace Tortetro {
                         throw new global::System.Data.StrongTypingException("Der Wert für Spalte DISABLED in Tabelle SYMBOLS ist DBNull.", e);
                     }
                 }
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableSYMBOLS.DISABLEDColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
             public bool IsSYMBOLNull() {
                 return this.IsNull(this.tableSYMBOLS.SYMBOLColumn);
             }
@@ -719,7 +681,6 @@ namespace Tortetro {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
             public bool IsDISABLEDNull() {
                 return this.IsNull(this.tableSYMBOLS.DISABLEDColumn);
             }
@@ -734,7 +695,6 @@ namespace Tortetro {
         ///Represents strongly named DataRow class.
         ///</summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-        [global::System.Reflection.DefaultMember("Item")]
         public class AUTOCORRECTIONLISTRow : global::System.Data.DataRow {
             private AUTOCORRECTIONLISTDataTable tableAUTOCORRECTIONLIST;
 
@@ -794,14 +754,12 @@ namespace Tortetro {
                         throw new global::System.Data.StrongTypingException("Der Wert für Spalte DISABLED in Tabelle AUTOCORRECTIONLIST ist DBNull.", e);
                     }
                 }
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableAUTOCORRECTIONLIST.DISABLEDColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
             public bool IsORIGINALNull() {
                 return this.IsNull(this.tableAUTOCORRECTIONLIST.ORIGINALColumn);
             }
@@ -812,7 +770,6 @@ namespace Tortetro {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
             public bool IsCORRECTEDNull() {
                 return this.IsNull(this.tableAUTOCORRECTIONLIST.CORRECTEDColumn);
             }
@@ -823,7 +780,6 @@ namespace Tortetro {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
             public bool IsDISABLEDNull() {
                 return this.IsNull(this.tableAUTOCORRECTIONLIST.DISABLEDColumn);
             }
@@ -838,7 +794,6 @@ namespace Tortetro {
         ///Represents strongly named DataRow class.
         ///</summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-        [global::System.Reflection.DefaultMember("Item")]
         public class AUTOCORRECTIONRow : global::System.Data.DataRow {
             private AUTOCORRECTIONDataTable tableAUTOCORRECTION;
 
@@ -853,7 +808,6 @@ namespace Tortetro {
                 get {
                     return ((bool)(this[this.tableAUTOCORRECTION.ENABLEDColumn]));
                 }
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableAUTOCORRECTION.ENABLEDColumn] = value;
                 }
@@ -864,7 +818,6 @@ namespace Tortetro {
                 get {
                     return ((bool)(this[this.tableAUTOCORRECTION.DELETESTUPIDSPACESColumn]));
                 }
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableAUTOCORRECTION.DELETESTUPIDSPACESColumn] = value;
                 }
@@ -875,7 +828,6 @@ namespace Tortetro {
         ///Represents strongly named DataRow class.
         ///</summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-        [global::System.Reflection.DefaultMember("Item")]
         public partial class EXPORTOPTIONSRow : global::System.Data.DataRow {
             private EXPORTOPTIONSDataTable tableEXPORTOPTIONS;
 
@@ -890,7 +842,6 @@ namespace Tortetro {
                 get {
                     return ((bool)(this[this.tableEXPORTOPTIONS.CHAPTERSORTColumn]));
                 }
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableEXPORTOPTIONS.CHAPTERSORTColumn] = value;
                 }
@@ -911,7 +862,6 @@ namespace Tortetro {
                 get {
                     return ((bool)(this[this.tableEXPORTOPTIONS.SHOWSYNONYMSColumn]));
                 }
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableEXPORTOPTIONS.SHOWSYNONYMSColumn] = value;
                 }
@@ -922,7 +872,6 @@ namespace Tortetro {
                 get {
                     return ((bool)(this[this.tableEXPORTOPTIONS.SHOWCOMMENTSColumn]));
                 }
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableEXPORTOPTIONS.SHOWCOMMENTSColumn] = value;
                 }
@@ -933,7 +882,6 @@ namespace Tortetro {
                 get {
                     return ((bool)(this[this.tableEXPORTOPTIONS.EXCHANGELANGUAGESColumn]));
                 }
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableEXPORTOPTIONS.EXCHANGELANGUAGESColumn] = value;
                 }
@@ -944,7 +892,6 @@ namespace Tortetro {
                 get {
                     return ((bool)(this[this.tableEXPORTOPTIONS.SHOWPICSColumn]));
                 }
-                [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
                 set {
                     this[this.tableEXPORTOPTIONS.SHOWPICSColumn] = value;
                 }
@@ -1002,4 +949,3 @@ namespace Tortetro {
         }
     }
 }
-#pragma warning restore 1591

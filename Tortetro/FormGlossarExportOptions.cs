@@ -2,7 +2,6 @@ namespace Tortetro {
     using System;
     using System.ComponentModel;
     using System.Drawing;
-    using System.Runtime.InteropServices;
     using System.Windows.Forms;
     
     public class FormGlossarExportOptions : Form {
@@ -28,7 +27,7 @@ namespace Tortetro {
         /// The picture checkbox and font size controls apply only to HTML export and are hidden
         /// otherwise; their stored values are still loaded and saved.
         /// </summary>
-        public FormGlossarExportOptions(GLR1 GlossarData, CONFIGURATION Configuration, [MarshalAs(UnmanagedType.U1)] bool isHtmlExport) {
+        public FormGlossarExportOptions(GLR1 GlossarData, CONFIGURATION Configuration, bool isHtmlExport) {
             bool initialized = false;
             try {
                 this.InitializeComponent();
@@ -324,7 +323,7 @@ namespace Tortetro {
             return this.SelectedThemes;
         }
         
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+        protected override void Dispose(bool disposing) {
             if (disposing) {
                 try {
                     this.DisposeComponents();

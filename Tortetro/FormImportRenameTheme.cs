@@ -3,7 +3,6 @@ namespace Tortetro
     using System;
     using System.ComponentModel;
     using System.Drawing;
-    using System.Runtime.InteropServices;
     using System.Windows.Forms;
 
     public class FormImportRenameTheme : Form
@@ -29,7 +28,7 @@ namespace Tortetro
             this.config = config;
         }
 
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
             if (disposing)
             {
@@ -56,7 +55,6 @@ namespace Tortetro
             return this.theme;
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         private bool IsThemenameAlreadyThere()
         {
             string[] themeList = this.themeList;

@@ -1,14 +1,11 @@
 namespace Tortetro
 {
-    using Microsoft.VisualC;
     using System;
     using System.ComponentModel;
     using System.Diagnostics;
     using System.Drawing;
     using System.IO;
     using System.Net;
-    using System.Runtime.CompilerServices;
-    using System.Runtime.InteropServices;
     using System.Windows.Forms;
 
     public partial class FormUpdate : Form
@@ -372,7 +369,7 @@ namespace Tortetro
             }
         }
 
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
             if (disposing)
             {

@@ -2,11 +2,9 @@ using System;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using Microsoft.VisualC;
 
 namespace Tortetro
 {
@@ -350,7 +348,7 @@ namespace Tortetro
         /// is hit or a dialog is cancelled. PicturePath may hold the markers "DELETE" and
         /// "NO_CHANGE" instead of a file.
         /// </summary>
-        private string _AddEntry(string ID, string Theme, string Language1, string Language1Extension, string Language2, string Language2Extension, string Comment, string Language1ExtensionComment, string Language2ExtensionComment, string PicturePath, int CompareAction, [MarshalAs(UnmanagedType.U1)] bool Synchronize, FormProgress formProgress)
+        private string _AddEntry(string ID, string Theme, string Language1, string Language1Extension, string Language2, string Language2Extension, string Comment, string Language1ExtensionComment, string Language2ExtensionComment, string PicturePath, int CompareAction, bool Synchronize, FormProgress formProgress)
         {
             // Row filters below compare case-insensitively, so "Haus" and "haus" count as the same
             // entry.
