@@ -4,13 +4,13 @@ using Xunit;
 
 namespace Tortetro.Tests
 {
-    public class Issue11AnswerTests : IDisposable
+    public class AnswerTests : IDisposable
     {
         private readonly string temp = TestSupport.Isolate("answer");
         private readonly CONFIGURATION config;
         private readonly GlossarEntry entry;
 
-        public Issue11AnswerTests()
+        public AnswerTests()
         {
             config = Module1.LoadUserSettings();
             // As Glossar._GetEntryFromRow builds it: the words as _AddEntry stores them, the

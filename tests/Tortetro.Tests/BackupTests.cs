@@ -5,12 +5,12 @@ using Tortetro;
 using Tortetro.Tests;
 using Xunit;
 
-public class Issue9BackupTests : IDisposable
+public class BackupTests : IDisposable
 {
-    private readonly string temp = TestSupport.Isolate("i9");
+    private readonly string temp = TestSupport.Isolate("backup");
     private readonly CONFIGURATION config;
 
-    public Issue9BackupTests()
+    public BackupTests()
     {
         Directory.CreateDirectory(Path.Combine(temp, "Glossare", "Englisch", "bilder"));
         File.WriteAllText(Path.Combine(temp, "Glossare", "Englisch", "Englisch.xml"), "<GLR1 />");

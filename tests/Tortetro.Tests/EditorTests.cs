@@ -7,18 +7,18 @@ using Xunit;
 using static Tortetro.Tests.TestSupport;
 
 /// <summary>
-/// Issue 3: the glossary editor's new, open, save, properties and close, through FormEditMain,
+/// The glossary editor's new, open, save, properties and close, through FormEditMain,
 /// its pages and Glossar. Each test has its own HOME, registry and glossary root.
 /// </summary>
-public class Issue3EditorTests : IDisposable
+public class EditorTests : IDisposable
 {
     private readonly string dir;
     private readonly string root;
     private readonly CONFIGURATION config;
 
-    public Issue3EditorTests()
+    public EditorTests()
     {
-        dir = Isolate("i3");
+        dir = Isolate("editor");
         config = Module1.LoadUserSettings();
         root = Path.Combine(dir, "Glossare");
         config.EDITOR[0].GLOSSARPATH = root;

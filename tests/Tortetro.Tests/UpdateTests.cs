@@ -8,16 +8,16 @@ using Tortetro;
 using Tortetro.Tests;
 using Xunit;
 
-public class Issue10UpdateTests : IDisposable
+public class UpdateTests : IDisposable
 {
-    private readonly string temp = TestSupport.Isolate("i10");
+    private readonly string temp = TestSupport.Isolate("update");
     private readonly string www;
     private readonly TcpListener server;
     private readonly CONFIGURATION config;
     private readonly Form main = new Form { Name = "FormMain" };
     private readonly string setupRecord = Path.Combine(Path.GetTempPath(), "tortetro_setup.txt");
 
-    public Issue10UpdateTests()
+    public UpdateTests()
     {
         www = Path.Combine(temp, "www");
         Directory.CreateDirectory(Path.Combine(www, "daten"));

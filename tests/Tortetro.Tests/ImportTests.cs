@@ -9,18 +9,18 @@ using Xunit;
 using static Tortetro.Tests.TestSupport;
 
 /// <summary>
-/// Issue 5: import of CSV/TXT, RTF and .glr files into a new glossary or the current one, and
+/// Import of CSV/TXT, RTF and .glr files into a new glossary or the current one, and
 /// "abgleichen" with a .glr, through FormEditMain, its pages and Glossar.
 /// </summary>
-public class Issue5ImportTests : IDisposable
+public class ImportTests : IDisposable
 {
     private readonly string dir;
     private readonly CONFIGURATION config;
     private FormEditMain editor;
 
-    public Issue5ImportTests()
+    public ImportTests()
     {
-        dir = TestSupport.Isolate("i5");
+        dir = TestSupport.Isolate("import");
         config = Module1.LoadUserSettings();
         config.EDITOR[0].GLOSSARPATH = Path.Combine(dir, "Glossare");
         editor = new FormEditMain(config);

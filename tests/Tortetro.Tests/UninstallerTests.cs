@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -7,13 +8,13 @@ using static Tortetro.Tests.TestSupport;
 
 namespace Tortetro.Tests
 {
-    public class Issue2UninstallerTests : IDisposable
+    public class UninstallerTests : IDisposable
     {
         private readonly string temp = TestSupport.Isolate("uninstall");
         private readonly string install;
         private readonly string glossaries;
 
-        public Issue2UninstallerTests()
+        public UninstallerTests()
         {
             install = Path.Combine(temp, "install");
             glossaries = Path.Combine(temp, "glossare");
@@ -68,8 +69,8 @@ namespace Tortetro.Tests
             Assert.False(Directory.Exists(Path.Combine(glossaries, "temp")));
             Assert.True(File.Exists(Path.Combine(glossaries, "Notizen", "liste.txt")));
             ListBox list = Field<ListBox>(form, "listBox");
-            Assert.Contains("Entferne hilfe", list.Items.Cast());
-            Assert.Contains("Entferne Root", list.Items.Cast());
+            Assert.Contains("Entferne hilfe", list.Items.Cast<string>());
+            Assert.Contains("Entferne Root", list.Items.Cast<string>());
             Assert.Equal(1, questions);
             form.Dispose();
         }
@@ -104,15 +105,6 @@ namespace Tortetro.Tests
             Assert.Contains("Informationen für den Uninstaller", shown);
             Assert.False(Field<Button>(form, "buttonUninstall").Enabled);
             form.Dispose();
-        }
-    }
-
-    internal static class ListExtensions
-    {
-        public static System.Collections.Generic.IEnumerable<string> Cast(this ListBox.ObjectCollection items)
-        {
-            foreach (object item in items)
-                yield return item.ToString();
         }
     }
 }

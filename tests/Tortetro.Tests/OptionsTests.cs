@@ -7,16 +7,16 @@ using System.Windows.Forms;
 using Tortetro;
 using Xunit;
 
-// Issue 7: the options dialog (FormOptions) and the provider dialog (FormOptionsOnlineSearch).
-public class Issue7OptionsTests : IDisposable
+// The options dialog (FormOptions) and the provider dialog (FormOptionsOnlineSearch).
+public class OptionsTests : IDisposable
 {
-    private readonly string temp = Path.Combine(Path.GetTempPath(), "i7-" + Guid.NewGuid().ToString("N"));
+    private readonly string temp = Path.Combine(Path.GetTempPath(), "tortetro-options-" + Guid.NewGuid().ToString("N"));
     private readonly Form main = new Form { Name = "FormMain" };
 
     private static readonly string[] Variables = { "HOME", "XDG_CONFIG_HOME", "MONO_REGISTRY_PATH" };
     private readonly string[] saved = Variables.Select(Environment.GetEnvironmentVariable).ToArray();
 
-    public Issue7OptionsTests()
+    public OptionsTests()
     {
         main.Show();  // opens the display while HOME is still the real one
         Directory.CreateDirectory(temp);
@@ -147,7 +147,7 @@ public class Issue7OptionsTests : IDisposable
         Assert.True(correctionDisabled("dei"));
     }
 
-    // Issue 16: "Eintrag hinzufügen" adds a row and opens its first cell; the user types into it
+    // "Eintrag hinzufügen" adds a row and opens its first cell; the user types into it
     // and sets the other cells. A row left empty is not saved.
     [Fact]
     public void AddedRows_AreSavedOnOk_EmptyOnesAreNot()
@@ -180,7 +180,7 @@ public class Issue7OptionsTests : IDisposable
         Assert.Equal(new object[] { "hte", "the", "Englisch (Allgemein)" }, saved.AUTOCORRECTIONLIST[3].ItemArray.Take(3));
     }
 
-    // Issue 22: the user sorts a grid by its first column, changes the first row's value so that
+    // The user sorts a grid by its first column, changes the first row's value so that
     // it sorts elsewhere, and moves on to another row. The row stays where it was edited, and Ok
     // saves it.
     [Fact]

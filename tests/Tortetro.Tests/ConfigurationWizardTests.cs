@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tortetro.Tests
 {
-    public class Issue8WizardTests : IDisposable
+    public class ConfigurationWizardTests : IDisposable
     {
         // Mono reads HOME once at start, so the XDG folders (read on each call) place the user's
         // configuration and desktop in the temp folder.
@@ -18,7 +18,7 @@ namespace Tortetro.Tests
         private readonly List<string> messages = new List<string>();
         private Form1 form;
 
-        public Issue8WizardTests()
+        public ConfigurationWizardTests()
         {
             foreach (string variable in Variables)
                 Environment.SetEnvironmentVariable(variable, Path.Combine(temp, variable));

@@ -11,10 +11,10 @@ using Xunit;
 using static Tortetro.Tests.TestSupport;
 
 /// <summary>
-/// Issue 6: export of a glossary as Tortetro-Dokument, HTML page and CSV file through
+/// Export of a glossary as Tortetro-Dokument, HTML page and CSV file through
 /// ControlEditPage.Export (save dialog, option dialogs) and Glossar.
 /// </summary>
-public class Issue6ExportTests : IDisposable
+public class ExportTests : IDisposable
 {
     private readonly string dir;
     private readonly CONFIGURATION config;
@@ -22,9 +22,9 @@ public class Issue6ExportTests : IDisposable
     private readonly ControlEditPage page;
     private readonly GLR1 data;
 
-    public Issue6ExportTests()
+    public ExportTests()
     {
-        dir = TestSupport.Isolate("i6");
+        dir = TestSupport.Isolate("export");
         config = Module1.LoadUserSettings();
         config.EDITOR[0].GLOSSARPATH = Path.Combine(dir, "Glossare");
         parent.Show();

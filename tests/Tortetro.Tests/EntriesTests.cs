@@ -10,19 +10,19 @@ using Xunit;
 using static Tortetro.Tests.TestSupport;
 
 /// <summary>
-/// Issue 4: editing the entries of a glossary through the editor's page (ControlEditPage) and
+/// Editing the entries of a glossary through the editor's page (ControlEditPage) and
 /// Glossar: chapters, add, duplicates, edit, delete, extensions, pictures, demo limit.
 /// </summary>
-public class Issue4EntriesTests : IDisposable
+public class EntriesTests : IDisposable
 {
     private readonly string dir;
     private readonly CONFIGURATION config;
     private readonly FormEditMain editor;
     private readonly List<string> boxes = new List<string>();
 
-    public Issue4EntriesTests()
+    public EntriesTests()
     {
-        dir = TestSupport.Isolate("i4");
+        dir = TestSupport.Isolate("entries");
         config = Module1.LoadUserSettings();
         config.EDITOR[0].GLOSSARPATH = Path.Combine(dir, "Glossare");
         config.EDITOR[0].DISABLEWARNINGS = true;
@@ -84,11 +84,11 @@ public class Issue4EntriesTests : IDisposable
             item.Selected = item.SubItems[1].Text == word1;
     }
 
-    private static Glossar G(ControlEditPage page) { return Field<Glossar>(page, "glossar"); }
+    private static Glossar GlossarOf(ControlEditPage page) { return Field<Glossar>(page, "glossar"); }
 
     private static GLR1.ENTRYRow Row(ControlEditPage page, string word1)
     {
-        foreach (GLR1.ENTRYRow row in G(page).GetEntries())
+        foreach (GLR1.ENTRYRow row in GlossarOf(page).GetEntries())
             if (row.LANGUAGE1 == word1) return row;
         return null;
     }
@@ -107,12 +107,12 @@ public class Issue4EntriesTests : IDisposable
     }
 
     [Fact]
-    public void AddedEntriesGetOwnIDsAndEncodedTerms()
+    public void AddedEntriesGetOwnIDsAndKeepTermsAsTyped()
     {
         ControlEditPage page = NewPage("Haus");
         Enter(page, "Haus", "l'eau", "water", "a < b");
         Enter(page, "Haus", "Tür", "door");
-        GLR1.ENTRYDataTable entries = G(page).GetEntries();
+        GLR1.ENTRYDataTable entries = GlossarOf(page).GetEntries();
         Assert.Equal(2, entries.Count);
         Assert.NotEqual(entries[0].ID, entries[1].ID);
         Assert.Equal("l'eau", entries[0].LANGUAGE1);
@@ -129,7 +129,7 @@ public class Issue4EntriesTests : IDisposable
         Enter(page, "Zoo", "Bär", "bear");
         Compare(null);
         Enter(page, "Zoo", "Bär", "bear", "x");
-        Assert.Equal(1, G(page).GetEntryCount());
+        Assert.Equal(1, GlossarOf(page).GetEntryCount());
         Assert.Equal("Bär", Field<TextBox>(page, "textBoxLanguage1").Text);
 
         Timer errors = TestSupport.AnswerMessageBoxes(boxes.Add);
@@ -139,12 +139,12 @@ public class Issue4EntriesTests : IDisposable
         Enter(page, "Zoo", "Bär", "bear", "neu");
         errors.Stop();
         Assert.Empty(boxes);
-        Assert.Equal(2, G(page).GetEntryCount());
+        Assert.Equal(2, GlossarOf(page).GetEntryCount());
 
         Compare("radioButtonOverwrite");
         Enter(page, "Zoo", "Bär", "bear", "über");
-        Assert.Equal(2, G(page).GetEntryCount());
-        Assert.Equal("über", G(page).GetEntries()[0].COMMENT);
+        Assert.Equal(2, GlossarOf(page).GetEntryCount());
+        Assert.Equal("über", GlossarOf(page).GetEntries()[0].COMMENT);
     }
 
     [Fact]
@@ -152,8 +152,8 @@ public class Issue4EntriesTests : IDisposable
     {
         ControlEditPage page = NewPage("Zoo");
         Enter(page, "Zoo", "Katze", "cat", "alt");
-        string id = G(page).GetEntries()[0].ID;
-        G(page).AddPicture(id, Picture(Color.Red));
+        string id = GlossarOf(page).GetEntries()[0].ID;
+        GlossarOf(page).AddPicture(id, Picture(Color.Red));
         ChoosePicture(page, Picture(Color.Blue));
         Field<DataGridView>(page.formEditExtension, "dataGridViewLanguage1").Rows.Add("=", "Mieze", "");
         Compare("radioButtonMerge", true);
@@ -161,7 +161,7 @@ public class Issue4EntriesTests : IDisposable
         GLR1.ENTRYRow row = Row(page, "Katze");
         Assert.Equal("alt\r\nneu", row.COMMENT);
         Assert.Equal("=Mieze", row.LANGUAGE1_EXTENSION);
-        using (Image merged = Image.FromFile(G(page).GetPicturePath(id)))
+        using (Image merged = Image.FromFile(GlossarOf(page).GetPicturePath(id)))
             Assert.Equal(80, merged.Width); // both pictures side by side
 
         // "Same action for all": the next duplicate merges without asking; an empty comment on
@@ -170,7 +170,7 @@ public class Issue4EntriesTests : IDisposable
         page.formEditExtension.SetEntry(null, null, null, null, null);
         Enter(page, "Zoo", "Katze", "cat", "drei");
         Assert.Equal("drei", Row(page, "Katze").COMMENT);
-        Assert.Equal(1, G(page).GetEntryCount());
+        Assert.Equal(1, GlossarOf(page).GetEntryCount());
     }
 
     /// <summary>The import's call: _AddEntry with a fixed action and Synchronize.</summary>
@@ -185,7 +185,7 @@ public class Issue4EntriesTests : IDisposable
     {
         ControlEditPage page = NewPage("Zoo");
         Enter(page, "Zoo", "Maus", "mouse");
-        Glossar g = G(page);
+        Glossar g = GlossarOf(page);
         string id = g.GetEntries()[0].ID;
         Assert.Equal(id, Synchronize(g, id, "mouse", "", null, 0));
         Assert.False(Field<bool>(g, "SuppressComparisonDialog"));
@@ -197,7 +197,7 @@ public class Issue4EntriesTests : IDisposable
     {
         ControlEditPage page = NewPage("Zoo");
         Enter(page, "Zoo", "Maus", "mouse", "alt");
-        Glossar g = G(page);
+        Glossar g = GlossarOf(page);
         string id = g.GetEntries()[0].ID;
         When("FormSynchronizeEntries", f => { Field<RadioButton>(f, "radioButtonMerge").Checked = true; Field<Button>(f, "buttonOk").PerformClick(); });
         Assert.Equal(id, Synchronize(g, id, "mouse", "neu", Picture(Color.Red), -1));
@@ -221,7 +221,7 @@ public class Issue4EntriesTests : IDisposable
         Field<TextBox>(page, "textBoxLanguage2").Text = "horse";
         Field<Button>(page, "buttonApply").PerformClick();
         Assert.Equal("horse", Row(page, "Pferd").LANGUAGE2);
-        Assert.Equal(2, G(page).GetEntryCount());
+        Assert.Equal(2, GlossarOf(page).GetEntryCount());
 
         Select(page, "Esel");
         Field<Button>(page, "buttonDeleteEntry").PerformClick();
@@ -238,10 +238,10 @@ public class Issue4EntriesTests : IDisposable
         page.Save();
         Select(page, "Esel");
         Field<Button>(page, "buttonDeleteEntry").PerformClick();
-        Assert.True(G(page).IsChanged());
+        Assert.True(GlossarOf(page).IsChanged());
         page.Save();
-        Assert.False(G(page).IsChanged());
-        string xml = File.ReadAllText(Path.Combine(G(page).GetFullDirectoryPath(), "Tiere [Deutsch-Englisch].xml"));
+        Assert.False(GlossarOf(page).IsChanged());
+        string xml = File.ReadAllText(Path.Combine(GlossarOf(page).GetFullDirectoryPath(), "Tiere [Deutsch-Englisch].xml"));
         Assert.Contains("Pferd", xml);
         Assert.DoesNotContain("Esel", xml);
     }
@@ -264,14 +264,14 @@ public class Issue4EntriesTests : IDisposable
         themes.SelectedItem = "Zoo";
         Field<TextBox>(page, "textBoxTheme").Text = "Tierpark";
         Field<Button>(page, "buttonRenameTheme").PerformClick();
-        Assert.Equal(new[] { "Tierpark", "Wald" }, G(page).GetThemes());
+        Assert.Equal(new[] { "Tierpark", "Wald" }, GlossarOf(page).GetThemes());
         Assert.Equal("Tierpark", Row(page, "Affe").THEME);
         Assert.Equal("Tierpark", list.Items[0].Text);
 
         themes.SelectedItem = "Tierpark";
         Field<Button>(page, "buttonDeleteTheme").PerformClick();
-        Assert.Equal(new[] { "Wald" }, G(page).GetThemes());
-        Assert.Equal(1, G(page).GetEntryCount());
+        Assert.Equal(new[] { "Wald" }, GlossarOf(page).GetThemes());
+        Assert.Equal(1, GlossarOf(page).GetEntryCount());
     }
 
     [Fact]
@@ -328,11 +328,11 @@ public class Issue4EntriesTests : IDisposable
     public void PicturesWaitForSave()
     {
         ControlEditPage page = NewPage("Zoo");
-        string folder = G(page).GetFullDirectoryPath();
+        string folder = GlossarOf(page).GetFullDirectoryPath();
         ChoosePicture(page, Picture(Color.Green));
         Enter(page, "Zoo", "Frosch", "frog");
         string frosch = Row(page, "Frosch").ID;
-        Assert.True(G(page).IsPictureExisting(frosch));
+        Assert.True(GlossarOf(page).IsPictureExisting(frosch));
         Assert.Equal(new[] { frosch + ".pic.tmp", frosch + ".pic_thumbnail.tmp" }, Pictures(folder));
         page.Save();
         Assert.Equal(new[] { frosch + ".pic", frosch + "_thumbnail.pic" }, Pictures(folder));
@@ -342,7 +342,7 @@ public class Issue4EntriesTests : IDisposable
         Enter(page, "Zoo", "Hund", "dog");
         string hund = Row(page, "Hund").ID;
         RemovePicture(page, "Frosch");
-        Assert.False(G(page).IsPictureExisting(frosch));
+        Assert.False(GlossarOf(page).IsPictureExisting(frosch));
         page.Save();
         Assert.Equal(new[] { hund + ".pic", hund + "_thumbnail.pic" }, Pictures(folder));
 
@@ -369,7 +369,7 @@ public class Issue4EntriesTests : IDisposable
         Enter(page, "Zoo", "Hund", "dog");
         errors.Stop();
         Assert.False(error);
-        Assert.False(G(page).IsPictureExisting(Row(page, "Hund").ID));
+        Assert.False(GlossarOf(page).IsPictureExisting(Row(page, "Hund").ID));
     }
 
     [Fact]
@@ -377,12 +377,12 @@ public class Issue4EntriesTests : IDisposable
     {
         ControlEditPage page = NewPage("Zoo");
         for (int i = 0; i < 20; i++)
-            G(page).AddEntry("Zoo", "Wort" + i, null, "word" + i, null, null, null, null, null);
+            GlossarOf(page).AddEntry("Zoo", "Wort" + i, null, "word" + i, null, null, null, null, null);
         bool buy = false;
         When("FormBuy", f => { buy = true; f.Close(); });
         Enter(page, "Zoo", "Gnu", "gnu");
         Assert.True(buy);
-        Assert.Equal(20, G(page).GetEntryCount());
+        Assert.Equal(20, GlossarOf(page).GetEntryCount());
         Assert.Equal("Gnu", Field<TextBox>(page, "textBoxLanguage1").Text);
     }
 
@@ -409,8 +409,8 @@ public class Issue4EntriesTests : IDisposable
         Assert.Equal(120000, timer.Interval);
         Enter(page, "Zoo", "Igel", "hedgehog");
         typeof(ControlEditPage).GetMethod("timerAutoSave_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
-        Assert.False(G(page).IsChanged());
-        Assert.Contains("Igel", File.ReadAllText(Path.Combine(G(page).GetFullDirectoryPath(), "Tiere [Deutsch-Englisch].xml")));
+        Assert.False(GlossarOf(page).IsChanged());
+        Assert.Contains("Igel", File.ReadAllText(Path.Combine(GlossarOf(page).GetFullDirectoryPath(), "Tiere [Deutsch-Englisch].xml")));
     }
 
     [Fact]
