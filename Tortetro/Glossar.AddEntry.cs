@@ -541,7 +541,7 @@ namespace Tortetro
                     {
                         case 0:
                             {
-                                ID = this._AddEntry(ID, Theme, Language1, Language1Extension, Language2, Language2Extension, Comment, Language1ExtensionComment, Language2ExtensionComment);
+                                ID = this._InsertEntry(ID, Theme, Language1, Language1Extension, Language2, Language2Extension, Comment, Language1ExtensionComment, Language2ExtensionComment);
                                 if ((PicturePath != null) && (PicturePath.Length > 0) && (PicturePath != "DELETE") && (PicturePath != "NO_CHANGE"))
                                 {
                                     this.AddPicture(ID, PicturePath);
@@ -679,9 +679,7 @@ namespace Tortetro
                         // Once the user ticks "same action for all", it stays on for the following
                         // calls of this import.
                         SuppressComparisonDialog = FCompareEntries.IsSameActionForAll() || SuppressComparisonDialog;
-                        int Temp = FCompareEntries.GetActionResult();
-                        this.CompareEntriesAction = Temp;
-                        nTempResult = Temp;
+                        nTempResult = this.CompareEntriesAction = FCompareEntries.GetActionResult();
                     }
                     // On cancel, nothing is added and null is returned to the caller; a fixed
                     // CompareAction ends with this call as well.
@@ -715,7 +713,7 @@ namespace Tortetro
                                         ID = Module1._CreateEntryID(Language1, Language2, Comment);
                                     } while (ID == ((GLR1.ENTRYRow)this.TempRows[0]).ID);
                                 }
-                                ID = this._AddEntry(ID, Theme, Language1, Language1Extension, Language2, Language2Extension, Comment, Language1ExtensionComment, Language2ExtensionComment);
+                                ID = this._InsertEntry(ID, Theme, Language1, Language1Extension, Language2, Language2Extension, Comment, Language1ExtensionComment, Language2ExtensionComment);
                                 // "DELETE" means no picture for a new entry.
                                 if ((PicturePath != null) && (PicturePath.Length > 0) && (PicturePath != "DELETE") && (PicturePath != "NO_CHANGE"))
                                 {
@@ -787,7 +785,7 @@ namespace Tortetro
             {
                 // No match of any kind: the entry is added directly, and "DELETE" removes any
                 // picture of the resulting ID.
-                ID = this._AddEntry(ID, Theme, Language1, Language1Extension, Language2, Language2Extension, Comment, Language1ExtensionComment, Language2ExtensionComment);
+                ID = this._InsertEntry(ID, Theme, Language1, Language1Extension, Language2, Language2Extension, Comment, Language1ExtensionComment, Language2ExtensionComment);
                 if ((PicturePath != null) && (PicturePath.Length > 0) && (PicturePath != "NO_CHANGE"))
                 {
                     if (PicturePath == "DELETE")
@@ -823,7 +821,7 @@ namespace Tortetro
         /// <param name="Language1">If Language1 parameter is set to empty string ("") it is set to NULL</param>
         /// <param name="Language2">If Language2 parameter is set to empty string ("") it is set to NULL</param>
         /// <param name="ID">Empty strin ("") is not allowed for ID!</param>
-        private string _AddEntry(string ID, string Theme, string Language1, string Language1Extension, string Language2, string Language2Extension, string Comment, string Language1ExtensionComment, string Language2ExtensionComment)
+        private string _InsertEntry(string ID, string Theme, string Language1, string Language1Extension, string Language2, string Language2Extension, string Comment, string Language1ExtensionComment, string Language2ExtensionComment)
         {
             if ((Theme != null) && (Theme.Length == 0))
                 Theme = null;

@@ -118,8 +118,8 @@ namespace Tortetro
 		}
 
 		/// <summary>
-		/// Changes the entry with this ID, with the same arguments and storage rules as the
-		/// 9-argument _AddEntry: terms and comment pass through _DeleteStupidSpaces. The selected themes
+		/// Changes the entry with this ID, with the same arguments and storage rules as
+		/// _InsertEntry: terms and comment pass through _DeleteStupidSpaces. The selected themes
 		/// view follows: the entry is taken out and put in again at its sorted place if its
 		/// theme is shown. Returns the ID, or null if no entry has it.
 		/// </summary>
@@ -316,7 +316,7 @@ namespace Tortetro
 
 		/// <summary>
 		/// Takes the entry out of the selected themes view and, if its theme is shown, inserts a
-		/// copy at its place by LANGUAGE1 (as _AddEntry does).
+		/// copy at its place by LANGUAGE1 (as _InsertEntry does).
 		/// </summary>
 		private void _ReinsertSelectedThemesEntry(GLR1.ENTRYRow row)
 		{
