@@ -88,7 +88,7 @@ namespace Tortetro
 				return 0;
 			}
 
-			return Extension[ExtensionIndex].GetType();
+			return Extension[ExtensionIndex].GetExtensionType();
 		}
 	
 		public String GetExtensionEntry(int ExtensionIndex)
@@ -262,11 +262,11 @@ namespace Tortetro
 
 			// Assumes a three-letter extension with its dot. For "a/cat.jpg" this gives
 			// "a/cat_thumbnail.jpg". Paths shorter than four characters give null.
-			String TmpPicturePath = PicturePath.Substring(0, PicturePath.Length - 4);
-			TmpPicturePath += "_thumbnail" + PicturePath.Substring(PicturePath.Length - 4);
-			if (TmpPicturePath != null && File.Exists(TmpPicturePath) == true)
+			String thumbnailPath = PicturePath.Substring(0, PicturePath.Length - 4);
+			thumbnailPath += "_thumbnail" + PicturePath.Substring(PicturePath.Length - 4);
+			if (thumbnailPath != null && File.Exists(thumbnailPath) == true)
 			{
-				return TmpPicturePath;
+				return thumbnailPath;
 			}
 
 			return null;
@@ -283,7 +283,7 @@ namespace Tortetro
 		/// </summary>
 		public bool IsVocableAnswerCorrect(int LanguageIndex, String Answer)
 		{
-			GlossarEntryLanguage le;
+			GlossarEntryLanguage language;
 
 			String CorrectAnswer = Languages[LanguageIndex].GetEntry();
 			if (Module1.IsAnswerCorrect(Answer, CorrectAnswer, Configuration) == true)
@@ -292,16 +292,16 @@ namespace Tortetro
 			}
 			int i = 0;
 
-			le = Languages[LanguageIndex];
+			language = Languages[LanguageIndex];
 			// The do-while body runs before its condition is checked, so this guard keeps an entry
 			// with no extensions from calling into an empty list.
-			if(0 < le.GetExtensionCount())
+			if(0 < language.GetExtensionCount())
 			{
 				do
 				{
-					if (le.GetExtensionType(i) == 1)
+					if (language.GetExtensionType(i) == 1)
 					{
-						CorrectAnswer = le.GetExtensionEntry(i);
+						CorrectAnswer = language.GetExtensionEntry(i);
 						if (Module1.IsAnswerCorrect(Answer, CorrectAnswer, Configuration) == true)
 						{
 							break;
@@ -309,14 +309,14 @@ namespace Tortetro
 					}
 
 					i++;
-					le = Languages[LanguageIndex];
+					language = Languages[LanguageIndex];
 
-				} while (i < le.GetExtensionCount());
+				} while (i < language.GetExtensionCount());
 
 				// The loop exits early only on a match, so i below the count means an accepted
 				// variant was found. If i equals the count, every extension was tried and none
 				// matched.
-				if (i < le.GetExtensionCount())
+				if (i < language.GetExtensionCount())
 				{
 					return true;
 				}

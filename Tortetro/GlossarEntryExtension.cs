@@ -27,9 +27,9 @@ namespace Tortetro
 		}
 
 		/// <summary>
-		/// The extension type. It hides object.GetType(), as GlossarEntryLanguage calls it.
+		/// The extension type.
 		/// </summary>
-		public new int GetType()
+		public int GetExtensionType()
 		{
 			return this.Type;
 		}
