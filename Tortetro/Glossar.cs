@@ -144,10 +144,9 @@ namespace Tortetro
 					string[] files = Directory.GetFiles(this.GetFullDirectoryPath() + "/bilder", "*.tmp");
 					if (files != null)
 					{
-						string[] tempFiles = files;
-						for (int i = 0; i < tempFiles.Length; i++)
+						for (int i = 0; i < files.Length; i++)
 						{
-							File.Delete(tempFiles[i]);
+							File.Delete(files[i]);
 						}
 					}
 				}
