@@ -11,50 +11,49 @@ namespace Tortetro
         /// script, the statistic, the state column and the three count columns. The fontSize values
         /// 0, 2 and 3 pick a size set; any other value keeps the default set.
         /// </summary>
-        private System.IO.MemoryStream _HTMLGenerateCode(string GfxDirectory, string TitlePrefix, string[] SelectedThemes, VBOX VocableBox, TRAINERQUERRYINFO trainerQuerryInfo, sbyte Filter, bool chapterSort, int sortOrder, bool exchangeLanguages, bool showSynAntonyms, bool showComments, bool showPics, bool isForExport, short fontSize)
+        private System.IO.MemoryStream _HTMLGenerateCode(string GfxDirectory, string TitlePrefix, string[] themes, VBOX VocableBox, TRAINERQUERRYINFO trainerQuerryInfo, sbyte Filter, bool chapterSort, int sortOrder, bool exchangeLanguages, bool showSynAntonyms, bool showComments, bool showPics, bool isForExport, short fontSize)
         {
             System.IO.StreamWriter sw;
             int i;
             int j;
             int k;
             System.Data.DataRow[] rows = null;
-            string languageName;
-            int indexFontSize;
+            string leftLanguageName;
             int smallFontSize;
             int normalFontSize;
             int largeFontSize;
             int titleFontSize;
-            int maxFontSize;
-            string id;
-            int synonyms;
-            int antonyms;
+            int spacerFontSize;
+            string cellText;
+            int leftNoteColumn;
+            int rightNoteColumn;
             int themeIndex;
             int minPosition;
             int x;
             int position;
-            string title;
-            FormProgress pgr = null;
+            string rightLanguageName;
+            FormProgress progress = null;
             double percentage;
-            string SortExpressionp;
-            int languageIndex;
+            string sortExpression;
+            int leftWordColumn;
 
-            int mLanguageCompare;
-            string[] myAntonyms;
+            int rightWordColumn;
+            string[] rightNotes;
             string[] seps;
-            string[] synsmal;
-            string[] entryComments;
-            string[] otherEntries;
-            bool someting;
-            int partialRow;
-            int FullRow;
-            int correctVocables;
-            int languageCompareIndex;
+            string[] leftExtensions;
+            string[] leftNotes;
+            string[] rightExtensions;
+            bool anyExtensionWritten;
+            int boxQueryCount;
+            int boxMistakeCount;
+            int boxCorrectCount;
+            int boxIndex;
             int queryCount;
             int mistakeCount;
             int correctCount;
-            int statementTotalCount;
-            int statementCorrectVocables;
-            int statementCorrectCount;
+            int shownQueryCount;
+            int shownMistakeCount;
+            int shownCorrectCount;
             int trainerIndex;
             System.IO.MemoryStream ms = new System.IO.MemoryStream();
             sw = new System.IO.StreamWriter(ms);
@@ -66,32 +65,30 @@ namespace Tortetro
             // the table trade sides.
             if (!exchangeLanguages)
             {
-                languageIndex = 2;
-                mLanguageCompare = 4;
+                leftWordColumn = 2;
+                rightWordColumn = 4;
 
-                synonyms = 7;
-                antonyms = 8;
+                leftNoteColumn = 7;
+                rightNoteColumn = 8;
 
-                // Despite its name, "title" holds the name of the right-hand language, and
-                // languageName holds the name of the left-hand one.
-                title = GlossarData.HEAD[0].LANGUAGE2;
+                rightLanguageName = GlossarData.HEAD[0].LANGUAGE2;
 
-                languageName = GlossarData.HEAD[0].LANGUAGE1;
+                leftLanguageName = GlossarData.HEAD[0].LANGUAGE1;
             }
             else
             {
-                languageIndex = 4;
-                mLanguageCompare = 2;
+                leftWordColumn = 4;
+                rightWordColumn = 2;
 
-                synonyms = 8;
-                antonyms = 7;
+                leftNoteColumn = 8;
+                rightNoteColumn = 7;
 
-                title = GlossarData.HEAD[0].LANGUAGE1;
+                rightLanguageName = GlossarData.HEAD[0].LANGUAGE1;
 
-                languageName = GlossarData.HEAD[0].LANGUAGE2;
+                leftLanguageName = GlossarData.HEAD[0].LANGUAGE2;
             }
 
-            int m;
+            int columnCount;
             int s;
             string ua;
             string r;
@@ -102,49 +99,44 @@ namespace Tortetro
             sw.Write("\t<head>\r\n");
             sw.Write("\t\t<meta http-equiv=\"content-type\" content=\"Text/html; charset=ISO-8859-1\">\r\n");
 
-            string la = (TitlePrefix + GlossarData.HEAD[0].TITLE);
-            sw.Write("\t\t<meta name=\"description\" content=\"" + Module1.HTMLEncode("Ein Glossar zum Thema " + la + " in " + languageName + " - " + title + ". " + GlossarData.HEAD[0].COMMENT) + "\">\r\n");
+            string pageTitle = (TitlePrefix + GlossarData.HEAD[0].TITLE);
+            sw.Write("\t\t<meta name=\"description\" content=\"" + Module1.HTMLEncode("Ein Glossar zum Thema " + pageTitle + " in " + leftLanguageName + " - " + rightLanguageName + ". " + GlossarData.HEAD[0].COMMENT) + "\">\r\n");
             sw.Write("\t\t<meta name=\"author\" content=\"" + Module1.HTMLEncode(GlossarData.HEAD[0].AUTHOR) + "\">\r\n");
             
 
-            // The id variable is reused here as the ", " separator in the keywords, and later as
-            // the escaped word text of each cell.
-            id = ", ";
-
-            sw.Write("\t\t<meta name=\"keywords\" content=\"" + Module1.HTMLEncode("Tortetro, Glossar, " + la + ", " + GlossarData.HEAD[0].AUTHOR + id + languageName + id + title) + "\">\r\n");
+            sw.Write("\t\t<meta name=\"keywords\" content=\"" + Module1.HTMLEncode("Tortetro, Glossar, " + pageTitle + ", " + GlossarData.HEAD[0].AUTHOR + ", " + leftLanguageName + ", " + rightLanguageName) + "\">\r\n");
             sw.Write("\t\t<meta name=\"date\" content=\"" + GlossarData.HEAD[0].LASTWRITETIME + "\">\r\n");
-            sw.Write("\t\t<title>Tortetro - " + Module1.HTMLEncode(la) + "</title>\r\n");
+            sw.Write("\t\t<title>Tortetro - " + Module1.HTMLEncode(pageTitle) + "</title>\r\n");
 
             smallFontSize = 8;
             normalFontSize = 10;
             largeFontSize = 12;
             titleFontSize = 14;
-            maxFontSize = 24;
-            indexFontSize = fontSize;
-            // The sizes are in pt, except maxFontSize, which is used in px for the spacer row
+            spacerFontSize = 24;
+            // The sizes are in pt, except spacerFontSize, which is used in px for the spacer row
             // between chapters.
-            switch (indexFontSize)
+            switch (fontSize)
             {
                 case 0:
                     smallFontSize = 11;
                     normalFontSize = 13;
                     largeFontSize = 16;
                     titleFontSize = 20;
-                    maxFontSize = 36;
+                    spacerFontSize = 36;
                     break;
                 case 2:
                     smallFontSize = 7;
                     normalFontSize = 8;
                     largeFontSize = 10;
                     titleFontSize = 12;
-                    maxFontSize = 16;
+                    spacerFontSize = 16;
                     break;
                 case 3:
                     smallFontSize = 6;
                     normalFontSize = 7;
                     largeFontSize = 9;
                     titleFontSize = 11;
-                    maxFontSize = 14;
+                    spacerFontSize = 14;
                     break;
             }
 
@@ -228,39 +220,36 @@ namespace Tortetro
             sw.Write("\t\t<center>\r\n");
 
             // write title and author
-            sw.Write("\t\t\t<span style=\"font-family:Arial; font-size:" + largeFontSize + "pt; font-weight:bold; color:black;\">" + Module1.HTMLEncode(la) + "</span><br>\r\n");
+            sw.Write("\t\t\t<span style=\"font-family:Arial; font-size:" + largeFontSize + "pt; font-weight:bold; color:black;\">" + Module1.HTMLEncode(pageTitle) + "</span><br>\r\n");
             sw.Write("\t\t\t<span style=\"font-family:Arial; font-size:" + smallFontSize + "pt; font-weight:normal; font-style:italic; color:black;\">Autor: " + Module1.HTMLEncode(GlossarData.HEAD[0].AUTHOR) + "</span> <span style=\"font-family:Arial; font-size:" + smallFontSize + "pt; font-weight:normal; font-style:italic; color:black;\">[Letzte &Auml;nderung: " + GlossarData.HEAD[0].LASTWRITETIME + "]</span><br>\r\n");
             sw.Write("\t\t\t<br>\r\n");
 
             // Show statistic
-            int filterPart = Filter & 1;
             if (VocableBox != null)
             {
-                double Count = 0.0;
-                double ErrorPercentage = 0.0;
+                double mistakeSum = 0.0;
+                double correctSum = 0.0;
 
                 // Sum up wrong and correct answers
                 if (trainerQuerryInfo != null)
                 {
-                    // Despite their names, Count sums the mistakes and ErrorPercentage sums the
-                    // correct answers.
                     for (j = 0; j <= trainerQuerryInfo.WORDINFO.Count - 1; j++)
                     {
-                        Count = trainerQuerryInfo.WORDINFO[j].MISTAKECOUNT + Count;
-                        ErrorPercentage = trainerQuerryInfo.WORDINFO[j].CORRECTCOUNT + ErrorPercentage;
+                        mistakeSum = trainerQuerryInfo.WORDINFO[j].MISTAKECOUNT + mistakeSum;
+                        correctSum = trainerQuerryInfo.WORDINFO[j].CORRECTCOUNT + correctSum;
                     }
 
                     // Calculate percentage
                     percentage = -1;
                     double totalSum;
-                    totalSum = ErrorPercentage + Count;
+                    totalSum = correctSum + mistakeSum;
                     string rating;
                     if (totalSum != 0)
                     {
                         // Example: 18 correct and 2 wrong gives 18 / 20 = 0.9. The test > 0.9
                         // fails, so the result is rated "Gut!". The thresholds are strict lower
                         // bounds.
-                        percentage = ErrorPercentage / totalSum;
+                        percentage = correctSum / totalSum;
 
                         if (percentage > 0.95)
                             rating = "Exzellent!";
@@ -304,11 +293,11 @@ namespace Tortetro
             if (showPics == true)
                 sw.Write("\t\t\t\t\t<td style=\"width:48px;border:solid;border-left-width:0px;border-top-width:0px;border-right-width:0px;border-bottom-width:2px;border-color:black;\"><p style=\"font-weight:bold;\">&nbsp;</p></td>\r\n");
 
-            sw.Write("\t\t\t\t\t<td style=\"width:auto;border:solid;border-left-width:0px;border-top-width:0px;border-right-width:0px;border-bottom-width:2px;border-color:black;\"><p style=\"font-weight:bold;\"><img src=\"" + Module1.HTMLEncode(GfxDirectory) + Module1.HTMLEncode(Module1.GetLanguageImage(languageName, Configuration)) + "\" width=16 height=16 border=0 alt=\"" + Module1.HTMLEncode(languageName) + "\">&nbsp;" + Module1.HTMLEncode(languageName) + "</p></td>\r\n");
+            sw.Write("\t\t\t\t\t<td style=\"width:auto;border:solid;border-left-width:0px;border-top-width:0px;border-right-width:0px;border-bottom-width:2px;border-color:black;\"><p style=\"font-weight:bold;\"><img src=\"" + Module1.HTMLEncode(GfxDirectory) + Module1.HTMLEncode(Module1.GetLanguageImage(leftLanguageName, Configuration)) + "\" width=16 height=16 border=0 alt=\"" + Module1.HTMLEncode(leftLanguageName) + "\">&nbsp;" + Module1.HTMLEncode(leftLanguageName) + "</p></td>\r\n");
             if (showSynAntonyms == true)
                 sw.Write("\t\t\t<td style=\"width:auto;border:solid;border-left-width:0px;border-top-width:0px;border-right-width:0px;border-bottom-width:2px;border-color:black;\"><p style=\"font-weight:bold;\">&nbsp;</p></td>\r\n");
 
-            sw.Write("\t\t\t\t\t<td style=\"width:auto;border:solid;border-left-width:0px;border-top-width:0px;border-right-width:0px;border-bottom-width:2px;border-color:black;\"><p style=\"font-weight:bold;\"><img src=\"" + Module1.HTMLEncode(GfxDirectory) + Module1.HTMLEncode(Module1.GetLanguageImage(title, Configuration)) + "\" width=16 height=16 border=0 alt=\"" + Module1.HTMLEncode(title) + "\">&nbsp;" + Module1.HTMLEncode(title) + "</p></td>\r\n");
+            sw.Write("\t\t\t\t\t<td style=\"width:auto;border:solid;border-left-width:0px;border-top-width:0px;border-right-width:0px;border-bottom-width:2px;border-color:black;\"><p style=\"font-weight:bold;\"><img src=\"" + Module1.HTMLEncode(GfxDirectory) + Module1.HTMLEncode(Module1.GetLanguageImage(rightLanguageName, Configuration)) + "\" width=16 height=16 border=0 alt=\"" + Module1.HTMLEncode(rightLanguageName) + "\">&nbsp;" + Module1.HTMLEncode(rightLanguageName) + "</p></td>\r\n");
             if (showSynAntonyms == true)
                 sw.Write("\t\t\t<td style=\"width:auto;border:solid;border-left-width:0px;border-top-width:0px;border-right-width:0px;border-bottom-width:2px;border-color:black;\"><p style=\"font-weight:bold;\">&nbsp;</p></td>\r\n");
 
@@ -329,43 +318,43 @@ namespace Tortetro
             switch (sortOrder)
             {
                 case 0:
-                    SortExpressionp = "LANGUAGE1 ASC";
+                    sortExpression = "LANGUAGE1 ASC";
                     break;
                 case 1:
-                    SortExpressionp = "LANGUAGE1 DESC";
+                    sortExpression = "LANGUAGE1 DESC";
                     break;
                 case 2:
-                    SortExpressionp = "LANGUAGE2 ASC";
+                    sortExpression = "LANGUAGE2 ASC";
                     break;
                 case 3:
-                    SortExpressionp = "LANGUAGE2 DESC";
+                    sortExpression = "LANGUAGE2 DESC";
                     break;
                 default:
-                    SortExpressionp = null;
+                    sortExpression = null;
                     break;
             }
 
             i = 0;
 
             // prepare selected themes
-            string selectedThemes = "";
-            if (SelectedThemes != null)
+            string themesFilter = "";
+            if (themes != null)
             {
-                if (SelectedThemes.Length > 0)
+                if (themes.Length > 0)
                 {
                     // Single quotes are doubled so that theme names containing a quote stay valid
                     // DataTable filter literals. A null theme name is treated as an empty one. The
                     // themes are OR-ed into a single filter for the unchaptered view.
-                    selectedThemes = "THEME='" + (SelectedThemes[0] ?? "").Replace("'", "''") + "'";
-                    for (x = 1; x <= SelectedThemes.Length - 1; x++)
-                        selectedThemes = selectedThemes + " OR THEME='" + (SelectedThemes[x] ?? "").Replace("'", "''") + "'";
+                    themesFilter = "THEME='" + (themes[0] ?? "").Replace("'", "''") + "'";
+                    for (x = 1; x <= themes.Length - 1; x++)
+                        themesFilter = themesFilter + " OR THEME='" + (themes[x] ?? "").Replace("'", "''") + "'";
                 }
             }
 
             if (chapterSort == true)
             {
-                pgr = new FormProgress(GlossarData.THEME.Count, "Die Daten werden berechnet...");
-                pgr.Show(ParentForm);
+                progress = new FormProgress(GlossarData.THEME.Count, "Die Daten werden berechnet...");
+                progress.Show(ParentForm);
             }
 
             position = -1;
@@ -402,31 +391,31 @@ namespace Tortetro
                 position = GlossarData.THEME[themeIndex].POSITION;
 
                 if (chapterSort == true)
-                    pgr.SetProgression(i);
+                    progress.SetProgression(i);
 
-                // m is the number of table columns and is used as the colspan of the chapter rows.
+                // The number of table columns, used as the colspan of the chapter rows.
                 // Example: with every option on, it is 2 + 2 + 1 + 1 + 4 = 10. It must match the
                 // number of cells written per row.
-                m = 2;
+                columnCount = 2;
                 if (showSynAntonyms == true)
-                    m = m + 2;
+                    columnCount = columnCount + 2;
                 if (showComments == true)
-                    m = m + 1;
+                    columnCount = columnCount + 1;
                 if (showPics == true)
-                    m = m + 1;
+                    columnCount = columnCount + 1;
                 if (VocableBox != null)
-                    m = m + 4;
+                    columnCount = columnCount + 4;
 
-                string Sortp = null;
+                string rowFilter = null;
                 if (chapterSort == true)
                 {
                     themeNameOk = false;
-                    // Only themes listed in SelectedThemes get a chapter. A null list skips every
+                    // Only themes listed in themes get a chapter. A null list skips every
                     // theme.
-                    if (SelectedThemes != null)
-                        for (j = 0; j <= SelectedThemes.Length - 1; j++)
+                    if (themes != null)
+                        for (j = 0; j <= themes.Length - 1; j++)
                         {
-                            if (SelectedThemes[j] == GlossarData.THEME[themeIndex].NAME)
+                            if (themes[j] == GlossarData.THEME[themeIndex].NAME)
                             {
                                 themeNameOk = true;
                                 break;
@@ -435,24 +424,24 @@ namespace Tortetro
 
                     if (themeNameOk == true)
                     {
-                        Sortp = "THEME='" + Module1._MakeSQLEscapeSequenceForStrings(GlossarData.THEME[themeIndex].NAME, false) + "'";
+                        rowFilter = "THEME='" + Module1._MakeSQLEscapeSequenceForStrings(GlossarData.THEME[themeIndex].NAME, false) + "'";
 
                         // A spacer and a page break go before every chapter except the first, so a
                         // printout starts each chapter on a new page.
                         if (firstTheme != true)
                         {
-                            sw.Write("\t\t\t\t<tr height=\"24\">\r\n\t\t\t\t\t<td colspan=\"" + m + "\"><p style=\"font-size:" + maxFontSize + "px;\">&nbsp;</p><p style=\"page-break-after: always; height:1px;\">&nbsp;</p></td></tr>\r\n");
+                            sw.Write("\t\t\t\t<tr height=\"24\">\r\n\t\t\t\t\t<td colspan=\"" + columnCount + "\"><p style=\"font-size:" + spacerFontSize + "px;\">&nbsp;</p><p style=\"page-break-after: always; height:1px;\">&nbsp;</p></td></tr>\r\n");
                         }
                         firstTheme = false;
-                        sw.Write("\t\t\t\t<tr>\r\n\t\t\t\t\t<td colspan=\"" + m + "\" style=\"border:solid;border-left-width:1px;border-top-width:1px;border-right-width:1px;border-bottom-width:1px;border-color:black;\" valign=\"bottom\"><p style=\"font-weight:bold; font-style:italic;\">" + Module1.HTMLEncode(GlossarData.THEME[themeIndex].NAME) + "</p></td></tr>\r\n");
+                        sw.Write("\t\t\t\t<tr>\r\n\t\t\t\t\t<td colspan=\"" + columnCount + "\" style=\"border:solid;border-left-width:1px;border-top-width:1px;border-right-width:1px;border-bottom-width:1px;border-color:black;\" valign=\"bottom\"><p style=\"font-weight:bold; font-style:italic;\">" + Module1.HTMLEncode(GlossarData.THEME[themeIndex].NAME) + "</p></td></tr>\r\n");
                     }
                 }
                 else
                 {
-                    Sortp = selectedThemes;
+                    rowFilter = themesFilter;
                     // An empty theme selection means there is nothing to select, so the loop ends
                     // before any rows are read.
-                    if (selectedThemes == "")
+                    if (themesFilter == "")
                         break;
                     themeNameOk = true;
                 }
@@ -463,12 +452,12 @@ namespace Tortetro
                     // and the language sort ignore case.
                     GlossarData.CaseSensitive = false;
 
-                    rows = GlossarData.ENTRY.Select(Sortp, SortExpressionp);
+                    rows = GlossarData.ENTRY.Select(rowFilter, sortExpression);
 
                     if (chapterSort == false)
                     {
-                        pgr = new FormProgress(rows.Length, "Die Daten werden berechnet...");
-                        pgr.Show(ParentForm);
+                        progress = new FormProgress(rows.Length, "Die Daten werden berechnet...");
+                        progress.Show(ParentForm);
                     }
 
                     j = 0;
@@ -477,18 +466,18 @@ namespace Tortetro
                         do
                         {
                             if (chapterSort == false)
-                                pgr.SetProgression(j);
+                                progress.SetProgression(j);
 
-                            partialRow = 0;
-                            FullRow = 0;
-                            correctVocables = 0;
-                            languageCompareIndex = -1;
+                            boxQueryCount = 0;
+                            boxMistakeCount = 0;
+                            boxCorrectCount = 0;
+                            boxIndex = -1;
                             queryCount = 0;
                             mistakeCount = 0;
                             correctCount = 0;
-                            statementTotalCount = 0;
-                            statementCorrectVocables = 0;
-                            statementCorrectCount = 0;
+                            shownQueryCount = 0;
+                            shownMistakeCount = 0;
+                            shownCorrectCount = 0;
 
                             if (VocableBox != null)
                             {
@@ -500,20 +489,20 @@ namespace Tortetro
                                     // counts at 0.
                                     if (rows[j].ItemArray[0].ToString() == VocableBox.WORDINFO[s].ID)
                                     {
-                                        languageCompareIndex = s;
+                                        boxIndex = s;
                                         break;
                                     }
                                 }
-                                if (languageCompareIndex > -1)
+                                if (boxIndex > -1)
                                 {
-                                    partialRow = VocableBox.WORDINFO[languageCompareIndex].QUERRYCOUNT;
-                                    FullRow = VocableBox.WORDINFO[languageCompareIndex].MISTAKECOUNT;
-                                    correctVocables = VocableBox.WORDINFO[languageCompareIndex].CORRECTCOUNT;
+                                    boxQueryCount = VocableBox.WORDINFO[boxIndex].QUERRYCOUNT;
+                                    boxMistakeCount = VocableBox.WORDINFO[boxIndex].MISTAKECOUNT;
+                                    boxCorrectCount = VocableBox.WORDINFO[boxIndex].CORRECTCOUNT;
                                 }
 
                                 // Trainer data, when given, replaces the box counts for the filter
-                                // and the colouring. The box totals in partialRow, FullRow and
-                                // correctVocables are kept for the "session | total" cells.
+                                // and the colouring. The box totals in boxQueryCount, boxMistakeCount
+                                // and boxCorrectCount are kept for the "session | total" cells.
                                 if (trainerQuerryInfo != null)
                                 {
                                     trainerIndex = -1;
@@ -532,48 +521,46 @@ namespace Tortetro
                                         correctCount = trainerQuerryInfo.WORDINFO[trainerIndex].CORRECTCOUNT;
                                     }
 
-                                    statementTotalCount = queryCount;
-                                    // Despite its name, statementCorrectVocables holds the mistake
-                                    // count.
-                                    statementCorrectVocables = mistakeCount;
-                                    statementCorrectCount = correctCount;
+                                    shownQueryCount = queryCount;
+                                    shownMistakeCount = mistakeCount;
+                                    shownCorrectCount = correctCount;
                                 }
                                 else
                                 {
-                                    statementTotalCount = partialRow;
-                                    statementCorrectVocables = FullRow;
-                                    statementCorrectCount = correctVocables;
+                                    shownQueryCount = boxQueryCount;
+                                    shownMistakeCount = boxMistakeCount;
+                                    shownCorrectCount = boxCorrectCount;
                                 }
                             }
 
                             // See the Filter bits above. An entry with equal correct and wrong
                             // counts falls under bit 2, but only if it was asked at least once.
-                            if (filterPart == 1 && statementCorrectCount > statementCorrectVocables || ((Filter & 2) == 2 && statementCorrectCount <= statementCorrectVocables && statementTotalCount != 0 || (Filter & 4) == 4 && statementTotalCount == 0))
+                            if ((Filter & 1) == 1 && shownCorrectCount > shownMistakeCount || ((Filter & 2) == 2 && shownCorrectCount <= shownMistakeCount && shownQueryCount != 0 || (Filter & 4) == 4 && shownQueryCount == 0))
                             {
-                                id = Module1.HTMLEncode(rows[j].ItemArray[languageIndex].ToString());
+                                cellText = Module1.HTMLEncode(rows[j].ItemArray[leftWordColumn].ToString());
 
-                                if (id == "")
-                                    id = "&nbsp;";
+                                if (cellText == "")
+                                    cellText = "&nbsp;";
                                 ua = "white";
                                 r = "";
                                 if (VocableBox != null)
                                 {
                                     // Rows that were asked but answered wrongly at least as often
                                     // as correctly get a pale red background.
-                                    if (statementCorrectVocables >= statementCorrectCount && statementTotalCount != 0)
+                                    if (shownMistakeCount >= shownCorrectCount && shownQueryCount != 0)
                                         ua = "#FFF3F3";
 
                                     // The starting image decides which script function handles the
                                     // click. Never-asked entries start at bobbl. Entries in the
                                     // box start at the open or closed box, according to their
                                     // state. All others start at richtig.
-                                    if (partialRow == 0 && statementTotalCount == 0)
+                                    if (boxQueryCount == 0 && shownQueryCount == 0)
                                         r = "<td style=\"border: 1px solid #C8C8C8;\" align=\"center\" valign=\"top\"><a href=\"javascript:ChangeVBoxState('" + rows[j].ItemArray[0].ToString() + "')\"><img src=\"" + Module1.HTMLEncode(GfxDirectory) + "bobbl.png\" width=16 height=16 border=0 alt=\"Nicht in Vokabelkasten verschieben\" name=\"ID" + rows[j].ItemArray[0].ToString() + "\"></a></td>";
                                     else
                                     {
-                                        if (languageCompareIndex > -1 && VocableBox.WORDINFO[languageCompareIndex].STATE == VocableState.Learning)
+                                        if (boxIndex > -1 && VocableBox.WORDINFO[boxIndex].STATE == VocableState.Learning)
                                             r = "<td style=\"border: 1px solid #C8C8C8;\" align=\"center\" valign=\"top\"><a href=\"javascript:ChangeVBoxState('" + rows[j].ItemArray[0].ToString() + "')\"><img src=\"" + Module1.HTMLEncode(GfxDirectory) + "vokabelkasten_offen.png\" width=16 height=16 border=0 alt=\"In Vokabelkasten verschieben\" name=\"ID" + rows[j].ItemArray[0].ToString() + "\"></a></td>";
-                                        else if (languageCompareIndex > -1 && VocableBox.WORDINFO[languageCompareIndex].STATE == VocableState.Permanent)
+                                        else if (boxIndex > -1 && VocableBox.WORDINFO[boxIndex].STATE == VocableState.Permanent)
                                             r = "<td style=\"border: 1px solid #C8C8C8;\" align=\"center\" valign=\"top\"><a href=\"javascript:ChangeVBoxState('" + rows[j].ItemArray[0].ToString() + "')\"><img src=\"" + Module1.HTMLEncode(GfxDirectory) + "vokabelkasten_abgeschlossen.png\" width=16 height=16 border=0 alt=\"Permanent in Vokabelkasten verschieben\" name=\"ID" + rows[j].ItemArray[0].ToString() + "\"></a></td>";
                                         else
                                             r = "<td style=\"border: 1px solid #C8C8C8;\" align=\"center\" valign=\"top\"><a href=\"javascript:ChangeVBoxStateWasCorrect('" + rows[j].ItemArray[0].ToString() + "')\"><img src=\"" + Module1.HTMLEncode(GfxDirectory) + "richtig.png\" width=16 height=16 border=0 alt=\"Nicht in Vokabelkasten verschieben\" name=\"ID" + rows[j].ItemArray[0].ToString() + "\"></a></td>";
@@ -608,7 +595,7 @@ namespace Tortetro
                                     }
                                     sw.Write("<td style=\"border: 1px solid #C8C8C8;\" align=\"center\" valign=\"top\">" + ua + "</td>");
                                 }
-                                sw.Write("<td style=\"border: 1px solid #C8C8C8;\" valign=\"top\"><p>" + id + "</p></td>\r\n");
+                                sw.Write("<td style=\"border: 1px solid #C8C8C8;\" valign=\"top\"><p>" + cellText + "</p></td>\r\n");
 
                                 if (showSynAntonyms == true)
                                 {
@@ -620,108 +607,108 @@ namespace Tortetro
                                     // these lines by index. A missing or empty note is simply left
                                     // out.
                                     seps = new string[] { "\r\n" };
-                                    someting = false;
-                                    synsmal = rows[j].ItemArray[languageIndex + 1].ToString().Split(seps, StringSplitOptions.None);
-                                    entryComments = rows[j].ItemArray[synonyms].ToString().Split(seps, StringSplitOptions.None);
+                                    anyExtensionWritten = false;
+                                    leftExtensions = rows[j].ItemArray[leftWordColumn + 1].ToString().Split(seps, StringSplitOptions.None);
+                                    leftNotes = rows[j].ItemArray[leftNoteColumn].ToString().Split(seps, StringSplitOptions.None);
 
                                     sw.Write("\t\t\t\t\t<td style=\"border: 1px solid #C8C8C8;\" valign=\"top\"><table border=\"0\" cellspacing=\"0\" cellpadding=\"0\">");
 
                                     k = 0;
-                                    if (0 < synsmal.Length)
+                                    if (0 < leftExtensions.Length)
                                     {
                                         do
                                         {
-                                            if (synsmal[k].Length >= 1)
+                                            if (leftExtensions[k].Length >= 1)
                                             {
                                                 // The first character is dropped as the marker
                                                 // before the escapes are turned back into
                                                 // characters.
-                                                string resultString = Module1.HTMLEncode(synsmal[k].Substring(1).Replace("\\r", "\r").Replace("\\n", "\n").Replace("\\\\", "\\"));
-                                                if (synsmal[k].StartsWith("="))
+                                                string resultString = Module1.HTMLEncode(leftExtensions[k].Substring(1).Replace("\\r", "\r").Replace("\\n", "\n").Replace("\\\\", "\\"));
+                                                if (leftExtensions[k].StartsWith("="))
                                                 {
                                                     sw.Write("<tr><td valign=\"top\"><p style=\"font-style:italic;\">=</p></td><td><p style=\"font-style:italic;\">" + resultString);
-                                                    if (entryComments.Length > k && entryComments[k].Length > 0)
-                                                        sw.Write(" <i>(" + Module1.HTMLEncode(entryComments[k].Replace("\\r", "\r").Replace("\\n", "\n").Replace("\\\\", "\\")) + ")</i>");
+                                                    if (leftNotes.Length > k && leftNotes[k].Length > 0)
+                                                        sw.Write(" <i>(" + Module1.HTMLEncode(leftNotes[k].Replace("\\r", "\r").Replace("\\n", "\n").Replace("\\\\", "\\")) + ")</i>");
                                                     sw.Write("</p></td></tr>");
 
-                                                    someting = true;
+                                                    anyExtensionWritten = true;
                                                 }
-                                                else if (synsmal[k].StartsWith("!"))
+                                                else if (leftExtensions[k].StartsWith("!"))
                                                 {
                                                     sw.Write("<tr><td valign=\"top\"><p style=\"font-style:italic;\">&ne;</p></td><td><p style=\"font-style:italic;\">" + resultString);
-                                                    if (entryComments.Length > k && entryComments[k].Length > 0)
-                                                        sw.Write(" <i>(" + Module1.HTMLEncode(entryComments[k].Replace("\\r", "\r").Replace("\\n", "\n").Replace("\\\\", "\\")) + ")</i>");
+                                                    if (leftNotes.Length > k && leftNotes[k].Length > 0)
+                                                        sw.Write(" <i>(" + Module1.HTMLEncode(leftNotes[k].Replace("\\r", "\r").Replace("\\n", "\n").Replace("\\\\", "\\")) + ")</i>");
                                                     sw.Write("</p></td></tr>");
 
-                                                    someting = true;
+                                                    anyExtensionWritten = true;
                                                 }
                                             }
 
                                             k += 1;
                                         }
-                                        while (k < synsmal.Length);
+                                        while (k < leftExtensions.Length);
                                     }
 
                                     // An empty placeholder row keeps the inner table from being
                                     // empty, so the cell renders with its height.
-                                    if (someting == false)
+                                    if (anyExtensionWritten == false)
                                         sw.Write("<tr><td><p style=\"font-style:italic;\">&nbsp;</p></td><td><p style=\"font-style:italic;\">&nbsp;</p></td></tr>");
 
                                     sw.Write("</table></td>\r\n");
                                 }
 
-                                id = Module1.HTMLEncode(rows[j].ItemArray[mLanguageCompare].ToString());
-                                if (id == "")
-                                    id = "&nbsp;";
+                                cellText = Module1.HTMLEncode(rows[j].ItemArray[rightWordColumn].ToString());
+                                if (cellText == "")
+                                    cellText = "&nbsp;";
 
-                                sw.Write("\t\t\t\t\t<td style=\"border: 1px solid #C8C8C8;\" valign=\"top\"><p>" + id + "</p></td>\r\n");
+                                sw.Write("\t\t\t\t\t<td style=\"border: 1px solid #C8C8C8;\" valign=\"top\"><p>" + cellText + "</p></td>\r\n");
 
                                 if (showSynAntonyms == true)
                                 {
                                     seps = new string[] { "\r\n" };
-                                    someting = false;
+                                    anyExtensionWritten = false;
                                     // This mirrors the synonym cell above, for the right-hand
                                     // language and its note column.
-                                    otherEntries = rows[j].ItemArray[mLanguageCompare + 1].ToString().Split(seps, StringSplitOptions.None);
-                                    myAntonyms = rows[j].ItemArray[antonyms].ToString().Split(seps, StringSplitOptions.None);
+                                    rightExtensions = rows[j].ItemArray[rightWordColumn + 1].ToString().Split(seps, StringSplitOptions.None);
+                                    rightNotes = rows[j].ItemArray[rightNoteColumn].ToString().Split(seps, StringSplitOptions.None);
 
                                     sw.Write("\t\t\t\t\t<td style=\"border: 1px solid #C8C8C8;\" valign=\"top\"><table border=\"0\" cellspacing=\"0\" cellpadding=\"0\">");
 
                                     s = 0;
-                                    if (0 < otherEntries.Length)
+                                    if (0 < rightExtensions.Length)
                                     {
                                         do
                                         {
-                                            if (otherEntries[s].Length >= 1)
+                                            if (rightExtensions[s].Length >= 1)
                                             {
-                                                string myString = Module1.HTMLEncode(otherEntries[s].Substring(1).Replace("\\r", "\r").Replace("\\n", "\n").Replace("\\\\", "\\"));
-                                                if (otherEntries[s].StartsWith("="))
+                                                string myString = Module1.HTMLEncode(rightExtensions[s].Substring(1).Replace("\\r", "\r").Replace("\\n", "\n").Replace("\\\\", "\\"));
+                                                if (rightExtensions[s].StartsWith("="))
                                                 {
                                                     sw.Write("<tr><td valign=\"top\"><p style=\"font-style:italic;\">=</p></td><td><p style=\"font-style:italic;\">" + myString);
-                                                    if (myAntonyms.Length > s && myAntonyms[s].Length > 0)
-                                                        sw.Write(" <i>(" + Module1.HTMLEncode(myAntonyms[s].Replace("\\r", "\r").Replace("\\n", "\n").Replace("\\\\", "\\")) + ")</i>");
+                                                    if (rightNotes.Length > s && rightNotes[s].Length > 0)
+                                                        sw.Write(" <i>(" + Module1.HTMLEncode(rightNotes[s].Replace("\\r", "\r").Replace("\\n", "\n").Replace("\\\\", "\\")) + ")</i>");
 
                                                     sw.Write("</p></td></tr>");
 
-                                                    someting = true;
+                                                    anyExtensionWritten = true;
                                                 }
-                                                else if (otherEntries[s].StartsWith("!"))
+                                                else if (rightExtensions[s].StartsWith("!"))
                                                 {
                                                     sw.Write("<tr><td valign=\"top\"><p style=\"font-style:italic;\">&ne;</p></td><td><p style=\"font-style:italic;\">" + myString);
-                                                    if (myAntonyms.Length > s && myAntonyms[s].Length > 0)
-                                                        sw.Write(" <i>(" + Module1.HTMLEncode(myAntonyms[s].Replace("\\r", "\r").Replace("\\n", "\n").Replace("\\\\", "\\")) + ")</i>");
+                                                    if (rightNotes.Length > s && rightNotes[s].Length > 0)
+                                                        sw.Write(" <i>(" + Module1.HTMLEncode(rightNotes[s].Replace("\\r", "\r").Replace("\\n", "\n").Replace("\\\\", "\\")) + ")</i>");
                                                     sw.Write("</p></td></tr>");
 
-                                                    someting = true;
+                                                    anyExtensionWritten = true;
                                                 }
                                             }
 
                                             s += 1;
                                         }
-                                        while (s < otherEntries.Length);
+                                        while (s < rightExtensions.Length);
                                     }
 
-                                    if (someting == false)
+                                    if (anyExtensionWritten == false)
                                         sw.Write("<tr><td><p style=\"font-style:italic;\">&nbsp;</p></td><td><p style=\"font-style:italic;\">&nbsp;</p></td></tr>");
 
                                     sw.Write("</table></td>\r\n");
@@ -729,18 +716,18 @@ namespace Tortetro
                                 
                                 if (showComments == true)
                                 {
-                                    id = rows[j].ItemArray[6].ToString();
+                                    cellText = rows[j].ItemArray[6].ToString();
                                     // Only CR, LF and tab count as blank here. A comment made only
                                     // of spaces is still written out.
-                                    if (id.Trim(new char[] { '\r', '\n', '\t' }) == "")
+                                    if (cellText.Trim(new char[] { '\r', '\n', '\t' }) == "")
                                     {
-                                        id = "&nbsp;";
+                                        cellText = "&nbsp;";
                                     }
                                     else
                                     {
-                                        id = Module1.HTMLEncode(id);
+                                        cellText = Module1.HTMLEncode(cellText);
                                     }
-                                    sw.Write("\t\t\t\t\t<td style=\"border: 1px solid #C8C8C8;\" valign=\"top\"><p style=\"font-style:italic; color:#0000FF;\">" + id + "</p></td>\r\n");
+                                    sw.Write("\t\t\t\t\t<td style=\"border: 1px solid #C8C8C8;\" valign=\"top\"><p style=\"font-style:italic; color:#0000FF;\">" + cellText + "</p></td>\r\n");
                                 }
 
                                 if (VocableBox != null)
@@ -749,17 +736,17 @@ namespace Tortetro
                                     // The session count comes from trainer data and the total from
                                     // the learning box. Entries with no box queries show only the
                                     // single figure.
-                                    if (trainerQuerryInfo != null && partialRow > 0)
+                                    if (trainerQuerryInfo != null && boxQueryCount > 0)
                                     {
-                                        sw.Write("\t\t\t\t\t<td style=\"border: 1px solid #C8C8C8;\" valign=\"top\" align=\"center\"><table border=\"0\" cellspacing=\"0\" cellpadding=\"0\"><tr><td align=\"right\"><p style=\"font-style:italic; color:#67A9BF;\">" + statementTotalCount + "</p><td><td align=\"right\"><p style=\"font-style:italic; color:#67A9BF;\">|</p><td><td align=\"right\"><p style=\"font-style:italic; color:#67A9BF;\">" + partialRow + "</p><td></tr></table></td>\r\n");
-                                        sw.Write("\t\t\t\t\t<td style=\"border: 1px solid #C8C8C8;\" valign=\"top\" align=\"center\"><table border=\"0\" cellspacing=\"0\" cellpadding=\"0\"><tr><td align=\"right\"><p style=\"font-style:italic; color:#6F8A53;\">" + statementCorrectCount + "</p><td><td align=\"right\"><p style=\"font-style:italic; color:#6F8A53;\">|</p><td><td align=\"right\"><p style=\"font-style:italic; color:#6F8A53;\">" + correctVocables + "</p><td></tr></table></td>\r\n");
-                                        sw.Write("\t\t\t\t\t<td style=\"border: 1px solid #C8C8C8;\" valign=\"top\" align=\"center\"><table border=\"0\" cellspacing=\"0\" cellpadding=\"0\"><tr><td align=\"right\"><p style=\"font-style:italic; color:#BF3C3C;\">" + statementCorrectVocables + "</p><td><td align=\"right\"><p style=\"font-style:italic; color:#BF3C3C;\">|</p><td><td align=\"right\"><p style=\"font-style:italic; color:#BF3C3C;\">" + FullRow + "</p><td></tr></table></td>\r\n");
+                                        sw.Write("\t\t\t\t\t<td style=\"border: 1px solid #C8C8C8;\" valign=\"top\" align=\"center\"><table border=\"0\" cellspacing=\"0\" cellpadding=\"0\"><tr><td align=\"right\"><p style=\"font-style:italic; color:#67A9BF;\">" + shownQueryCount + "</p><td><td align=\"right\"><p style=\"font-style:italic; color:#67A9BF;\">|</p><td><td align=\"right\"><p style=\"font-style:italic; color:#67A9BF;\">" + boxQueryCount + "</p><td></tr></table></td>\r\n");
+                                        sw.Write("\t\t\t\t\t<td style=\"border: 1px solid #C8C8C8;\" valign=\"top\" align=\"center\"><table border=\"0\" cellspacing=\"0\" cellpadding=\"0\"><tr><td align=\"right\"><p style=\"font-style:italic; color:#6F8A53;\">" + shownCorrectCount + "</p><td><td align=\"right\"><p style=\"font-style:italic; color:#6F8A53;\">|</p><td><td align=\"right\"><p style=\"font-style:italic; color:#6F8A53;\">" + boxCorrectCount + "</p><td></tr></table></td>\r\n");
+                                        sw.Write("\t\t\t\t\t<td style=\"border: 1px solid #C8C8C8;\" valign=\"top\" align=\"center\"><table border=\"0\" cellspacing=\"0\" cellpadding=\"0\"><tr><td align=\"right\"><p style=\"font-style:italic; color:#BF3C3C;\">" + shownMistakeCount + "</p><td><td align=\"right\"><p style=\"font-style:italic; color:#BF3C3C;\">|</p><td><td align=\"right\"><p style=\"font-style:italic; color:#BF3C3C;\">" + boxMistakeCount + "</p><td></tr></table></td>\r\n");
                                     }
                                     else
                                     {
-                                        sw.Write("\t\t\t\t\t<td style=\"border: 1px solid #C8C8C8;\" valign=\"top\" align=\"center\"><p style=\"font-style:italic; color:#67A9BF;\">" + statementTotalCount + "</p></td>\r\n");
-                                        sw.Write("\t\t\t\t\t<td style=\"border: 1px solid #C8C8C8;\" valign=\"top\" align=\"center\"><p style=\"font-style:italic; color:#6F8A53;\">" + statementCorrectCount + "</p></td>\r\n");
-                                        sw.Write("\t\t\t\t\t<td style=\"border: 1px solid #C8C8C8;\" valign=\"top\" align=\"center\"><p style=\"font-style:italic; color:#BF3C3C;\">" + statementCorrectVocables + "</p></td>\r\n");
+                                        sw.Write("\t\t\t\t\t<td style=\"border: 1px solid #C8C8C8;\" valign=\"top\" align=\"center\"><p style=\"font-style:italic; color:#67A9BF;\">" + shownQueryCount + "</p></td>\r\n");
+                                        sw.Write("\t\t\t\t\t<td style=\"border: 1px solid #C8C8C8;\" valign=\"top\" align=\"center\"><p style=\"font-style:italic; color:#6F8A53;\">" + shownCorrectCount + "</p></td>\r\n");
+                                        sw.Write("\t\t\t\t\t<td style=\"border: 1px solid #C8C8C8;\" valign=\"top\" align=\"center\"><p style=\"font-style:italic; color:#BF3C3C;\">" + shownMistakeCount + "</p></td>\r\n");
                                     }
                                 }
 
@@ -776,7 +763,7 @@ namespace Tortetro
                 // and the loop is left after the first pass.
                 if (chapterSort != true)
                 {
-                    pgr.Finished();
+                    progress.Finished();
                     break;
                 }
                 i = i + 1;
@@ -786,9 +773,9 @@ namespace Tortetro
             // In chapter mode the progress form is created once before the loop and closed here.
             if (chapterSort == true)
             {
-                pgr.Finished();
-                if (pgr != null)
-                    pgr.Dispose();
+                progress.Finished();
+                if (progress != null)
+                    progress.Dispose();
             }
 
             sw.Write("\t\t\t</table>\r\n");
