@@ -46,10 +46,9 @@ namespace Tortetro
 
         private void DisposeComponents()
         {
-            IContainer components = this.components;
-            if (components != null)
+            if (this.components != null)
             {
-                components.Dispose();
+                this.components.Dispose();
             }
             if (this.webClient != null)
             {
@@ -72,76 +71,56 @@ namespace Tortetro
             this.timerClose = new Timer(this.components);
             this.panel1.SuspendLayout();
             base.SuspendLayout();
-            Point point = new Point(8, 0x30);
-            this.progressBar.Location = point;
+            this.progressBar.Location = new Point(8, 48);
             this.progressBar.Name = "progressBar";
-            Size size = new Size(350, 10);
-            this.progressBar.Size = size;
+            this.progressBar.Size = new Size(350, 10);
             this.progressBar.TabIndex = 3;
-            Color transparent = Color.Transparent;
-            this.label1.BackColor = transparent;
+            this.label1.BackColor = Color.Transparent;
             this.label1.BorderStyle = BorderStyle.FixedSingle;
             this.label1.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            Color controlText = SystemColors.ControlText;
-            this.label1.ForeColor = controlText;
-            Point point2 = new Point(8, 5);
-            this.label1.Location = point2;
+            this.label1.ForeColor = SystemColors.ControlText;
+            this.label1.Location = new Point(8, 5);
             this.label1.Name = "label1";
-            Size size2 = new Size(350, 0x12);
-            this.label1.Size = size2;
+            this.label1.Size = new Size(350, 18);
             this.label1.TabIndex = 0;
             this.label1.Text = "Tortetro - Update";
             this.label1.TextAlign = ContentAlignment.MiddleCenter;
-            Image image = (Image) manager.GetObject("panel1.BackgroundImage");
-            this.panel1.BackgroundImage = image;
+            this.panel1.BackgroundImage = (Image) manager.GetObject("panel1.BackgroundImage");
             this.panel1.BorderStyle = BorderStyle.FixedSingle;
             this.panel1.Controls.Add(this.buttonForceUpdate);
             this.panel1.Controls.Add(this.buttonClose);
             this.panel1.Controls.Add(this.labelState);
             this.panel1.Controls.Add(this.label1);
             this.panel1.Controls.Add(this.progressBar);
-            Point point3 = new Point(3, 3);
-            this.panel1.Location = point3;
+            this.panel1.Location = new Point(3, 3);
             this.panel1.Name = "panel1";
-            Size size3 = new Size(0x170, 70);
-            this.panel1.Size = size3;
+            this.panel1.Size = new Size(368, 70);
             this.panel1.TabIndex = 0;
-            Color color2 = Color.Transparent;
-            this.buttonForceUpdate.BackColor = color2;
+            this.buttonForceUpdate.BackColor = Color.Transparent;
             this.buttonForceUpdate.FlatStyle = FlatStyle.Popup;
-            Image image2 = (Image) manager.GetObject("buttonForceUpdate.Image");
-            this.buttonForceUpdate.Image = image2;
-            Point point4 = new Point(0xfd, 0x19);
-            this.buttonForceUpdate.Location = point4;
+            this.buttonForceUpdate.Image = (Image) manager.GetObject("buttonForceUpdate.Image");
+            this.buttonForceUpdate.Location = new Point(253, 25);
             this.buttonForceUpdate.Name = "buttonForceUpdate";
-            Size size4 = new Size(0x69, 0x15);
-            this.buttonForceUpdate.Size = size4;
+            this.buttonForceUpdate.Size = new Size(105, 21);
             this.buttonForceUpdate.TabIndex = 4;
             this.buttonForceUpdate.Text = "Onlinereparatur";
             this.buttonForceUpdate.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.buttonForceUpdate.UseVisualStyleBackColor = false;
             this.buttonForceUpdate.Visible = false;
             this.buttonForceUpdate.Click += new EventHandler(this.buttonForceUpdate_Click);
-            Color color3 = Color.Transparent;
-            this.buttonClose.BackColor = color3;
+            this.buttonClose.BackColor = Color.Transparent;
             this.buttonClose.FlatStyle = FlatStyle.Popup;
-            Image image3 = (Image) manager.GetObject("buttonClose.Image");
-            this.buttonClose.Image = image3;
-            Point point5 = new Point(0x148, 5);
-            this.buttonClose.Location = point5;
+            this.buttonClose.Image = (Image) manager.GetObject("buttonClose.Image");
+            this.buttonClose.Location = new Point(328, 5);
             this.buttonClose.Name = "buttonClose";
-            Size size5 = new Size(30, 0x12);
-            this.buttonClose.Size = size5;
+            this.buttonClose.Size = new Size(30, 18);
             this.buttonClose.TabIndex = 1;
             this.buttonClose.UseVisualStyleBackColor = false;
             this.buttonClose.Click += new EventHandler(this.buttonClose_Click);
-            Color color4 = Color.Transparent;
-            this.labelState.BackColor = color4;
-            Point point6 = new Point(5, 0x20);
-            this.labelState.Location = point6;
+            this.labelState.BackColor = Color.Transparent;
+            this.labelState.Location = new Point(5, 32);
             this.labelState.Name = "labelState";
-            Size size6 = new Size(0x161, 13);
-            this.labelState.Size = size6;
+            this.labelState.Size = new Size(353, 13);
             this.labelState.TabIndex = 2;
             this.labelState.Text = "Verbindung zu $ herstellen...";
             this.timer.Tick += new EventHandler(this.timer_Tick);
@@ -154,19 +133,13 @@ namespace Tortetro
             this.process.SynchronizingObject = this;
             this.timerClose.Interval = 250;
             this.timerClose.Tick += new EventHandler(this.timerClose_Tick);
-            SizeF zero = SizeF.Empty;
-            zero.Width = 6f;
-            zero.Height = 13f;
-            this.AutoScaleDimensions = zero;
+            this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
-            Image image4 = (Image) manager.GetObject("$this.BackgroundImage");
-            this.BackgroundImage = image4;
-            Size size7 = new Size(374, 0x4c);
-            base.ClientSize = size7;
+            this.BackgroundImage = (Image) manager.GetObject("$this.BackgroundImage");
+            base.ClientSize = new Size(374, 76);
             base.Controls.Add(this.panel1);
             base.FormBorderStyle = FormBorderStyle.None;
-            Icon icon = (Icon) manager.GetObject("$this.Icon");
-            base.Icon = icon;
+            base.Icon = (Icon) manager.GetObject("$this.Icon");
             base.MaximizeBox = false;
             base.MinimizeBox = false;
             base.Name = "FormUpdate";
@@ -327,8 +300,7 @@ namespace Tortetro
 
         private void FormUpdate_FormClosed(object sender, FormClosedEventArgs e)
         {
-            DateTime now = DateTime.Now;
-            this.config.UPDATE[0].LASTUPDATEDATETIME = now;
+            this.config.UPDATE[0].LASTUPDATEDATETIME = DateTime.Now;
             Module1.SaveUserSettings(this.config);
         }
 
