@@ -34,7 +34,7 @@ namespace Tortetro
             {
                 try
                 {
-                    if (!ReferenceEquals(this.components, null))
+                    if (this.components != null)
                     {
                         this.components.Dispose();
                     }
@@ -57,11 +57,10 @@ namespace Tortetro
 
         private bool IsThemenameAlreadyThere()
         {
-            string[] themeList = this.themeList;
             int index = 0;
-            while (index < themeList.Length)
+            while (index < this.themeList.Length)
             {
-                if (Module1.ConvertThemeName(this.textBoxName.Text, this.config) == themeList[index])
+                if (Module1.ConvertThemeName(this.textBoxName.Text, this.config) == this.themeList[index])
                 {
                     return true;
                 }
@@ -79,7 +78,7 @@ namespace Tortetro
             }
             else if (this.IsThemenameAlreadyThere())
             {
-                this.toolTip.Show("Der Kapitelname ist bereits vorhanden.", (IWin32Window) this.textBoxName);
+                this.toolTip.Show("Der Kapitelname ist bereits vorhanden.", this.textBoxName);
                 this.buttonOk.Enabled = false;
             }
             else
@@ -93,12 +92,12 @@ namespace Tortetro
             this.toolTip.Hide(this.textBoxName);
             if (this.textBoxName.Text.Length == 0)
             {
-                this.toolTip.Show("Bitte geben Sie einen Kapitelnamen ein oder wählen Sie 'zusammenfassen'.", (IWin32Window) this.textBoxName, 50, 0, 0x7d0);
+                this.toolTip.Show("Bitte geben Sie einen Kapitelnamen ein oder wählen Sie 'zusammenfassen'.", this.textBoxName, 50, 0, 2000);
                 this.buttonOk.Enabled = false;
             }
             else if (this.IsThemenameAlreadyThere())
             {
-                this.toolTip.Show("Der Kapitelname ist bereits vorhanden.", (IWin32Window) this.textBoxName, 50, 0, 0x7d0);
+                this.toolTip.Show("Der Kapitelname ist bereits vorhanden.", this.textBoxName, 50, 0, 2000);
                 this.buttonOk.Enabled = false;
             }
             else
@@ -160,29 +159,29 @@ namespace Tortetro
             this.labelText.BackColor = Color.Transparent;
             this.labelText.Location = new Point(12, 5);
             this.labelText.Name = "labelText";
-            this.labelText.Size = new Size(0x12e, 0x39);
+            this.labelText.Size = new Size(302, 57);
             this.labelText.TabIndex = 0;
             this.labelText.Text = "Das Kapitel $name besteht bereits. Sollen die Kapitel zusammengefasst werden oder möchten Sie das zu importierende Kapitel umbenennen?";
             this.labelText.TextAlign = ContentAlignment.MiddleLeft;
             this.buttonOk.DialogResult = DialogResult.OK;
-            this.buttonOk.Location = new Point(0xe1, 99);
+            this.buttonOk.Location = new Point(225, 99);
             this.buttonOk.Name = "buttonOk";
-            this.buttonOk.Size = new Size(0x59, 0x1a);
+            this.buttonOk.Size = new Size(89, 26);
             this.buttonOk.TabIndex = 0;
             this.buttonOk.Text = "Ok";
             this.buttonOk.UseVisualStyleBackColor = true;
             this.buttonOk.Click += new EventHandler(this.buttonOk_Click);
-            this.textBoxName.Location = new Point(130, 0x41);
+            this.textBoxName.Location = new Point(130, 65);
             this.textBoxName.Name = "textBoxName";
-            this.textBoxName.Size = new Size(0xb8, 20);
+            this.textBoxName.Size = new Size(184, 20);
             this.textBoxName.TabIndex = 4;
             this.textBoxName.TextChanged += new EventHandler(this.textBoxName_TextChanged);
             this.radioButtonRename.AutoSize = true;
             this.radioButtonRename.BackColor = Color.Transparent;
             this.radioButtonRename.Checked = true;
-            this.radioButtonRename.Location = new Point(15, 0x41);
+            this.radioButtonRename.Location = new Point(15, 65);
             this.radioButtonRename.Name = "radioButtonRename";
-            this.radioButtonRename.Size = new Size(0x57, 0x11);
+            this.radioButtonRename.Size = new Size(87, 17);
             this.radioButtonRename.TabIndex = 1;
             this.radioButtonRename.TabStop = true;
             this.radioButtonRename.Text = "umbenennen";
@@ -190,9 +189,9 @@ namespace Tortetro
             this.radioButtonRename.CheckedChanged += new EventHandler(this.radioButtonRename_CheckedChanged);
             this.radioButtonMerge.AutoSize = true;
             this.radioButtonMerge.BackColor = Color.Transparent;
-            this.radioButtonMerge.Location = new Point(15, 0x56);
+            this.radioButtonMerge.Location = new Point(15, 86);
             this.radioButtonMerge.Name = "radioButtonMerge";
-            this.radioButtonMerge.Size = new Size(0x6a, 0x11);
+            this.radioButtonMerge.Size = new Size(106, 17);
             this.radioButtonMerge.TabIndex = 2;
             this.radioButtonMerge.Text = "zusammenfassen";
             this.radioButtonMerge.UseVisualStyleBackColor = false;
@@ -203,15 +202,15 @@ namespace Tortetro
             this.buttonCancel.DialogResult = DialogResult.Cancel;
             this.buttonCancel.Location = new Point(130, 99);
             this.buttonCancel.Name = "buttonCancel";
-            this.buttonCancel.Size = new Size(0x59, 0x1a);
+            this.buttonCancel.Size = new Size(89, 26);
             this.buttonCancel.TabIndex = 5;
             this.buttonCancel.Text = "Abbruch";
             this.buttonCancel.UseVisualStyleBackColor = true;
             this.radioButtonJumpOver.AutoSize = true;
             this.radioButtonJumpOver.BackColor = Color.Transparent;
-            this.radioButtonJumpOver.Location = new Point(15, 0x6b);
+            this.radioButtonJumpOver.Location = new Point(15, 107);
             this.radioButtonJumpOver.Name = "radioButtonJumpOver";
-            this.radioButtonJumpOver.Size = new Size(0x56, 0x11);
+            this.radioButtonJumpOver.Size = new Size(86, 17);
             this.radioButtonJumpOver.TabIndex = 3;
             this.radioButtonJumpOver.Text = "überspringen";
             this.radioButtonJumpOver.UseVisualStyleBackColor = false;
@@ -221,7 +220,7 @@ namespace Tortetro
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackgroundImage = (Image) manager.GetObject("$this.BackgroundImage");
             base.CancelButton = this.buttonCancel;
-            base.ClientSize = new Size(0x147, 0x88);
+            base.ClientSize = new Size(327, 136);
             base.ControlBox = false;
             base.Controls.Add(this.textBoxName);
             base.Controls.Add(this.buttonCancel);
