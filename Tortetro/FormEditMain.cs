@@ -586,9 +586,8 @@ namespace Tortetro
 
                 if (tabPages[id] != null) tabPages[id].Dispose();
                 // Shifts every later page down one slot. The loop reads tabPages[i + 1], so the
-                // array must still hold one entry more than the TabControl's page count. This only
-                // holds if the page's TabPage has already left tabControl.TabPages when the loop
-                // starts. The Clear() call above is the only step shown that could remove it.
+                // array must still hold one entry more than the TabControl's page count: the Clear()
+                // call above has already taken the page out of tabControl.TabPages.
                 for (int i = id; i < tabControl.TabPages.Count; i++)
                 {
                     tabPages[i] = tabPages[i + 1];
@@ -705,9 +704,6 @@ namespace Tortetro
         private void toolStripButtonChangeLanguage_Click(object sender, EventArgs e)
         {
             int curTabId = this.GetCurrentTabPageID();
-            string oldGlossarTitle = this.tabPages[curTabId].GetGlossarTitle();
-            string oldGlossarLanguage1 = this.tabPages[curTabId].GetGlossarLanguage1();
-            string oldGlossarLanguage2 = this.tabPages[curTabId].GetGlossarLanguage2();
 
             if (this.tabPages[curTabId].ChangeGlossarSettings())
             {
@@ -898,13 +894,12 @@ namespace Tortetro
                 foreach (string fileName in this.openFileDialog.FileNames)
                 {
                     int newTabId = this.CreateTabPage();
-                    TabPage newPage = this.tabControl.TabPages[newTabId];
 
                     // Each selected file gets its own new page. The dialog's FilterIndex is passed
                     // on to Import.
                     if (!this.tabPages[newTabId].Import(fileName, openFileDialog.FilterIndex))
                     {
-                        ((ControlEditPage)newPage).Clear();
+                        this.tabPages[newTabId].Clear();
                         continue;
                     }
                 }
@@ -925,8 +920,7 @@ namespace Tortetro
                 {
                     // Every file is appended to the page that is selected now, so all files go
                     // into the same list.
-                    int iTabId = this.GetCurrentTabPageID();
-                    this.tabPages[iTabId].Import(sFileName, openFileDialog.FilterIndex);
+                    this.tabPages[this.GetCurrentTabPageID()].Import(sFileName, openFileDialog.FilterIndex);
                 }
             }
             Module1.CloseMultiPrintFiles();
@@ -1014,10 +1008,9 @@ namespace Tortetro
                 Module1.CloseMultiPrintFiles();
                 foreach (string sFileName in openFileDialogSynchronize.FileNames)
                 {                 
-                    int iTabId = this.GetCurrentTabPageID();
                     // Filter index -1 asks Import to merge with the current list rather than
                     // import into it. Only .glr files can be chosen here.
-                    this.tabPages[iTabId].Import(sFileName, -1);
+                    this.tabPages[this.GetCurrentTabPageID()].Import(sFileName, -1);
                 }
             }
             Module1.CloseMultiPrintFiles();
