@@ -297,15 +297,15 @@ namespace Tortetro
 
                 // Fade-out in 0.01 steps every 30 ms: 0.9 down to just above zero is about 90
                 // steps, roughly 2.7 seconds, with DoEvents keeping the window repainting.
-                double Opacity = 0.9;
+                double opacity = 0.9;
                 do
                 {
-                    progress.Opacity = Opacity;
+                    progress.Opacity = opacity;
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(30);
-                    Opacity -= .01;
+                    opacity -= .01;
                 }
-                while (Opacity > 0);
+                while (opacity > 0);
 
                 progress.Finished();
                 progress.Dispose();
