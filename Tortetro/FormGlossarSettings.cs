@@ -328,8 +328,7 @@ namespace Tortetro
 				buttonOk_Click(sender, e);
 			}
 			
-			// 27 is Escape.
-			if (e.KeyChar == 27)
+			if (e.KeyChar == (char)Keys.Escape)
 			{
 				DialogResult = DialogResult.Cancel;
 				buttonCancel_Click(sender, e);
