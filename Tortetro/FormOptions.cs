@@ -66,7 +66,7 @@ namespace Tortetro
         private System.Windows.Forms.DataGridViewCheckBoxColumn dataGridViewCheckBoxColumn1;
         private System.Windows.Forms.DataGridViewCheckBoxColumn dataGridViewCheckBoxColumn2;
         private System.Windows.Forms.DataGridViewCheckBoxColumn dataGridViewCheckBoxColumn3;
-        private System.Windows.Forms.DataGridViewComboBoxColumn dataGridViewTextBoxColumn1;
+        private System.Windows.Forms.DataGridViewComboBoxColumn hotkeyLetterColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
         private System.Windows.Forms.DataGridViewComboBoxColumn autocorrectionLanguageColumn;
@@ -74,7 +74,7 @@ namespace Tortetro
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn5;
         private System.Windows.Forms.DataGridViewCheckBoxColumn sHORTCUTSHIFTDataGridViewCheckBoxColumn;
         private System.Windows.Forms.DataGridViewCheckBoxColumn sHORTCUTALTDataGridViewCheckBoxColumn;
-        private System.Windows.Forms.DataGridViewComboBoxColumn dataGridViewTextBoxColumn6;
+        private System.Windows.Forms.DataGridViewComboBoxColumn symbolLetterColumn;
         private System.Windows.Forms.DataGridViewComboBoxColumn symbolLanguageColumn;
         private System.Windows.Forms.DataGridViewCheckBoxColumn dISABLEDDataGridViewCheckBoxColumn1;
         private System.Windows.Forms.GroupBox groupBox2;
@@ -143,7 +143,7 @@ namespace Tortetro
             this.dataGridViewTextBoxColumn5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.sHORTCUTSHIFTDataGridViewCheckBoxColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.sHORTCUTALTDataGridViewCheckBoxColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-            this.dataGridViewTextBoxColumn6 = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.symbolLetterColumn = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.symbolLanguageColumn = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.dISABLEDDataGridViewCheckBoxColumn1 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.tabPageEdit = new System.Windows.Forms.TabPage();
@@ -180,7 +180,7 @@ namespace Tortetro
             this.dataGridViewCheckBoxColumn1 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.dataGridViewCheckBoxColumn2 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.dataGridViewCheckBoxColumn3 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-            this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.hotkeyLetterColumn = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.checkBoxHotkeyActive = new System.Windows.Forms.CheckBox();
             this.tabControl = new System.Windows.Forms.TabControl();
             this.tabPageBackup = new System.Windows.Forms.TabPage();
@@ -418,7 +418,7 @@ namespace Tortetro
             this.dataGridViewTextBoxColumn5,
             this.sHORTCUTSHIFTDataGridViewCheckBoxColumn,
             this.sHORTCUTALTDataGridViewCheckBoxColumn,
-            this.dataGridViewTextBoxColumn6,
+            this.symbolLetterColumn,
             this.symbolLanguageColumn,
             this.dISABLEDDataGridViewCheckBoxColumn1});
             this.dataGridViewSymbols.DataSource = this.sYMBOLSBindingSource;
@@ -454,18 +454,18 @@ namespace Tortetro
             this.sHORTCUTALTDataGridViewCheckBoxColumn.HeaderText = "Alt";
             this.sHORTCUTALTDataGridViewCheckBoxColumn.Name = "sHORTCUTALTDataGridViewCheckBoxColumn";
             // 
-            // dataGridViewTextBoxColumn6
+            // symbolLetterColumn
             // 
-            this.dataGridViewTextBoxColumn6.DataPropertyName = "SHORTCUT_LETTER";
-            this.dataGridViewTextBoxColumn6.FillWeight = 73.88563F;
-            this.dataGridViewTextBoxColumn6.HeaderText = "Taste";
-            this.dataGridViewTextBoxColumn6.Items.AddRange(new object[] {
+            this.symbolLetterColumn.DataPropertyName = "SHORTCUT_LETTER";
+            this.symbolLetterColumn.FillWeight = 73.88563F;
+            this.symbolLetterColumn.HeaderText = "Taste";
+            this.symbolLetterColumn.Items.AddRange(new object[] {
             "A", "B", "C", "D", "E", "F", "G", "H", "I", "J", "K", "L", "M",
             "N", "O", "P", "Q", "R", "S", "T", "U", "V", "W", "X", "Y", "Z",
             "0", "1", "2", "3", "4", "5", "6", "7", "8", "9"});
-            this.dataGridViewTextBoxColumn6.Name = "dataGridViewTextBoxColumn6";
-            this.dataGridViewTextBoxColumn6.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewTextBoxColumn6.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.symbolLetterColumn.Name = "symbolLetterColumn";
+            this.symbolLetterColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.symbolLetterColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
             // 
             // symbolLanguageColumn
             // 
@@ -840,7 +840,7 @@ namespace Tortetro
             this.dataGridViewCheckBoxColumn1,
             this.dataGridViewCheckBoxColumn2,
             this.dataGridViewCheckBoxColumn3,
-            this.dataGridViewTextBoxColumn1});
+            this.hotkeyLetterColumn});
             this.dataGridViewHotkey.DataSource = this.sEARCHBindingSource;
             this.dataGridViewHotkey.Location = new System.Drawing.Point(68, 16);
             this.dataGridViewHotkey.Name = "dataGridViewHotkey";
@@ -868,18 +868,18 @@ namespace Tortetro
             this.dataGridViewCheckBoxColumn3.HeaderText = "Alt";
             this.dataGridViewCheckBoxColumn3.Name = "dataGridViewCheckBoxColumn3";
             // 
-            // dataGridViewTextBoxColumn1
+            // hotkeyLetterColumn
             // 
-            this.dataGridViewTextBoxColumn1.DataPropertyName = "HOTKEY_LETTER";
-            this.dataGridViewTextBoxColumn1.HeaderText = "Taste";
-            this.dataGridViewTextBoxColumn1.Items.AddRange(new object[] {
+            this.hotkeyLetterColumn.DataPropertyName = "HOTKEY_LETTER";
+            this.hotkeyLetterColumn.HeaderText = "Taste";
+            this.hotkeyLetterColumn.Items.AddRange(new object[] {
             "A", "B", "C", "D", "E", "F", "G", "H", "I", "J", "K", "L", "M",
             "N", "O", "P", "Q", "R", "S", "T", "U", "V", "W", "X", "Y", "Z",
             "0", "1", "2", "3", "4", "5", "6", "7", "8", "9",
             "F1", "F2", "F3", "F4", "F5", "F6", "F7", "F8", "F9", "F10", "F11", "F12"});
-            this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
-            this.dataGridViewTextBoxColumn1.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewTextBoxColumn1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.hotkeyLetterColumn.Name = "hotkeyLetterColumn";
+            this.hotkeyLetterColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.hotkeyLetterColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
             // 
             // checkBoxHotkeyActive
             // 
@@ -1112,10 +1112,9 @@ namespace Tortetro
                 config.TRAINER[0].QUERRY_CASESENSITIV = checkBoxTrainerCasesensitiv.Checked;
                 config.TRAINER[0].QUERRY_MISTAKES = checkBoxTrainerQuerryMistakes.Checked;
                 config.TRAINER[0].QUERRY_DIRECTION = (Int16)comboBoxTrainerQuerryDirection.SelectedIndex;
-                decimal numval = numericUpDownTrainerQuerryPasses.Value;
                 // The control limits the value to 1..99, so the conversion to Int16 cannot
                 // overflow.
-                config.TRAINER[0].QUERRY_PASSES = Convert.ToInt16(numval);
+                config.TRAINER[0].QUERRY_PASSES = Convert.ToInt16(numericUpDownTrainerQuerryPasses.Value);
                 config.VIEWER[0].CHAPTERSORT = checkBoxViewerChapterSort.Checked;
                 config.VIEWER[0].SORTORDER = (Int16)comboBoxViewerSortOrder.SelectedIndex;
                 config.VIEWER[0].SHOWSYNONYMS = checkBoxViewerShowSynonyms.Checked;
@@ -1253,7 +1252,7 @@ namespace Tortetro
             }
             catch (Exception error)
             {
-                Module1.ShowErrorNew((int)0, "Beim Übernehmen der Einstellungen sind Fehler aufgetreten!", error.Message, error.Source, error.StackTrace, error.TargetSite.ToString(), error.HelpLink, "FormOptions.h", "buttonOk_Click(..)");
+                Module1.ShowErrorNew(0, "Beim Übernehmen der Einstellungen sind Fehler aufgetreten!", error.Message, error.Source, error.StackTrace, error.TargetSite.ToString(), error.HelpLink, "FormOptions.h", "buttonOk_Click(..)");
             }
 
             this.DialogResult = DialogResult.OK;
@@ -1311,8 +1310,7 @@ namespace Tortetro
             // (Sprache1 -> Sprache2, Sprache2 -> Sprache1, Gemischt) must therefore match the
             // stored codes.
             this.comboBoxTrainerQuerryDirection.SelectedIndex = this.config.TRAINER[0].QUERRY_DIRECTION;
-            decimal numval = Convert.ToDecimal(this.config.TRAINER[0].QUERRY_PASSES);
-            this.numericUpDownTrainerQuerryPasses.Value = numval;
+            this.numericUpDownTrainerQuerryPasses.Value = this.config.TRAINER[0].QUERRY_PASSES;
             this.checkBoxViewerChapterSort.Checked = this.config.VIEWER[0].CHAPTERSORT;
             // The index order is Sprache1 A-Z, Sprache1 Z-A, Sprache2 A-Z, Sprache2 Z-A.
             // buttonOk_Click writes the index back unchanged.
@@ -1364,7 +1362,7 @@ namespace Tortetro
             }
             catch (Exception error)
             {
-                Module1.ShowErrorNew((int)0, "Datenbankfehler!", error.Message, error.Source, error.StackTrace, error.TargetSite.ToString(), error.HelpLink, "FormOptions.h", "FormOptions_Load(..)");
+                Module1.ShowErrorNew(0, "Datenbankfehler!", error.Message, error.Source, error.StackTrace, error.TargetSite.ToString(), error.HelpLink, "FormOptions.h", "FormOptions_Load(..)");
             }
             #region Backup
             this.comboBoxBackupTime.SelectedIndex = config.BACKUP[0].TIME;
@@ -1555,7 +1553,7 @@ namespace Tortetro
                 }
                 catch (Exception error)
                 {
-                    Module1.ShowErrorNew((int)0, "Der Konfigurationsassistent konnte nicht gestartet werden!", error.Message, error.Source, error.StackTrace, error.TargetSite.ToString(), error.HelpLink, "FormOptions.h", "buttonKonfigurationsassistent_Click(..)");
+                    Module1.ShowErrorNew(0, "Der Konfigurationsassistent konnte nicht gestartet werden!", error.Message, error.Source, error.StackTrace, error.TargetSite.ToString(), error.HelpLink, "FormOptions.h", "buttonKonfigurationsassistent_Click(..)");
                 }
             }
 
@@ -1599,30 +1597,30 @@ namespace Tortetro
         #region OnlineSearch
         private void buttonSearchAdd_Click(object sender, EventArgs e)
         {
-            FormOptionsOnlineSearch FormS = new FormOptionsOnlineSearch(null, null, null, config);
+            FormOptionsOnlineSearch dialog = new FormOptionsOnlineSearch(null, null, null, config);
             // A new row is added only if the sub-dialog returns OK. The sub-dialog is disposed in
             // both cases.
-            if (FormS.ShowDialog(this) == DialogResult.OK)
+            if (dialog.ShowDialog(this) == DialogResult.OK)
             { 
-                ListViewItem Item=listViewOnlinesuche.Items.Add(FormS.Language1);
-                Item.SubItems.Add(FormS.Language2);
-                Item.SubItems.Add(FormS.Url);
+                ListViewItem Item=listViewOnlinesuche.Items.Add(dialog.Language1);
+                Item.SubItems.Add(dialog.Language2);
+                Item.SubItems.Add(dialog.Url);
             }
-            FormS.Dispose();
+            dialog.Dispose();
         }
 
         private void buttonSearchEdit_Click(object sender, EventArgs e)
         {
-            FormOptionsOnlineSearch FormS = new FormOptionsOnlineSearch(listViewOnlinesuche.SelectedItems[0].Text, listViewOnlinesuche.SelectedItems[0].SubItems[1].Text, listViewOnlinesuche.SelectedItems[0].SubItems[2].Text, config);
+            FormOptionsOnlineSearch dialog = new FormOptionsOnlineSearch(listViewOnlinesuche.SelectedItems[0].Text, listViewOnlinesuche.SelectedItems[0].SubItems[1].Text, listViewOnlinesuche.SelectedItems[0].SubItems[2].Text, config);
             // The selection is checked again after the modal dialog returns, before the selected
             // item is written.
-            if (FormS.ShowDialog(this) == DialogResult.OK && listViewOnlinesuche.SelectedItems.Count != 0)
+            if (dialog.ShowDialog(this) == DialogResult.OK && listViewOnlinesuche.SelectedItems.Count != 0)
             {
-                listViewOnlinesuche.SelectedItems[0].Text= FormS.Language1;
-                listViewOnlinesuche.SelectedItems[0].SubItems[1].Text=FormS.Language2;
-                listViewOnlinesuche.SelectedItems[0].SubItems[2].Text=FormS.Url;
+                listViewOnlinesuche.SelectedItems[0].Text= dialog.Language1;
+                listViewOnlinesuche.SelectedItems[0].SubItems[1].Text=dialog.Language2;
+                listViewOnlinesuche.SelectedItems[0].SubItems[2].Text=dialog.Url;
             }
-            FormS.Dispose();
+            dialog.Dispose();
         }
 
         private void buttonSearchDelete_Click(object sender, EventArgs e)
