@@ -340,7 +340,7 @@ namespace Tortetro
             this.comboBoxTextSep.Text = this.config.EXPORTOPTIONS[0].CSV_TEXTSEPERATOR;
             // Setting this index fires comboBoxSystem_SelectedIndexChanged. For index 0 or 4 that
             // replaces the separators loaded just above with fixed presets and changes the chapter
-            // options. Lines 352 to 357 then restore the stored values, but the Enabled states set
+            // options. The lines below then restore the stored values, but the Enabled states set
             // by the handler stay as they are.
             this.comboBoxSystem.SelectedIndex = (int)this.config.EXPORTOPTIONS[0].CSV_COMPATIBILITY;
 
@@ -442,7 +442,7 @@ namespace Tortetro
             {
                 this.comboBoxFieldSep.SelectedIndex = 0;
                 this.comboBoxTextSep.SelectedIndex = 0;
-                // The chapter format is set to 1 before chapter sorting is unchecked on line 434.
+                // The chapter format is set to 1 before chapter sorting is unchecked below.
                 // Unchecking fires the format handler, and with format 0 still selected that
                 // handler would show its message.
                 this.comboBoxExportChapterFormat.SelectedIndex = 1;
