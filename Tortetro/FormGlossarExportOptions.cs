@@ -61,9 +61,8 @@ namespace Tortetro {
         }
         
         private void DisposeComponents() {
-            Container container = this.components;
-            if ((container != null)) {
-                container.Dispose();
+            if (this.components != null) {
+                this.components.Dispose();
             }
         }
         
@@ -98,12 +97,11 @@ namespace Tortetro {
             // 
             this.comboBoxExportSortOrder.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxExportSortOrder.FormattingEnabled = true;
-            object[] items = new object[] {
+            this.comboBoxExportSortOrder.Items.AddRange(new object[] {
                 "Sprache1 A-Z",
                 "Sprache1 Z-A",
                 "Sprache2 A-Z",
-                "Sprache2 Z-A"};
-            this.comboBoxExportSortOrder.Items.AddRange(items);
+                "Sprache2 Z-A"});
             this.comboBoxExportSortOrder.Location = new System.Drawing.Point(90, 35);
             this.comboBoxExportSortOrder.Name = "comboBoxExportSortOrder";
             this.comboBoxExportSortOrder.Size = new System.Drawing.Size(139, 21);
@@ -200,12 +198,11 @@ namespace Tortetro {
             // 
             this.comboBoxFontSize.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxFontSize.FormattingEnabled = true;
-            object[] items1 = new object[] {
+            this.comboBoxFontSize.Items.AddRange(new object[] {
                 "Groß",
                 "Normal",
                 "Klein",
-                "Sehr klein"};
-            this.comboBoxFontSize.Items.AddRange(items1);
+                "Sehr klein"});
             this.comboBoxFontSize.Location = new System.Drawing.Point(90, 154);
             this.comboBoxFontSize.Name = "comboBoxFontSize";
             this.comboBoxFontSize.Size = new System.Drawing.Size(139, 21);
