@@ -180,8 +180,7 @@ namespace Uninstaller {
 				listBox.Items.Clear();
 				listBox.Items.Add("Überprüfe auf laufenden Prozess...");
 				try {
-					Mutex OMutex = Mutex.OpenExisting("Tortetro");
-					OMutex.Close();
+					Mutex.OpenExisting("Tortetro").Close();
 					if(MessageBox.Show("Der Tortetro wird momentan ausgeführt. Um die Deinstallation ausführen zu können muss der Tortetro geschlossen sein.", "Uninstaller", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel) { dontAsk = true; Close(); return; }
 				} catch(WaitHandleCannotBeOpenedException) { check = true; }
                 // This keeps the form painting between checks.
@@ -199,7 +198,7 @@ namespace Uninstaller {
 			try {
 				string[] files = Directory.GetFiles(path);
 				for(int i=0; i<files.Length;i++) {
-					string cfile = (string)files.GetValue(i);
+					string cfile = files[i];
 					try {
 						File.Delete(cfile);
 						// Displayed names start at the last separator of root, so entries read
@@ -212,7 +211,7 @@ namespace Uninstaller {
 			try { 
 				string[] dirs = Directory.GetDirectories(path);
 				for(int i=0; i<dirs.Length;i++) {
-					string cdir = (string)dirs.GetValue(i);
+					string cdir = dirs[i];
 					// The relative part keeps its leading separator, so root + relativePath
 					// rebuilds the full path. For example, root "C:\G" and "C:\G\a\b" give "\a\b".
 					try { DeleteRecursive(root, cdir.Substring(root.Length)); } catch(Exception) {}
