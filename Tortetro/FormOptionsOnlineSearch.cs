@@ -328,14 +328,13 @@ namespace Tortetro
             if (this.textBoxUrl.Text.IndexOf("Suchterm", StringComparison.InvariantCultureIgnoreCase) > -1)
             {
                 // Loads the image from the "daten" folder beside the executable on every
-                // keystroke. The extra separator makes a doubled separator, which Windows path
-                // handling accepts.
-                this.pictureBoxUrlCheck.Image = new Bitmap(Module1.FilePath() + "daten//richtig.png");
+                // keystroke.
+                this.pictureBoxUrlCheck.Image = new Bitmap(Module1.FilePath() + "daten/richtig.png");
                 toolTip.Hide(this.pictureBoxUrlCheck);
             }
             else
             {
-                this.pictureBoxUrlCheck.Image = new Bitmap(Module1.FilePath() + "daten//falsch.png");
+                this.pictureBoxUrlCheck.Image = new Bitmap(Module1.FilePath() + "daten/falsch.png");
                 toolTip.Show("Die Url kann nicht richtig interpretiert werden.\r\nMöglicherweise ist der gewünschte Suchanbieter nicht kompatibel.", this.pictureBoxUrlCheck);
             }
 
