@@ -40,7 +40,8 @@ public static partial class Module1
         return hash;
     }
 
-    /// <summary>The argument the downloaded setup is started with: the program to start again after it.</summary>
+    /// <summary>tortetro.exe in the install folder: the autostart entry, the shell verbs and the desktop
+    /// link point at it, and the downloaded setup is started with it as the program to start again.</summary>
     public static string GetProgramFile()
     {
         return FilePath() + "tortetro.exe";

@@ -130,7 +130,7 @@ public static partial class Module1
             using (RegistryKey key = (allUsers ? Registry.LocalMachine : Registry.CurrentUser).CreateSubKey(RunKey))
             {
                 if (enable)
-                    key.SetValue("Tortetro", "\"" + FilePath() + "tortetro.exe\"");
+                    key.SetValue("Tortetro", "\"" + GetProgramFile() + "\"");
                 else
                     key.DeleteValue("Tortetro", false);
             }
@@ -146,7 +146,7 @@ public static partial class Module1
         {
             key.SetValue("", "Als Glossar importieren");
             using (RegistryKey command = key.CreateSubKey("command"))
-                command.SetValue("", "\"" + FilePath() + "tortetro.exe\" \"%1\"");
+                command.SetValue("", "\"" + GetProgramFile() + "\" \"%1\"");
         }
     }
 
